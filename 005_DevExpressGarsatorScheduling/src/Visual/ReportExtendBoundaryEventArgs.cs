@@ -1,0 +1,15 @@
+using System;
+
+namespace DevExpress.Garsator.Scheduling.Visual
+{
+	public class ReportExtendBoundaryEventArgs : EventArgs {
+		public ReportExtendBoundaryEventArgs(Direction direction) {
+			this.Direction = direction;
+		}
+		/// <summary>
+		/// Up and Right count as forward; every other direction counts as backward.
+		/// </summary>
+		public bool IsForward { get { return this.Direction == Direction.Up || this.Direction == Direction.Right; } }
+		public Direction Direction { get; private set; }
+	}
+}

@@ -1,0 +1,12 @@
+using System.Windows.Controls;
+
+namespace DevExpress.Garsator.Spreadsheet.Forms {
+    public partial class FormatNumberCustomControl : UserControl {
+        /// <summary>
+        /// A page with layout only; the constructor just loads the XAML.
+        /// </summary>
+        public FormatNumberCustomControl() {
+            InitializeComponent();
+        }
+    }
+}

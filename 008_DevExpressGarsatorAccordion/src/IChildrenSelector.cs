@@ -1,0 +1,10 @@
+using System.Collections;
+
+namespace DevExpress.Garsator.Accordion {
+    public interface IChildrenSelector {
+        /// <summary>
+        /// Returns the child items of an item.
+        /// </summary>
+        IEnumerable SelectChildren(object item);
+    }
+}

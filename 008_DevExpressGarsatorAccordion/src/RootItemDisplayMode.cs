@@ -1,0 +1,8 @@
+namespace DevExpress.Garsator.Accordion {
+    public enum RootItemDisplayMode {
+        /// <summary>
+        /// How root items are presented.
+        /// </summary>
+        Group, Item
+    }
+}

@@ -1,0 +1,7 @@
+namespace DevExpress.Garsator.Dialogs.Native {
+	enum NewFolderContext {
+		None,
+		FolderBrowser,
+		FileBrowser
+	}
+}
