@@ -139,7 +139,7 @@ namespace DevExpress.Garsator.Dialogs.Native {
         /// Removes every ampersand, including a doubled "&amp;&amp;" that stands for a literal one,
         /// so "Save &amp;As" is measured and drawn as "Save As". Null input throws.
         /// </summary>
-        public static string GetMenuItemText(string menuItemText) {
+        public static string GetMenuItemText(this string menuItemText) {
             return menuItemText.Replace("&", "");
         }
 

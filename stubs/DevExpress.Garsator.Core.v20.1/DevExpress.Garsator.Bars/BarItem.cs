@@ -1,0 +1,20 @@
+// Stand-in for the control suite's bar item (absent framework).
+using System.Collections.Generic;
+using System.Windows;
+using System.Windows.Media;
+namespace DevExpress.Garsator.Bars {
+    public class BarItem : FrameworkContentElement {
+        public static readonly DependencyProperty UseLightweightTemplatesProperty = DependencyProperty.Register("UseLightweightTemplates", typeof(bool), typeof(BarItem));
+        protected bool useLightweightTemplatesEntry;
+        public object Content { get; set; }
+        public ImageSource Glyph { get; set; }
+        public bool IsVisible { get; set; }
+        public BarItemDisplayMode BarItemDisplayMode { get; set; }
+        public event RoutedEventHandler ItemClick;
+        protected virtual void OnItemClick(BarItemLink link, IBarItemLinkControl linkControl) {
+        }
+        public IEnumerable<IBarItemLinkControl> GetLinkControls() {
+            return default;
+        }
+    }
+}

@@ -1,0 +1,6 @@
+// Stand-in for the control suite's text editor (absent framework).
+using System.Windows.Controls;
+namespace DevExpress.Garsator.Editors {
+    public class TextEdit : Control {
+    }
+}

@@ -1,0 +1,6 @@
+// Stand-in for the control suite's grid data provider (absent framework).
+namespace DevExpress.Garsator.Grid.Native {
+    public class DataProviderBase {
+        public object DataSource { get; set; }
+    }
+}

@@ -1,0 +1,5 @@
+// Stand-in for the control suite's grid view behavior (absent framework).
+namespace DevExpress.Garsator.Grid {
+    public class DataViewBehavior {
+    }
+}

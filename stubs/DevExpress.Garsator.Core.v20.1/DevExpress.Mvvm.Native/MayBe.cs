@@ -1,0 +1,14 @@
+// Stand-in for the control suite's null-safe call helpers (absent framework).
+using System;
+namespace DevExpress.Mvvm.Native {
+    public static class MayBe {
+        public static void Do<TI>(this TI input, Action<TI> action) where TI : class {
+        }
+        public static TR With<TI, TR>(this TI input, Func<TI, TR> evaluator) where TI : class where TR : class {
+            return default;
+        }
+        public static TR Return<TI, TR>(this TI input, Func<TI, TR> evaluator, Func<TR> fallback) where TI : class {
+            return default;
+        }
+    }
+}

@@ -1,0 +1,45 @@
+// Stand-in for the control suite's fluent dependency property registration helper (absent framework).
+using System;
+using System.Linq.Expressions;
+using System.Windows;
+namespace DevExpress.Mvvm.UI.Native {
+    public class DependencyPropertyRegistrator<T> where T : DependencyObject {
+        public static DependencyPropertyRegistrator<T> New() {
+            return default;
+        }
+        public DependencyPropertyRegistrator<T> Register<TProperty>(Expression<Func<T, TProperty>> property, out DependencyProperty propertyField, TProperty defaultValue) {
+            propertyField = default;
+            return default;
+        }
+        public DependencyPropertyRegistrator<T> Register<TProperty>(Expression<Func<T, TProperty>> property, out DependencyProperty propertyField, TProperty defaultValue, Action<T> changedCallback) {
+            propertyField = default;
+            return default;
+        }
+        public DependencyPropertyRegistrator<T> Register<TProperty>(Expression<Func<T, TProperty>> property, out DependencyProperty propertyField, TProperty defaultValue, Action<T, DependencyPropertyChangedEventArgs> changedCallback) {
+            propertyField = default;
+            return default;
+        }
+        public DependencyPropertyRegistrator<T> Register<TProperty>(Expression<Func<T, TProperty>> property, out DependencyProperty propertyField, TProperty defaultValue, Action<T, TProperty, TProperty> changedCallback) {
+            propertyField = default;
+            return default;
+        }
+        public DependencyPropertyRegistrator<T> RegisterReadOnly<TProperty>(Expression<Func<T, TProperty>> property, out DependencyPropertyKey propertyFieldKey, out DependencyProperty propertyField, TProperty defaultValue) {
+            propertyFieldKey = default;
+            propertyField = default;
+            return default;
+        }
+        public DependencyPropertyRegistrator<T> AddOwner<TProperty>(Expression<Func<T, TProperty>> property, out DependencyProperty propertyField, DependencyProperty sourceProperty) {
+            propertyField = default;
+            return default;
+        }
+        public DependencyPropertyRegistrator<T> OverrideMetadata<TProperty>(DependencyProperty property, TProperty defaultValue) {
+            return default;
+        }
+        public DependencyPropertyRegistrator<T> OverrideMetadata<TProperty>(DependencyProperty property, Action<T, TProperty, TProperty> changedCallback, Func<T, TProperty, TProperty> coerceCallback) {
+            return default;
+        }
+        public DependencyPropertyRegistrator<T> OverrideDefaultStyleKey() {
+            return default;
+        }
+    }
+}

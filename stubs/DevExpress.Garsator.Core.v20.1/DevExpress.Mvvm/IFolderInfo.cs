@@ -1,0 +1,6 @@
+// Stand-in for the control suite's folder item contract (absent framework).
+namespace DevExpress.Mvvm {
+    public interface IFolderInfo : IFileSystemInfo {
+        string Path { get; }
+    }
+}
