@@ -507,7 +507,7 @@ namespace DevExpress.Garsator.Accordion {
             if(AutoExpandAllItems)
                 dataController.ExpandedItems.ForEach(item => View.GetActualContainer(item).Do(container => container.IsExpanded = true));
         }
-        internal IEnumerable<object> GetAncestors(object item, bool includeSelf) {
+        internal IEnumerable<object> GetAncestors(object item, bool includeSelf = false) {
             return dataController.GetAncestors(item, includeSelf);
         }
         internal bool GetIsExpanded(object item) {
@@ -588,7 +588,7 @@ namespace DevExpress.Garsator.Accordion {
                 AccordionExpandHelper.ExpandSingleBranch(dataController, item);
                 return;
             } 
-            dataController.SetIsExpanded(item, isExpanded, raiseHierarchyChanged: true);
+            dataController.SetIsExpanded(item, isExpanded, raiseUpdate: true);
         }
         internal bool CanSetIsExpanded(object item, bool isExpanded) {
             if(item == null || !IsValidItem(item) || !dataController.HasChildren(item))
@@ -1478,9 +1478,9 @@ namespace DevExpress.Garsator.Accordion {
             _selectionLocker.DoLockedAction(() => {
                 if(filterProvider.HasFilter) {
                     dataController.SetFilter(GetIsItemFiltered,
-                        expandItems: ExpandItemsOnFiltering && !AccordionHelper.IsSingleExpandMode(this),
+                        expandNodesOnFiltering: ExpandItemsOnFiltering && !AccordionHelper.IsSingleExpandMode(this),
                         getDisplayMemberPath: GetDisplayMemberPath,
-                        collapseAllRootsExcept: ActualViewMode == AccordionViewMode.Accordion ? null : SelectedRootItem);
+                        filteredRootItem: ActualViewMode == AccordionViewMode.Accordion ? null : SelectedRootItem);
                     // The view keeps this predicate after the data controller is replaced by
                     // UpdateDataController. The weak reference lets the old controller be
                     // collected; once it is gone the predicate accepts every item.

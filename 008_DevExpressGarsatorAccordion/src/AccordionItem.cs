@@ -526,7 +526,7 @@ namespace DevExpress.Garsator.Accordion
 			var accordion = GetAccordion();
 			if(accordion == null || ItemLevel > 0 || ItemVisibilityMode == mode) return;
 			ItemVisibilityMode = mode;
-			SetCurrentValue(VisibilityProperty, ItemVisibilityMode == ItemVisibilityMode.Hide ? Visibility.Collapsed : Visibility.Visible);
+			SetCurrentValue(VisibilityProperty, ItemVisibilityMode == ItemVisibilityMode.Collapsed ? Visibility.Collapsed : Visibility.Visible);
 			accordion.ItemChangedProcessing(this, false);
 			if(mode != ItemVisibilityMode.ShowSubItems) return;
 			if(expander != null && expander.HasAnimatedProperties)
@@ -684,7 +684,7 @@ namespace DevExpress.Garsator.Accordion
 		internal bool AllowFiltering() {
 			var accordion = GetAccordion();
 			var item = accordion.IsUnboundMode() ? this : this.GetItemFromContainer();
-			return accordion == null || accordion.ActualViewMode == AccordionViewMode.Full
+			return accordion == null || accordion.ActualViewMode == AccordionViewMode.Accordion
 				|| accordion.SelectedRootItemTreeContainsItem(item);
 		}
 		void RaiseItemChangedProcessingForNavigation() {

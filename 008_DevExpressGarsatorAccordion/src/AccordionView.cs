@@ -9,17 +9,16 @@ using DevExpress.Garsator.Core;
 using DevExpress.Garsator.Core.Native;
 using DevExpress.Garsator.Editors;
 using DevExpress.Garsator.Editors.Helpers;
-using DevExpress.Garsator.Editors.Settings;
 using DevExpress.Garsator.Accordion.Native;
 using DevExpress.Garsator.Accordion.Utils;
 using DevExpress.Mvvm;
-using DevExpress.Garsator.Accordion.Native.ContainerGenerator;
 using System.Windows.Data;
 using DevExpress.Mvvm.POCO;
 using DevExpress.Mvvm.Native;
 using System.Reflection;
 using System.Collections;
 using DevExpress.Mvvm.UI;
+using DevExpress.Mvvm.UI.Native;
 
 namespace DevExpress.Garsator.Accordion {
     using FilterPredicateType = Func<ItemsControl, object, bool>;
@@ -117,7 +116,7 @@ namespace DevExpress.Garsator.Accordion {
             }
             // With selection disabled, a container the TreeView selected is deselected again at
             // once.
-            if(Accordion.SelectionMode == AccordionSelectionMode.None) {
+            if(Accordion.SelectionMode == SelectionMode.None) {
                 GetContainerFromItem(SelectedItem).Do(x => x.IsSelected = false);
                 return;
             }
@@ -174,7 +173,7 @@ namespace DevExpress.Garsator.Accordion {
                 var host = ItemsControlFromItemContainer(container);
                 // While a virtualizing host is still generating containers, a collapse event can
                 // come from a container being recycled or prepared rather than from the user.
-                bool canWaitForContainers = host != null && VirtualizingPanel.GetIsVirtualizing(host) && host.ItemContainerGenerator.Status == System.Windows.Controls.Primitives.GeneratorStatus.GeneratingContainers;
+                bool canWaitForContainers = host != null && System.Windows.Controls.VirtualizingPanel.GetIsVirtualizing(host) && host.ItemContainerGenerator.Status == System.Windows.Controls.Primitives.GeneratorStatus.GeneratingContainers;
                 // Such a collapse is undone by restoring the owner's stored state, so generation
                 // never collapses items in the model.
                 if(canWaitForContainers && !container.IsExpanded) {

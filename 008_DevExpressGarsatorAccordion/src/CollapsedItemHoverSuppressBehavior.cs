@@ -2,7 +2,6 @@ using DevExpress.Mvvm.Native;
 using DevExpress.Mvvm.UI.Interactivity;
 using DevExpress.Garsator.Accordion.Utils;
 using DevExpress.Garsator.Editors;
-using DevExpress.Garsator.Editors.Popups;
 using System.Windows.Input;
 
 namespace DevExpress.Garsator.Accordion {
@@ -32,7 +31,7 @@ namespace DevExpress.Garsator.Accordion {
             AccordionItem accordionItem = (AccordionItem)item.DataContext;
             // In Expand mode only entries with children react to a click; otherwise an entry
             // reacts if it can be selected or has a command to run.
-            if(accordion.CollapsedItemClickAction == CollapsedAccordionClickMode.Expand)
+            if(accordion.CollapsedItemClickAction == CollapsedItemClickAction.ShowItems)
                 SuppressHighlighting(!accordionItem.HasItems);
             else
                 SuppressHighlighting((!accordion.View.CanSelectContainer(accordionItem) || !accordionItem.GetUICanSelect(true)) && !accordionItem.HasExecutableCommand());

@@ -113,7 +113,7 @@ namespace DevExpress.Garsator.Accordion.Utils {
                 return KeyboardNavigation.GetControlTabNavigation(accordion);
             return KeyboardNavigation.GetTabNavigation(accordion);
         }
-        public static object GetItemFromContainer(AccordionItem container) {
+        public static object GetItemFromContainer(this AccordionItem container) {
             ItemsControl owner = ItemsControl.ItemsControlFromItemContainer(container);
             // A container that is not yet attached to an ItemsControl has no item; null is
             // returned instead of throwing.
@@ -357,7 +357,7 @@ namespace DevExpress.Garsator.Accordion.Utils {
         public static bool IsSummaryItem(object item, AccordionControl accordion) {
             return item == accordion.SummaryCollapsedItem;
         }
-        public static bool IsNavigationPaneSelectMode(AccordionControl accordion) {
+        public static bool IsNavigationPaneSelectMode(this AccordionControl accordion) {
             return accordion.ActualViewMode == AccordionViewMode.NavigationPane && accordion.CollapsedItemClickAction == CollapsedItemClickAction.Select;
         }
         public static bool IsNavigationPaneShowItemsMode(AccordionControl accordion) {
@@ -390,7 +390,7 @@ namespace DevExpress.Garsator.Accordion.Utils {
                 return null;
             }
         }
-        public static bool GetActualShowInCollapsedMode(AccordionItem item, AccordionControl accordion) {
+        public static bool GetActualShowInCollapsedMode(this AccordionItem item, AccordionControl accordion) {
             if(item.ItemLevel > 0 || accordion == null) return item.ShowInCollapsedMode;
             // Root items in Select mode are shown when they display sub-items; otherwise the
             // item's own flag applies, but never in NavigationPane view.

@@ -1,0 +1,7 @@
+// Stand-in for the control suite's popup menu (absent framework).
+using System.Collections.ObjectModel;
+namespace DevExpress.Garsator.Bars {
+    public class PopupMenu : System.Windows.Controls.Primitives.Popup {
+        public ObservableCollection<IBarItem> Items { get; }
+    }
+}

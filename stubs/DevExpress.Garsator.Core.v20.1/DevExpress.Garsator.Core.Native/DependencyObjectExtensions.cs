@@ -1,0 +1,7 @@
+// Stand-in for the control suite's dependency-object helper methods (absent framework).
+using System.Windows;
+namespace DevExpress.Garsator.Core.Native {
+    public static class DependencyObjectExtensions {
+        public static bool IsPropertySet(this DependencyObject d, DependencyProperty property) { return default; }
+    }
+}

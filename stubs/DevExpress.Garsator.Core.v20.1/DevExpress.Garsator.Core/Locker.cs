@@ -1,0 +1,13 @@
+// Stand-in for the control suite's re-entrancy lock (absent framework).
+using System;
+namespace DevExpress.Garsator.Core {
+    public class Locker {
+        public bool IsLocked { get; private set; }
+        public void Lock() { }
+        public void Unlock() { }
+        public void Reset() { }
+        public void DoLockedAction(Action action) { }
+        public void DoIfNotLocked(Action action) { }
+        public void DoLockedActionIfNotLocked(Action action) { }
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for the control suite's keyboard modifier helpers (absent framework).
+using System.Windows.Input;
+namespace DevExpress.Garsator.Editors.Helpers {
+    public static class ModifierKeysHelper {
+        public static ModifierKeys GetKeyboardModifiers() { return default; }
+        public static ModifierKeys GetKeyboardModifiers(KeyEventArgs e) { return default; }
+        public static bool IsCtrlPressed(ModifierKeys modifiers) { return default; }
+        public static bool IsShiftPressed(ModifierKeys modifiers) { return default; }
+        public static bool NoModifiers(ModifierKeys modifiers) { return default; }
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for the control suite's enumerable helper methods (absent framework).
+using System;
+using System.Collections.Generic;
+namespace DevExpress.Mvvm.Native {
+    public static class LinqExtensions {
+        public static void ForEach<T>(this IEnumerable<T> source, Action<T> action) { }
+        public static IEnumerable<T> Yield<T>(this T singleElement) { return default; }
+        public static T[] YieldToArray<T>(this T singleElement) { return default; }
+        public static IEnumerable<T> Flatten<T>(this IEnumerable<T> source, Func<T, IEnumerable<T>> getItems) { return default; }
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for the control suite's null-propagating helper methods (absent framework).
+using System;
+namespace DevExpress.Mvvm.Native {
+    public static class MayBe {
+        public static void Do<TI>(this TI input, Action<TI> action) where TI : class { }
+        public static TR With<TI, TR>(this TI input, Func<TI, TR> evaluator) where TI : class where TR : class { return default; }
+        public static TR Return<TI, TR>(this TI input, Func<TI, TR> evaluator, Func<TR> failureValue) where TI : class { return default; }
+        public static bool ReturnSuccess<TI>(this TI input) where TI : class { return default; }
+    }
+}

@@ -1,0 +1,24 @@
+// Stand-in for the control suite's fluent dependency-property registration helper (absent framework).
+using System;
+using System.Collections;
+using System.Linq.Expressions;
+using System.Windows;
+namespace DevExpress.Mvvm.UI.Native {
+    public class DependencyPropertyRegistrator<T> where T : DependencyObject {
+        public static DependencyPropertyRegistrator<T> New() { return default; }
+        public DependencyPropertyRegistrator<T> OverrideDefaultStyleKey() { return default; }
+        public DependencyPropertyRegistrator<T> Register<TProperty>(Expression<Func<T, TProperty>> property, out DependencyProperty propertyField, TProperty defaultValue, FrameworkPropertyMetadataOptions? options = null) { propertyField = default; return default; }
+        public DependencyPropertyRegistrator<T> Register<TProperty>(Expression<Func<T, TProperty>> property, out DependencyProperty propertyField, TProperty defaultValue, Action<T> changedCallback, FrameworkPropertyMetadataOptions? options = null) { propertyField = default; return default; }
+        public DependencyPropertyRegistrator<T> Register<TProperty>(Expression<Func<T, TProperty>> property, out DependencyProperty propertyField, TProperty defaultValue, Func<T, Action> changedCallback, FrameworkPropertyMetadataOptions? options = null) { propertyField = default; return default; }
+        public DependencyPropertyRegistrator<T> Register<TProperty>(Expression<Func<T, TProperty>> property, out DependencyProperty propertyField, TProperty defaultValue, Func<T, Action<DependencyPropertyChangedEventArgs>> changedCallback, FrameworkPropertyMetadataOptions? options = null) { propertyField = default; return default; }
+        public DependencyPropertyRegistrator<T> Register<TProperty>(Expression<Func<T, TProperty>> property, out DependencyProperty propertyField, TProperty defaultValue, Action<T, DependencyPropertyChangedEventArgs> changedCallback, FrameworkPropertyMetadataOptions? options = null) { propertyField = default; return default; }
+        public DependencyPropertyRegistrator<T> Register<TProperty>(Expression<Func<T, TProperty>> property, out DependencyProperty propertyField, TProperty defaultValue, Action<T, DependencyPropertyChangedEventArgs> changedCallback, Func<T, TProperty, TProperty> coerceCallback, FrameworkPropertyMetadataOptions? options = null) { propertyField = default; return default; }
+        public DependencyPropertyRegistrator<T> Register<TProperty>(Expression<Func<T, TProperty>> property, out DependencyProperty propertyField, TProperty defaultValue, Action<T, TProperty, TProperty> changedCallback, FrameworkPropertyMetadataOptions? options = null) { propertyField = default; return default; }
+        public DependencyPropertyRegistrator<T> RegisterReadOnly<TProperty>(Expression<Func<T, TProperty>> property, out DependencyPropertyKey propertyFieldKey, out DependencyProperty propertyField, TProperty defaultValue, FrameworkPropertyMetadataOptions? options = null) { propertyFieldKey = default; propertyField = default; return default; }
+        public DependencyPropertyRegistrator<T> RegisterReadOnly<TProperty>(Expression<Func<T, TProperty>> property, out DependencyPropertyKey propertyFieldKey, out DependencyProperty propertyField, TProperty defaultValue, Action<T> changedCallback, FrameworkPropertyMetadataOptions? options = null) { propertyFieldKey = default; propertyField = default; return default; }
+        public DependencyPropertyRegistrator<T> RegisterAttached<TProperty>(Expression<Func<T, TProperty>> getMethodName, out DependencyProperty propertyField, TProperty defaultValue, FrameworkPropertyMetadataOptions? options = null) { propertyField = default; return default; }
+        public DependencyPropertyRegistrator<T> RegisterAttached<TProperty>(Expression<Func<T, TProperty>> getMethodName, out DependencyProperty propertyField, TProperty defaultValue, Action<T, DependencyPropertyChangedEventArgs> changedCallback, FrameworkPropertyMetadataOptions? options = null) { propertyField = default; return default; }
+        public DependencyPropertyRegistrator<T> OverrideMetadata(DependencyProperty property, Action<T> changedCallback, Func<T, bool, bool> coerceCallback) { return default; }
+        public DependencyPropertyRegistrator<T> OverrideMetadata(DependencyProperty property, Action<T> changedCallback, Func<T, IEnumerable, IEnumerable> coerceCallback) { return default; }
+    }
+}
