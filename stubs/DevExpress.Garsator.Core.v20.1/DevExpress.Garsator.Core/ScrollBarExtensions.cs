@@ -3,7 +3,5 @@ using System.Windows;
 namespace DevExpress.Garsator.Core {
     public static class ScrollBarExtensions {
         public static readonly DependencyProperty ScrollBarModeProperty = DependencyProperty.RegisterAttached("ScrollBarMode", typeof(ScrollBarMode), typeof(ScrollBarExtensions), new FrameworkPropertyMetadata(ScrollBarMode.TouchOverlap, FrameworkPropertyMetadataOptions.Inherits));
-        public static ScrollBarMode GetScrollBarMode(DependencyObject d) { return (ScrollBarMode)d.GetValue(ScrollBarModeProperty); }
-        public static void SetScrollBarMode(DependencyObject d, ScrollBarMode value) { d.SetValue(ScrollBarModeProperty, value); }
     }
 }

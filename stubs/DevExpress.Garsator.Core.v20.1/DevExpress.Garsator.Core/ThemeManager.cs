@@ -3,7 +3,6 @@ using System.Windows;
 namespace DevExpress.Garsator.Core {
     public static class ThemeManager {
         public static readonly DependencyProperty IsTouchEnabledProperty = DependencyProperty.RegisterAttached("IsTouchEnabled", typeof(bool), typeof(ThemeManager), new FrameworkPropertyMetadata(false, FrameworkPropertyMetadataOptions.Inherits));
-        public static bool GetIsTouchEnabled(DependencyObject d) { return (bool)d.GetValue(IsTouchEnabledProperty); }
         static void SetIsTouchEnabled(DependencyObject d, bool value) { d.SetValue(IsTouchEnabledProperty, value); }
         public static void AddThemeChangingHandler(DependencyObject d, ThemeChangedRoutedEventHandler handler) { }
         public static void AddThemeChangedHandler(DependencyObject d, ThemeChangedRoutedEventHandler handler) { }

@@ -3,7 +3,6 @@ using System;
 namespace DevExpress.Garsator.Core {
     public class ValueChangedEventArgs<T> : EventArgs {
         public ValueChangedEventArgs(T oldValue, T newValue) { }
-        public T OldValue { get; }
         public T NewValue { get; }
     }
 }

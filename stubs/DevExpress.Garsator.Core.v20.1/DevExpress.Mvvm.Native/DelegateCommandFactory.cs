@@ -1,9 +1,10 @@
 // Stand-in for the control suite's command factory (absent framework).
 using System;
+using System.Windows.Input;
 using DevExpress.Mvvm;
 namespace DevExpress.Mvvm.Native {
     public static class DelegateCommandFactory {
         public static DelegateCommand<T> Create<T>(Action<T> executeMethod, Func<T, bool> canExecuteMethod) { return default; }
-        public static DelegateCommand Create(Action executeMethod) { return default; }
+        public static ICommand Create(Action executeMethod) { return default; }
     }
 }

@@ -1,8 +1,9 @@
-// Stand-in for the control suite's delegate command (absent framework).
+// Stand-in for the control suite's generic delegate command (absent framework).
 using System;
 using System.Windows.Input;
 namespace DevExpress.Mvvm {
-    public class DelegateCommand : ICommand {
+    public class DelegateCommand<T> : ICommand {
+        public DelegateCommand(Action<T> executeMethod, Func<T, bool> canExecuteMethod) { }
         public event EventHandler CanExecuteChanged;
         public bool CanExecute(object parameter) { return default; }
         public void Execute(object parameter) { }
