@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Media;
 namespace DevExpress.Garsator.Bars {
-    public class BarItem : FrameworkContentElement {
+    public class BarItem : FrameworkContentElement, IBarItem {
         public static readonly DependencyProperty UseLightweightTemplatesProperty = DependencyProperty.Register("UseLightweightTemplates", typeof(bool), typeof(BarItem));
         protected bool useLightweightTemplatesEntry;
         public object Content { get; set; }

@@ -1,10 +1,12 @@
 // Stand-in for the control suite's popup menu (absent framework).
+using System.Collections.ObjectModel;
 namespace DevExpress.Garsator.Bars {
-    public class PopupMenu {
+    public class PopupMenu : System.Windows.Controls.Primitives.Popup {
         protected virtual void OnHasVisibleItemsChanged(bool newValue) {
         }
         protected virtual bool HasVisibleItems() {
             return default;
         }
+        public ObservableCollection<IBarItem> Items { get; }
     }
 }

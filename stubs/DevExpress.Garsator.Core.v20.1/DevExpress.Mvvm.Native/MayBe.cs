@@ -10,5 +10,6 @@ namespace DevExpress.Mvvm.Native {
         public static TR Return<TI, TR>(this TI input, Func<TI, TR> evaluator, Func<TR> fallback) where TI : class {
             return default;
         }
+        public static bool ReturnSuccess<TI>(this TI input) where TI : class { return default; }
     }
 }

@@ -2,6 +2,7 @@
 using System;
 using System.Linq.Expressions;
 using System.Windows;
+using System.Collections;
 namespace DevExpress.Mvvm.UI.Native {
     public class DependencyPropertyRegistrator<T> where T : DependencyObject {
         public static DependencyPropertyRegistrator<T> New() {
@@ -41,5 +42,15 @@ namespace DevExpress.Mvvm.UI.Native {
         public DependencyPropertyRegistrator<T> OverrideDefaultStyleKey() {
             return default;
         }
+        public DependencyPropertyRegistrator<T> Register<TProperty>(Expression<Func<T, TProperty>> property, out DependencyProperty propertyField, TProperty defaultValue, FrameworkPropertyMetadataOptions? options = null) { propertyField = default; return default; }
+        public DependencyPropertyRegistrator<T> Register<TProperty>(Expression<Func<T, TProperty>> property, out DependencyProperty propertyField, TProperty defaultValue, Func<T, Action> changedCallback) { propertyField = default; return default; }
+        public DependencyPropertyRegistrator<T> Register<TProperty>(Expression<Func<T, TProperty>> property, out DependencyProperty propertyField, TProperty defaultValue, Func<T, Action<DependencyPropertyChangedEventArgs>> changedCallback) { propertyField = default; return default; }
+        public DependencyPropertyRegistrator<T> Register<TProperty>(Expression<Func<T, TProperty>> property, out DependencyProperty propertyField, TProperty defaultValue, Action<T, DependencyPropertyChangedEventArgs> changedCallback, FrameworkPropertyMetadataOptions? options = null) { propertyField = default; return default; }
+        public DependencyPropertyRegistrator<T> Register<TProperty>(Expression<Func<T, TProperty>> property, out DependencyProperty propertyField, TProperty defaultValue, Action<T, DependencyPropertyChangedEventArgs> changedCallback, Func<T, TProperty, TProperty> coerceCallback, FrameworkPropertyMetadataOptions? options = null) { propertyField = default; return default; }
+        public DependencyPropertyRegistrator<T> RegisterReadOnly<TProperty>(Expression<Func<T, TProperty>> property, out DependencyPropertyKey propertyFieldKey, out DependencyProperty propertyField, TProperty defaultValue, Action<T> changedCallback) { propertyFieldKey = default; propertyField = default; return default; }
+        public DependencyPropertyRegistrator<T> RegisterAttached<TProperty>(Expression<Func<T, TProperty>> getMethodName, out DependencyProperty propertyField, TProperty defaultValue) { propertyField = default; return default; }
+        public DependencyPropertyRegistrator<T> RegisterAttached<TProperty>(Expression<Func<T, TProperty>> getMethodName, out DependencyProperty propertyField, TProperty defaultValue, Action<T, DependencyPropertyChangedEventArgs> changedCallback) { propertyField = default; return default; }
+        public DependencyPropertyRegistrator<T> OverrideMetadata(DependencyProperty property, Action<T> changedCallback, Func<T, bool, bool> coerceCallback) { return default; }
+        public DependencyPropertyRegistrator<T> OverrideMetadata(DependencyProperty property, Action<T> changedCallback, Func<T, IEnumerable, IEnumerable> coerceCallback) { return default; }
     }
 }

@@ -1,0 +1,7 @@
+// Stand-in for the control suite's scroll bar attached properties (absent framework).
+using System.Windows;
+namespace DevExpress.Garsator.Core {
+    public static class ScrollBarExtensions {
+        public static readonly DependencyProperty ScrollBarModeProperty = DependencyProperty.RegisterAttached("ScrollBarMode", typeof(ScrollBarMode), typeof(ScrollBarExtensions), new FrameworkPropertyMetadata(ScrollBarMode.TouchOverlap, FrameworkPropertyMetadataOptions.Inherits));
+    }
+}
