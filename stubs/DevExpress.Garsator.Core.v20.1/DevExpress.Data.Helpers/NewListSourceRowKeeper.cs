@@ -1,0 +1,18 @@
+// Stand-in for the control suite's list source row keeper (absent framework).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using System.Windows.Media;
+namespace DevExpress.Data.Helpers {
+	public class NewListSourceRowKeeper {
+		public NewListSourceRowKeeper(DataController controller, ExpandedGroupKeeper groupsKeeper, SelectionKeeper selectionKeeper) { }
+		protected virtual void ClearSelection() { }
+		protected virtual void RestoreSelection() { }
+		protected virtual bool HasSelection { get { return default; } }
+		protected virtual void SaveSelection() { }
+	}
+}
