@@ -1,4 +1,4 @@
-// Stand-in for the control suite's toolbox visibility attribute (absent framework).
+// Stand-in for the control suite's observable collection (absent framework).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -8,7 +8,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
 namespace DevExpress.Garsator.Core {
-	public class DXToolboxBrowsableAttribute : Attribute {
-		public DXToolboxBrowsableAttribute(bool browsable) { }
+	public class ObservableCollectionCore<T> : System.Collections.ObjectModel.ObservableCollection<T> {
 	}
 }

@@ -7,7 +7,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
-namespace DevExpress.Garsator.Core {
+namespace DevExpress.Garsator.Grid.Core {
 	public static class DefaultStyleKeyHelper {
 		public static void SetDefaultStyleKey(FrameworkElement element, Type key) { }
 	}

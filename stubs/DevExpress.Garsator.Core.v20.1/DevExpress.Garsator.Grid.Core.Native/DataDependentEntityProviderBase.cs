@@ -1,0 +1,17 @@
+// Stand-in for the control suite's data-dependent entity provider base (absent framework).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using System.Windows.Media;
+namespace DevExpress.Garsator.Grid.Core.Native {
+	public class DataDependentEntityProviderBase {
+		public DataDependentEntityProviderBase(DataViewBase view) { }
+		public virtual IEnumerable<DataDependentEntityInfo> GetDataDependentEntityInfo() { return default; }
+		protected IEnumerable<DataDependentEntityInfo> GetSummaryDataDependentEntityInfo<T>(IEnumerable<T> summaries, Func<T, DataDependentEntity> getEntity) { return default; }
+		protected IEnumerable<DataDependentEntityInfo> GetSortingDataDependentEntityInfo<T>(T[] sortInfo) { return default; }
+	}
+}

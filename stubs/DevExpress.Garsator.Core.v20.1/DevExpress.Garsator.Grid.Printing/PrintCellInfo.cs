@@ -1,0 +1,23 @@
+// Stand-in for the control suite's printed cell info (absent framework).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using System.Windows.Media;
+namespace DevExpress.Garsator.Grid.Printing {
+	public class PrintCellInfo {
+		public Style PrintColumnHeaderStyle { get; }
+		public double PrintColumnWidth { get; }
+		public bool HasNotParentBand { get; set; }
+		public bool IsColumnHeaderVisible { get; }
+		public bool HasTopElement { get; }
+		public object HeaderImage { get; }
+		public System.Drawing.StringAlignment ImageAlignment { get; }
+		public bool IsRight { get; }
+		public string TotalSummaryText { get; }
+		public bool IsTotalSummaryLeftBorderVisible { get; }
+	}
+}

@@ -1,0 +1,32 @@
+// Stand-in for the control suite's data control base (absent framework).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using System.Windows.Media;
+namespace DevExpress.Garsator.Grid {
+	public abstract class DataControlBase : Control, INotifyPropertyChanged {
+		public static readonly DependencyProperty ItemsSourceProperty = DependencyProperty.Register("ItemsSource", typeof(object), typeof(DataControlBase), new PropertyMetadata(null));
+		public static readonly DependencyProperty FilterStringProperty = DependencyProperty.Register("FilterString", typeof(string), typeof(DataControlBase), new PropertyMetadata(null));
+		public static readonly DependencyProperty ShowLoadingPanelProperty = DependencyProperty.Register("ShowLoadingPanel", typeof(bool), typeof(DataControlBase), new PropertyMetadata(false));
+		public static readonly DependencyProperty SelectedItemProperty = DependencyProperty.Register("SelectedItem", typeof(object), typeof(DataControlBase), new PropertyMetadata(null));
+		public object ItemsSource { get { return GetValue(ItemsSourceProperty); } set { SetValue(ItemsSourceProperty, value); } }
+		public string FilterString { get { return (string)GetValue(FilterStringProperty); } set { SetValue(FilterStringProperty, value); } }
+		public bool ShowLoadingPanel { get { return (bool)GetValue(ShowLoadingPanelProperty); } set { SetValue(ShowLoadingPanelProperty, value); } }
+		public object SelectedItem { get { return GetValue(SelectedItemProperty); } set { SetValue(SelectedItemProperty, value); } }
+		public IList SelectedItems { get; }
+		public MultiSelectMode SelectionMode { get; set; }
+		internal DataViewBase viewCore;
+		public DataViewBase DataView { get; }
+		public DevExpress.Garsator.Grid.Native.DataProviderBase DataProviderBase { get; }
+		public int VisibleRowCount { get; }
+		public BandsLayoutBase BandsLayoutCore { get; }
+		public IList BandsCore { get; }
+		public bool IsGroupRowHandle(int rowHandle) { return default; }
+		public static void SetCurrentView(DependencyObject element, DataViewBase value) { }
+		public event PropertyChangedEventHandler PropertyChanged;
+	}
+}

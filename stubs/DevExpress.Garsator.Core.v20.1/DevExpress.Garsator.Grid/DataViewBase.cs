@@ -1,0 +1,38 @@
+// Stand-in for the control suite's grid view base (absent framework).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using System.Windows.Media;
+namespace DevExpress.Garsator.Grid {
+	public abstract class DataViewBase : Control, INotifyPropertyChanged {
+		public static readonly DependencyProperty ShowEmptyTextProperty = DependencyProperty.Register("ShowEmptyText", typeof(bool), typeof(DataViewBase), new PropertyMetadata(false));
+		public static readonly DependencyProperty SearchStringProperty = DependencyProperty.Register("SearchString", typeof(string), typeof(DataViewBase), new PropertyMetadata(null));
+		public bool ShowEmptyText { get { return (bool)GetValue(ShowEmptyTextProperty); } set { SetValue(ShowEmptyTextProperty, value); } }
+		public string SearchString { get { return (string)GetValue(SearchStringProperty); } set { SetValue(SearchStringProperty, value); } }
+		public DataControlBase DataControl { get; }
+		public DevExpress.Garsator.Grid.Native.DataProviderBase DataProviderBase { get; }
+		public DevExpress.Garsator.Grid.Native.DataViewBehavior ViewBehavior { get; }
+		public IList<ColumnBase> VisibleColumnsCore { get; }
+		public int FocusedRowHandle { get; set; }
+		public bool ExtendRowMarginControlHeight { get; }
+		public GridViewNavigationStyle NavigationStyle { get; set; }
+		public double PrintRowIndentWidth { get; }
+		public static void SetRowHandle(DependencyObject element, DevExpress.Garsator.Data.RowHandle value) { }
+		public void MovePrevRow() { }
+		public void MoveNextRow() { }
+		public void MovePrevPage() { }
+		public void MoveNextPage() { }
+		public int GetRowHandleByMouseEventArgs(MouseEventArgs e) { return default; }
+		public string GetLocalizedString(GridControlStringId id) { return default; }
+		public bool IsTreeColumn(ColumnBase column) { return default; }
+		public Tuple<double, double> GetOffsetAndHeightMergeCell(LightweightCellEditor cell, RowData rowData, double height) { return default; }
+		internal virtual FrameworkElement CreateRowElement(RowData rowData) { return default; }
+		protected internal virtual DevExpress.Garsator.Core.IDragElement CreateDragElement(BaseGridHeader columnHeader, Point offset) { return default; }
+		public event FocusedRowHandleChangedEventHandler FocusedRowHandleChanged;
+		public event PropertyChangedEventHandler PropertyChanged;
+	}
+}

@@ -1,0 +1,34 @@
+// Stand-in for the control suite's tree list view (absent framework).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using System.Windows.Media;
+namespace DevExpress.Garsator.Grid {
+	public class TreeListView : DataViewBase, ITableView {
+		public DevExpress.Garsator.Grid.Native.TableViewBehavior TableViewBehavior { get; }
+		public DevExpress.Garsator.Grid.Native.TreeListViewBehavior TreeListViewBehavior { get; }
+		public IList<ColumnBase> ViewportVisibleColumns { get; }
+		public RowData NewItemRowData { get; }
+		public DevExpress.Garsator.Grid.TreeList.TreeListDataProvider TreeListDataProvider { get; }
+		public string IsCheckBoxEnabledFieldName { get; set; }
+		public string ExpandStateFieldName { get; set; }
+		public RowMarginControlDisplayMode RowMarginControlDisplayMode { get; set; }
+		public double RowIndent { get; }
+		public int ServiceIndentsCount { get; }
+		public bool ShowHorizontalLines { get; set; }
+		public IList<ColumnBase> VisibleColumns { get; }
+		public bool AllowHorizontalScrollingVirtualization { get; set; }
+		public bool AutoWidth { get; set; }
+		public FrameworkElement ScrollContentPresenter { get; }
+		public int GetNodeVisibleIndex(TreeListNode node) { return default; }
+		public TreeListNode GetNodeByVisibleIndex(int visibleIndex) { return default; }
+		public TreeListNode GetNodeByCellValue(string fieldName, object value) { return default; }
+		public ColumnBase GetTreeColumn() { return default; }
+		public bool RequestUIUpdate() { return default; }
+		internal DevExpress.Garsator.Grid.Native.GridRowsEnumerator CreateVisibleRowsEnumerator() { return default; }
+	}
+}
