@@ -1,12 +1,4 @@
 // Stand-in for the control suite's collapsed rows keeper (absent framework).
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Input;
-using System.Windows.Media;
 namespace DevExpress.Data.Helpers {
 	public class CollapsedRowsKeeper {
 		public CollapsedRowsKeeper(DataController controller, bool allowKeepSelection) { }

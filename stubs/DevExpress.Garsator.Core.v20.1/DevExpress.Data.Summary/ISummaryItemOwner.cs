@@ -1,12 +1,4 @@
 // Stand-in for the control suite's summary item owner contract (absent framework).
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Input;
-using System.Windows.Media;
 namespace DevExpress.Data.Summary {
 	public interface ISummaryItemOwner {
 	}

@@ -1,12 +1,4 @@
 // Stand-in for the control suite's filtering UI context (absent framework).
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Input;
-using System.Windows.Media;
 namespace DevExpress.Garsator.Core.FilteringUI {
 	public class FilteringUIContext {
 	}

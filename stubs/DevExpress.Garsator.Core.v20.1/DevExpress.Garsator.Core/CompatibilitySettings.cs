@@ -1,14 +1,6 @@
 // Stand-in for the control suite's global compatibility switches (absent framework).
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Input;
-using System.Windows.Media;
 namespace DevExpress.Garsator.Core {
 	public static class CompatibilitySettings {
-		public static bool UseLegacyFilterPanel { get; set; }
+		public static bool UseLegacyFilterPanel { get; }
 	}
 }

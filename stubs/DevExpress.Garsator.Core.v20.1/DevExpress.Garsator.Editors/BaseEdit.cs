@@ -1,15 +1,9 @@
 // Stand-in for the control suite's editor base (absent framework).
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Input;
-using System.Windows.Media;
 namespace DevExpress.Garsator.Editors {
 	public class BaseEdit : Control {
 		public static DependencyObject GetOwnerEdit(DependencyObject d) { return default; }
-		public bool IsReadOnly { get; set; }
+		public bool IsReadOnly { get; }
 	}
 }

@@ -1,15 +1,5 @@
 // Stand-in for the control suite's selection event modes (absent framework).
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Input;
-using System.Windows.Media;
 namespace DevExpress.Garsator.Editors {
 	public enum SelectionEventMode {
-		MouseDown,
-		MouseUp
 	}
 }

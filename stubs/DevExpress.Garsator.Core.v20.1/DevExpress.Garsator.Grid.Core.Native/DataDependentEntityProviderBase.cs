@@ -1,12 +1,6 @@
 // Stand-in for the control suite's data-dependent entity provider base (absent framework).
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.ComponentModel;
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Input;
-using System.Windows.Media;
 namespace DevExpress.Garsator.Grid.Core.Native {
 	public class DataDependentEntityProviderBase {
 		public DataDependentEntityProviderBase(DataViewBase view) { }

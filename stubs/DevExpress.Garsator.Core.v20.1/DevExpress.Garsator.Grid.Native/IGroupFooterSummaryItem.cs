@@ -1,12 +1,4 @@
 // Stand-in for the control suite's group footer summary item contract (absent framework).
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Input;
-using System.Windows.Media;
 namespace DevExpress.Garsator.Grid.Native {
 	public interface IGroupFooterSummaryItem {
 		string ShowInGroupColumnFooter { get; }

@@ -1,12 +1,6 @@
 // Stand-in for the control suite's tree list view behavior (absent framework).
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Input;
-using System.Windows.Media;
 namespace DevExpress.Garsator.Grid.Native {
 	public class TreeListViewBehavior : TableViewBehavior {
 		public bool AllowTreeIndentScrolling { get; }

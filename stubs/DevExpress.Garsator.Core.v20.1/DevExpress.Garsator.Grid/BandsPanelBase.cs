@@ -1,12 +1,7 @@
 // Stand-in for the control suite's bands panel base (absent framework).
-using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Input;
-using System.Windows.Media;
 namespace DevExpress.Garsator.Grid {
 	public class BandsPanelBase : Panel {
 		protected internal Dictionary<BandBase, FrameworkElement> BandsDictionary { get; }

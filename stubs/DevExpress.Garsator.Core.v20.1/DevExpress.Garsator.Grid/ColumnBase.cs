@@ -1,12 +1,5 @@
 // Stand-in for the control suite's grid column base (absent framework).
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Input;
-using System.Windows.Media;
 namespace DevExpress.Garsator.Grid {
 	public abstract class ColumnBase : BaseColumn {
 		public static readonly DependencyProperty ActualNewItemRowCellStyleProperty = DependencyProperty.Register("ActualNewItemRowCellStyle", typeof(Style), typeof(ColumnBase), new PropertyMetadata(null));

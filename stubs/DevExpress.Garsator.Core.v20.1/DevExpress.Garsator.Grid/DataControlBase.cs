@@ -1,12 +1,8 @@
 // Stand-in for the control suite's data control base (absent framework).
-using System;
 using System.Collections;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Input;
-using System.Windows.Media;
 namespace DevExpress.Garsator.Grid {
 	public abstract class DataControlBase : Control, INotifyPropertyChanged {
 		public static readonly DependencyProperty ItemsSourceProperty = DependencyProperty.Register("ItemsSource", typeof(object), typeof(DataControlBase), new PropertyMetadata(null));

@@ -1,12 +1,10 @@
 // Stand-in for the control suite's grid view base (absent framework).
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using System.Windows.Media;
 namespace DevExpress.Garsator.Grid {
 	public abstract class DataViewBase : Control, INotifyPropertyChanged {
 		public static readonly DependencyProperty ShowEmptyTextProperty = DependencyProperty.Register("ShowEmptyText", typeof(bool), typeof(DataViewBase), new PropertyMetadata(false));
@@ -17,7 +15,7 @@ namespace DevExpress.Garsator.Grid {
 		public DevExpress.Garsator.Grid.Native.DataProviderBase DataProviderBase { get; }
 		public DevExpress.Garsator.Grid.Native.DataViewBehavior ViewBehavior { get; }
 		public IList<ColumnBase> VisibleColumnsCore { get; }
-		public int FocusedRowHandle { get; set; }
+		public int FocusedRowHandle { get; }
 		public bool ExtendRowMarginControlHeight { get; }
 		public GridViewNavigationStyle NavigationStyle { get; set; }
 		public double PrintRowIndentWidth { get; }
@@ -32,7 +30,7 @@ namespace DevExpress.Garsator.Grid {
 		public Tuple<double, double> GetOffsetAndHeightMergeCell(LightweightCellEditor cell, RowData rowData, double height) { return default; }
 		internal virtual FrameworkElement CreateRowElement(RowData rowData) { return default; }
 		protected internal virtual DevExpress.Garsator.Core.IDragElement CreateDragElement(BaseGridHeader columnHeader, Point offset) { return default; }
-		public event FocusedRowHandleChangedEventHandler FocusedRowHandleChanged;
+		public event EventHandler<FocusedRowHandleChangedEventArgs> FocusedRowHandleChanged;
 		public event PropertyChangedEventHandler PropertyChanged;
 	}
 }

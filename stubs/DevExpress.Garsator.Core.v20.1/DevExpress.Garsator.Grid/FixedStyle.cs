@@ -1,16 +1,6 @@
 // Stand-in for the control suite's column fixing styles (absent framework).
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Input;
-using System.Windows.Media;
 namespace DevExpress.Garsator.Grid {
 	public enum FixedStyle {
-		None,
-		Left,
-		Right
+		None
 	}
 }

@@ -1,12 +1,5 @@
 // Stand-in for the control suite's grid printing helper (absent framework).
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Input;
-using System.Windows.Media;
 namespace DevExpress.Garsator.Grid {
 	public static class GridPrintingHelper {
 		public static readonly DependencyProperty PrintCellInfoProperty = DependencyProperty.RegisterAttached("PrintCellInfo", typeof(DevExpress.Garsator.Grid.Printing.PrintCellInfo), typeof(GridPrintingHelper), new PropertyMetadata(null));

@@ -1,12 +1,6 @@
 // Stand-in for the control suite's lightweight cell editor (absent framework).
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Input;
-using System.Windows.Media;
 namespace DevExpress.Garsator.Grid {
 	public class LightweightCellEditor : Control {
 		public LightweightCellEditor(CellsControl cellsControl) { }

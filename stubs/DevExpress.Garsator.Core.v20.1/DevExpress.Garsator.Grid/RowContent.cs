@@ -1,12 +1,4 @@
 // Stand-in for the control suite's row content holder (absent framework).
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Input;
-using System.Windows.Media;
 namespace DevExpress.Garsator.Grid {
 	public class RowContent {
 		public object Content { get; }

@@ -1,12 +1,8 @@
 // Stand-in for the control suite's row control (absent framework).
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Input;
-using System.Windows.Media;
 namespace DevExpress.Garsator.Grid {
 	public class RowControl : Control {
 		protected RowData rowData;

@@ -1,12 +1,5 @@
 // Stand-in for the control suite's table view attached properties (absent framework).
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Input;
-using System.Windows.Media;
 namespace DevExpress.Garsator.Grid {
 	public static class TableViewProperties {
 		public static FixedStyle GetFixedAreaStyle(DependencyObject element) { return default; }

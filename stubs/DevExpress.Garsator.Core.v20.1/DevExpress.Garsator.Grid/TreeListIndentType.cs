@@ -1,15 +1,6 @@
 // Stand-in for the control suite's tree line indent kinds (absent framework).
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Input;
-using System.Windows.Media;
 namespace DevExpress.Garsator.Grid {
 	public enum TreeListIndentType {
-		None,
 		Root,
 		First,
 		Middle,

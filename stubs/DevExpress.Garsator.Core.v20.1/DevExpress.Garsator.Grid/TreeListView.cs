@@ -1,12 +1,6 @@
 // Stand-in for the control suite's tree list view (absent framework).
-using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Input;
-using System.Windows.Media;
 namespace DevExpress.Garsator.Grid {
 	public class TreeListView : DataViewBase, ITableView {
 		public DevExpress.Garsator.Grid.Native.TableViewBehavior TableViewBehavior { get; }
@@ -14,15 +8,15 @@ namespace DevExpress.Garsator.Grid {
 		public IList<ColumnBase> ViewportVisibleColumns { get; }
 		public RowData NewItemRowData { get; }
 		public DevExpress.Garsator.Grid.TreeList.TreeListDataProvider TreeListDataProvider { get; }
-		public string IsCheckBoxEnabledFieldName { get; set; }
-		public string ExpandStateFieldName { get; set; }
-		public RowMarginControlDisplayMode RowMarginControlDisplayMode { get; set; }
+		public string IsCheckBoxEnabledFieldName { get; }
+		public string ExpandStateFieldName { get; }
+		public RowMarginControlDisplayMode RowMarginControlDisplayMode { get; }
 		public double RowIndent { get; }
 		public int ServiceIndentsCount { get; }
-		public bool ShowHorizontalLines { get; set; }
+		public bool ShowHorizontalLines { get; }
 		public IList<ColumnBase> VisibleColumns { get; }
-		public bool AllowHorizontalScrollingVirtualization { get; set; }
-		public bool AutoWidth { get; set; }
+		public bool AllowHorizontalScrollingVirtualization { get; }
+		public bool AutoWidth { get; }
 		public FrameworkElement ScrollContentPresenter { get; }
 		public int GetNodeVisibleIndex(TreeListNode node) { return default; }
 		public TreeListNode GetNodeByVisibleIndex(int visibleIndex) { return default; }

@@ -1,12 +1,6 @@
 // Stand-in for the control suite's dependency property registration helper (absent framework).
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Input;
-using System.Windows.Media;
 namespace DevExpress.Garsator.Utils {
 	public static class DependencyPropertyManager {
 		public static DependencyProperty Register(string name, Type propertyType, Type ownerType, PropertyMetadata typeMetadata) { return default; }

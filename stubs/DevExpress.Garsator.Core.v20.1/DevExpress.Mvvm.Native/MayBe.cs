@@ -1,12 +1,5 @@
 // Stand-in for the control suite's null-safe chaining helpers (absent framework).
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Input;
-using System.Windows.Media;
 namespace DevExpress.Mvvm.Native {
 	public static class MayBe {
 		public static TR With<TI, TR>(this TI input, Func<TI, TR> evaluator) where TI : class where TR : class { return default; }

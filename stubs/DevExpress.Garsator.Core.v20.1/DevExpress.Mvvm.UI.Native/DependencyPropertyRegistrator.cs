@@ -1,12 +1,6 @@
 // Stand-in for the control suite's fluent dependency property registration helper (absent framework).
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Input;
-using System.Windows.Media;
 namespace DevExpress.Mvvm.UI.Native {
 	public class DependencyPropertyRegistrator<T> where T : DependencyObject {
 		public static DependencyPropertyRegistrator<T> New() { return default; }
