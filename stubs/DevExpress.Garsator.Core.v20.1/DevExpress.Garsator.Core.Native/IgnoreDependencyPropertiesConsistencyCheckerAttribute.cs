@@ -1,6 +1,6 @@
-// Stand-in for the control suite's marker that skips the dependency-property consistency check (absent framework).
+// Stand-in for the control suite's dependency property checker opt-out attribute (absent framework).
 using System;
 namespace DevExpress.Garsator.Core.Native {
-    public class IgnoreDependencyPropertiesConsistencyCheckerAttribute : Attribute {
-    }
+	public class IgnoreDependencyPropertiesConsistencyCheckerAttribute : Attribute {
+	}
 }

@@ -10,5 +10,7 @@ namespace DevExpress.Garsator.Core.Native {
         public static T FindLayoutOrVisualParentObject<T>(DependencyObject child, bool useLogicalTree) where T : class { return default; }
         public static T FindElementByType<T>(this DependencyObject element) where T : DependencyObject { return default; }
         public static bool IsInVisualTree(this DependencyObject element) { return default; }
+		public static FrameworkElement GetTopLevelVisual(FrameworkElement element) { return default; }
+		public static bool IsPointInsideElementBounds(Point point, FrameworkElement element, Thickness margin) { return default; }
     }
 }

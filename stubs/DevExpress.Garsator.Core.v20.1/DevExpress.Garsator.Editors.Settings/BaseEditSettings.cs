@@ -1,5 +1,6 @@
 // Stand-in for the control suite's editor settings (absent framework).
+using System.Windows;
 namespace DevExpress.Garsator.Editors.Settings {
-    public class BaseEditSettings {
+    public class BaseEditSettings : DependencyObject {
     }
 }

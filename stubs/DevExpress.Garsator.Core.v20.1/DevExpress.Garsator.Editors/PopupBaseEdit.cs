@@ -1,6 +1,10 @@
 // Stand-in for the control suite's editor with a popup (absent framework).
+using System.Windows;
+using System.Windows.Controls;
 namespace DevExpress.Garsator.Editors {
-    public class PopupBaseEdit : BaseEdit {
+    public class PopupBaseEdit : TextEdit {
         public bool IsPopupOpen { get; set; }
+		public static readonly DependencyProperty PopupContentTemplateProperty = DependencyProperty.Register("PopupContentTemplate", typeof(ControlTemplate), typeof(PopupBaseEdit), new PropertyMetadata(null));
+		public void ClosePopup() { }
     }
 }

@@ -1,6 +1,8 @@
 // Stand-in for the control suite's text editor (absent framework).
 using System.Windows.Controls;
+using System.Windows;
 namespace DevExpress.Garsator.Editors {
-    public class TextEdit : Control {
+    public class TextEdit : BaseEdit {
+		public static readonly DependencyProperty EditValueProperty = DependencyProperty.Register("EditValue", typeof(object), typeof(TextEdit), new PropertyMetadata(null));
     }
 }

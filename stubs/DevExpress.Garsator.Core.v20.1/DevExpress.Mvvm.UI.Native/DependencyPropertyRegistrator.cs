@@ -52,5 +52,7 @@ namespace DevExpress.Mvvm.UI.Native {
         public DependencyPropertyRegistrator<T> RegisterAttached<TProperty>(Expression<Func<T, TProperty>> getMethodName, out DependencyProperty propertyField, TProperty defaultValue, Action<T, DependencyPropertyChangedEventArgs> changedCallback) { propertyField = default; return default; }
         public DependencyPropertyRegistrator<T> OverrideMetadata(DependencyProperty property, Action<T> changedCallback, Func<T, bool, bool> coerceCallback) { return default; }
         public DependencyPropertyRegistrator<T> OverrideMetadata(DependencyProperty property, Action<T> changedCallback, Func<T, IEnumerable, IEnumerable> coerceCallback) { return default; }
+		public DependencyPropertyRegistrator<T> RegisterReadOnly<TProperty>(System.Linq.Expressions.Expression<Func<T, TProperty>> property, out DependencyPropertyKey propertyFieldKey, out DependencyProperty propertyField, TProperty defaultValue, Action<T, DependencyPropertyChangedEventArgs> changedCallback) { propertyFieldKey = null; propertyField = null; return default; }
+		public DependencyPropertyRegistrator<T> RegisterAttachedReadOnly<TTarget, TProperty>(System.Linq.Expressions.Expression<Func<TTarget, TProperty>> getMethod, out DependencyPropertyKey propertyFieldKey, out DependencyProperty propertyField, TProperty defaultValue) { propertyFieldKey = null; propertyField = null; return default; }
     }
 }

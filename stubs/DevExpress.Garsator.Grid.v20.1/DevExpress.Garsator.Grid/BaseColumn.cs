@@ -1,5 +1,6 @@
 // Stand-in for the control suite's grid column base (absent framework).
+using System.Windows;
 namespace DevExpress.Garsator.Grid {
-    public class BaseColumn {
+    public class BaseColumn : DependencyObject {
     }
 }

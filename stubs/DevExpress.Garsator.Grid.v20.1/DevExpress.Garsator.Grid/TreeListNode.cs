@@ -2,5 +2,8 @@
 namespace DevExpress.Garsator.Grid {
     public class TreeListNode {
         public int Level { get; }
+		public TreeListNode RootNode { get; }
+		public object Content { get; }
+		public void ExpandAll() { }
     }
 }

@@ -1,0 +1,8 @@
+// Stand-in for the control suite's filter editor (absent framework).
+using System;
+using System.Windows.Controls;
+namespace DevExpress.Garsator.Core.FilteringUI {
+	public class FilterEditorControl : Control {
+		public event EventHandler<QueryParametersEventArgs> QueryParameters;
+	}
+}

@@ -1,0 +1,6 @@
+// Stand-in for the control suite's global compatibility switches (absent framework).
+namespace DevExpress.Garsator.Core {
+	public static class CompatibilitySettings {
+		public static bool UseLegacyFilterPanel { get; }
+	}
+}

@@ -1,0 +1,11 @@
+// Stand-in for the control suite's tab control (absent framework).
+using System;
+using System.Windows;
+using System.Windows.Controls;
+namespace DevExpress.Garsator.Core {
+	public class DXTabControl : Control {
+		public static readonly DependencyProperty SelectedItemProperty = DependencyProperty.Register("SelectedItem", typeof(object), typeof(DXTabControl), new PropertyMetadata(null));
+		public int SelectedIndex { get; set; }
+		public event EventHandler<TabControlSelectionChangedEventArgs> SelectionChanged;
+	}
+}

@@ -1,0 +1,6 @@
+// Stand-in for the control suite's drop position (absent framework).
+namespace DevExpress.Garsator.Core {
+	public enum DropPosition {
+		After
+	}
+}

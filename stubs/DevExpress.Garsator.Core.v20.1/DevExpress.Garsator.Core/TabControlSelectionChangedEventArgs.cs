@@ -1,0 +1,8 @@
+// Stand-in for the control suite's tab control selection change arguments (absent framework).
+using System;
+namespace DevExpress.Garsator.Core {
+	public class TabControlSelectionChangedEventArgs : EventArgs {
+		public object OldSelectedItem { get; }
+		public int NewSelectedIndex { get; }
+	}
+}

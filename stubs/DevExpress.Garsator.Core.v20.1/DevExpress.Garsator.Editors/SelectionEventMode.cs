@@ -1,0 +1,5 @@
+// Stand-in for the control suite's selection event modes (absent framework).
+namespace DevExpress.Garsator.Editors {
+	public enum SelectionEventMode {
+	}
+}

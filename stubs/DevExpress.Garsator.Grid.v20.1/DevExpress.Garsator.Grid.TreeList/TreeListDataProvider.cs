@@ -1,0 +1,6 @@
+// Stand-in for the control suite's tree list data provider (absent framework).
+namespace DevExpress.Garsator.Grid.TreeList {
+	public class TreeListDataProvider {
+		public TreeListDataController Controller { get; }
+	}
+}

@@ -1,0 +1,6 @@
+// Stand-in for the control suite's grid view base for the grid control (absent framework).
+namespace DevExpress.Garsator.Grid {
+	public abstract class GridViewBase : DataViewBase {
+		public GridControl Grid { get; }
+	}
+}

@@ -1,0 +1,6 @@
+// Stand-in for the control suite's grid navigation styles (absent framework).
+namespace DevExpress.Garsator.Grid {
+	public enum GridViewNavigationStyle {
+		None
+	}
+}

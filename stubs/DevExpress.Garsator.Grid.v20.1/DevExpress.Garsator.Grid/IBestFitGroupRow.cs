@@ -1,0 +1,5 @@
+// Stand-in for the control suite's best-fit group row contract (absent framework).
+namespace DevExpress.Garsator.Grid {
+	public interface IBestFitGroupRow {
+	}
+}

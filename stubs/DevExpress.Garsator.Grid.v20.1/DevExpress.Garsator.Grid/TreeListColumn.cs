@@ -1,0 +1,5 @@
+// Stand-in for the control suite's tree list column (absent framework).
+namespace DevExpress.Garsator.Grid {
+	public class TreeListColumn : ColumnBase {
+	}
+}
