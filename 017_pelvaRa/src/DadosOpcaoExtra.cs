@@ -7,7 +7,14 @@ public enum TipoOpcaoItens {
     Guarnicao,
     Combo,
     UnicaVenda,
-    Opcao
+    Opcao,
+    nenhum,
+    opcaoKG,
+    opcaoLivre,
+    opcaoExtra1,
+    opcaoExtra2,
+    opcaoExtra3,
+    opcaoExtra4
 }
 
 namespace pelvaRa

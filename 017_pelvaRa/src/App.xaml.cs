@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace pelvaRa
+{
+    public partial class App : Application
+    {
+    }
+}

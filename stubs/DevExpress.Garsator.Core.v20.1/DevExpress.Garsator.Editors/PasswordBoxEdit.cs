@@ -1,0 +1,29 @@
+// Stand-in for the control suite's password editor (absent framework), a ContentControl holding WPF's PasswordBox; Text is the typed password.
+using System.Windows.Controls;
+using System.Windows.Input;
+
+namespace DevExpress.Garsator.Editors
+{
+    public partial class PasswordBoxEdit : ContentControl
+    {
+        private readonly PasswordBox caixa = new PasswordBox();
+
+        public PasswordBoxEdit()
+        {
+            Content = caixa;
+        }
+
+        public string Text
+        {
+            get { return caixa.Password; }
+            set { caixa.Password = value; }
+        }
+
+        protected override void OnGotKeyboardFocus(KeyboardFocusChangedEventArgs e)
+        {
+            base.OnGotKeyboardFocus(e);
+            if (e.NewFocus == this)
+                caixa.Focus();
+        }
+    }
+}

@@ -1,0 +1,28 @@
+// Stand-in for the control suite's grid column (absent framework), built on WPF's DataGridTemplateColumn; without a CellTemplate it shows the FieldName value.
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Data;
+using DevExpress.Garsator.Editors.Settings;
+
+namespace DevExpress.Garsator.Grid
+{
+    public partial class GridColumn : DataGridTemplateColumn
+    {
+        public string FieldName { get; set; }
+        public UnboundColumnType UnboundType { get; set; }
+        public SpinEditSettings EditSettings { get; set; }
+
+        protected override FrameworkElement GenerateElement(DataGridCell cell, object dataItem)
+        {
+            if (CellTemplate != null || string.IsNullOrEmpty(FieldName))
+                return base.GenerateElement(cell, dataItem);
+
+            Binding binding = new Binding(FieldName);
+            if (EditSettings != null && !string.IsNullOrEmpty(EditSettings.Mask))
+                binding.StringFormat = "{0:" + EditSettings.Mask + "}";
+            TextBlock texto = new TextBlock();
+            texto.SetBinding(TextBlock.TextProperty, binding);
+            return texto;
+        }
+    }
+}
