@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Windows;
+using System.Windows.Markup;
 using DevExpress.Garsator.Core;
 using pelvaRa.LocalDB;
 
@@ -17,6 +19,8 @@ namespace pelvaRa
         public ConfigWindow()
         {
             InitializeComponent();
+            // Bindings parse numbers in the window's language, so it follows the machine's culture (decimal comma).
+            Language = XmlLanguage.GetLanguage(CultureInfo.CurrentCulture.IetfLanguageTag);
 
             cbeModeloBalanca.Items.AddRange(Funcoes.ObterModeloBalancas());
             cbeModoImpressao.Items.Add("Direto");
