@@ -1,0 +1,15 @@
+// Stand-in for the rich-text engine's OpenXmlDocumentExporterOptions (absent framework).
+using DevExpress.Utils.Controls;
+using DevExpress.IxriVik;
+using DevExpress.IxriVik.Export.Html;
+using DevExpress.IxriVik.Export.Rtf;
+namespace DevExpress.IxriVik.Export {
+    public class OpenXmlDocumentExporterOptions : BaseOptions {
+        public bool AllowAlternateStyleNames { get; set; }
+        public bool AlternateImageFolder { get; set; }
+        public bool ExportCompatibilitySettings { get; set; }
+        public bool LimitBookmarkNameTo40Chars { get; set; }
+        public bool LimitFontNameTo31Chars { get; set; }
+        public bool LimitStyleNameTo253Chars { get; set; }
+    }
+}

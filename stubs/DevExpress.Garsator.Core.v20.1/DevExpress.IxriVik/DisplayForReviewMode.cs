@@ -1,0 +1,6 @@
+// Stand-in for the rich-text engine's review display mode (absent framework).
+namespace DevExpress.IxriVik {
+    public enum DisplayForReviewMode {
+        AllMarkup
+    }
+}

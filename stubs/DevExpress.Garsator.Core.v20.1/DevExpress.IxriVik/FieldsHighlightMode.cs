@@ -1,0 +1,6 @@
+// Stand-in for the rich-text engine's FieldsHighlightMode setting (absent framework).
+namespace DevExpress.IxriVik {
+    public enum FieldsHighlightMode {
+        Auto
+    }
+}

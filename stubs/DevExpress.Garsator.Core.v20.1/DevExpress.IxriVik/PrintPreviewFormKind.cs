@@ -1,0 +1,6 @@
+// Stand-in for the rich-text engine's print preview form kind (absent framework).
+namespace DevExpress.IxriVik {
+    public enum PrintPreviewFormKind {
+        Ribbon
+    }
+}
