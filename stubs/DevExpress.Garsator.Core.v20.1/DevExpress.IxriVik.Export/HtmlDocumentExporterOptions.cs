@@ -1,10 +1,7 @@
 // Stand-in for the rich-text engine's HtmlDocumentExporterOptions (absent framework).
-using DevExpress.Utils.Controls;
-using DevExpress.IxriVik;
 using DevExpress.IxriVik.Export.Html;
-using DevExpress.IxriVik.Export.Rtf;
 namespace DevExpress.IxriVik.Export {
-    public class HtmlDocumentExporterOptions : BaseOptions {
+    public class HtmlDocumentExporterOptions : DocumentExporterOptions {
         public CssPropertiesExportType CssPropertiesExportType { get; set; }
         public bool DefaultCharacterPropertiesExportToCss { get; set; }
         public bool EmbedImages { get; set; }
@@ -14,7 +11,6 @@ namespace DevExpress.IxriVik.Export {
         public ExportImageSize ExportImageSize { get; set; }
         public bool ExportListItemStyle { get; set; }
         public ExportRootTag ExportRootTag { get; set; }
-        public DocumentPropertyNames ExportedDocumentProperties { get; set; }
         public HtmlFontUnit FontUnit { get; set; }
         public string FootNoteNamePrefix { get; set; }
         public string FootNoteNumberStringFormat { get; set; }
@@ -25,7 +21,6 @@ namespace DevExpress.IxriVik.Export {
         public bool KeepLineSpacing { get; set; }
         public int OverrideImageResolution { get; set; }
         public string TabMarker { get; set; }
-        public string TargetUri { get; set; }
         public bool UnderlineTocHyperlinks { get; set; }
         public UriExportType UriExportType { get; set; }
         public bool UseFontSubstitution { get; set; }

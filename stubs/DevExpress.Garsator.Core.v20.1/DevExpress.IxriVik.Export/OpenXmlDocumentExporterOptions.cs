@@ -1,10 +1,6 @@
 // Stand-in for the rich-text engine's OpenXmlDocumentExporterOptions (absent framework).
-using DevExpress.Utils.Controls;
-using DevExpress.IxriVik;
-using DevExpress.IxriVik.Export.Html;
-using DevExpress.IxriVik.Export.Rtf;
 namespace DevExpress.IxriVik.Export {
-    public class OpenXmlDocumentExporterOptions : BaseOptions {
+    public class OpenXmlDocumentExporterOptions : DocumentExporterOptions {
         public bool AllowAlternateStyleNames { get; set; }
         public bool AlternateImageFolder { get; set; }
         public bool ExportCompatibilitySettings { get; set; }

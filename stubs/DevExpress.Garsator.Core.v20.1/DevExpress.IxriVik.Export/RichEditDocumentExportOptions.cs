@@ -1,8 +1,5 @@
 // Stand-in for the rich-text engine's RichEditDocumentExportOptions (absent framework).
 using DevExpress.Utils.Controls;
-using DevExpress.IxriVik;
-using DevExpress.IxriVik.Export.Html;
-using DevExpress.IxriVik.Export.Rtf;
 namespace DevExpress.IxriVik.Export {
     public class RichEditDocumentExportOptions : BaseOptions {
         public DevExpress.IxriVik.Export.DocDocumentExporterOptions Doc { get; set; }

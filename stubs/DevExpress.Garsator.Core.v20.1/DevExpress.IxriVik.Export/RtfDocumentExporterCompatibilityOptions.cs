@@ -1,8 +1,5 @@
 // Stand-in for the rich-text engine's RtfDocumentExporterCompatibilityOptions (absent framework).
 using DevExpress.Utils.Controls;
-using DevExpress.IxriVik;
-using DevExpress.IxriVik.Export.Html;
-using DevExpress.IxriVik.Export.Rtf;
 namespace DevExpress.IxriVik.Export {
     public class RtfDocumentExporterCompatibilityOptions : BaseOptions {
         public RtfRunBackColorExportMode BackColorExportMode { get; set; }

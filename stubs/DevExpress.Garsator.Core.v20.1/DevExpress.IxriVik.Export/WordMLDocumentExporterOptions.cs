@@ -1,11 +1,5 @@
 // Stand-in for the rich-text engine's WordMLDocumentExporterOptions (absent framework).
-using DevExpress.Utils.Controls;
-using DevExpress.IxriVik;
-using DevExpress.IxriVik.Export.Html;
-using DevExpress.IxriVik.Export.Rtf;
 namespace DevExpress.IxriVik.Export {
-    public class WordMLDocumentExporterOptions : BaseOptions {
-        public DocumentPropertyNames ExportedDocumentProperties { get; set; }
-        public string TargetUri { get; set; }
+    public class WordMLDocumentExporterOptions : DocumentExporterOptions {
     }
 }

@@ -1,8 +1,6 @@
 // Stand-in for the rich-text engine's HtmlDocumentImporterOptions (absent framework).
-using DevExpress.Utils.Controls;
-using DevExpress.IxriVik;
 namespace DevExpress.IxriVik.Import {
-    public class HtmlDocumentImporterOptions : BaseOptions {
+    public class HtmlDocumentImporterOptions : DocumentImporterOptions {
         public bool AsyncImageLoading { get; set; }
         public bool AutoDetectEncoding { get; set; }
         public System.Text.Encoding Encoding { get; set; }
@@ -11,6 +9,5 @@ namespace DevExpress.IxriVik.Import {
         public bool IgnoreMetaCharset { get; set; }
         public int ImageScalingDpi { get; set; }
         public bool ReplaceSpaceWithNonBreakingSpaceInsidePre { get; set; }
-        public string SourceUri { get; set; }
     }
 }

@@ -1,6 +1,5 @@
 // Stand-in for the rich-text engine's UpdateFieldOptions (absent framework).
 using DevExpress.Utils.Controls;
-using DevExpress.IxriVik;
 namespace DevExpress.IxriVik.Import {
     public class UpdateFieldOptions : BaseOptions {
         public bool Date { get; set; }

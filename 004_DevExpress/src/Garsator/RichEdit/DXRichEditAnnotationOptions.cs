@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using DevExpress.Utils.Controls;
 using DevExpress.Garsator.Office;
-using DevExpress.Garsator.RichEdit.Native;
 using DevExpress.IxriVik;
 using DevExpress.IxriVik.API.Native;
 

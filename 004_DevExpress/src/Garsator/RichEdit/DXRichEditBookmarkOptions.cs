@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Media;
-using DevExpress.Utils.Internal;
 using DevExpress.Utils.Controls;
 using DevExpress.Garsator.RichEdit;
 

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Markup;
-using DevExpress.Garsator.Utils;
 using DevExpress.IxriVik;
 using DevExpress.IxriVik.Import;
 namespace DevExpress.Garsator.RichEdit {

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Markup;
-using DevExpress.Garsator.Utils;
 using DevExpress.IxriVik;
 namespace DevExpress.Garsator.RichEdit {
 	#region DocumentSaveOptions

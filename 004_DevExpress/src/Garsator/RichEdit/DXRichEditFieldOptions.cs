@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Media;
-using DevExpress.Garsator.Utils;
 using DevExpress.IxriVik;
 
 namespace DevExpress.Garsator.RichEdit {

@@ -1,5 +1,4 @@
 namespace DevExpress.Garsator.RichEdit {
-	using DevExpress.Mvvm.UI.Native;
 	using System;
 	using System.Linq;
 	using System.Text;

@@ -1,7 +1,6 @@
 namespace DevExpress.Garsator.RichEdit {
     using DevExpress.Office;
     using DevExpress.Utils.Controls;
-    using DevExpress.XtraPrinting.Preview;
     using DevExpress.IxriVik;
     using DevExpress.IxriVik.Export;
     using System.Diagnostics.CodeAnalysis;

@@ -4,7 +4,6 @@ namespace DevExpress.Garsator.RichEdit {
     using DevExpress.Office.Utils;
     using DevExpress.IxriVik;
     using DevExpress.IxriVik.Import;
-    using DevExpress.IxriVik.Import.OpenXml;
     using System;
     using System.Windows;
     using System.ComponentModel;

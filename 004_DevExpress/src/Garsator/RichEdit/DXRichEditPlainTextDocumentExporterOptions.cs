@@ -4,7 +4,6 @@ namespace DevExpress.Garsator.RichEdit {
     using DevExpress.Office.Design;
     using DevExpress.Utils;
     using DevExpress.IxriVik.Export;
-    using DevExpress.IxriVik.Export.PlainText;
     using DevExpress.IxriVik.Model;
     #region DXRichEditPlainTextDocumentExporterOptions
     /// <summary>

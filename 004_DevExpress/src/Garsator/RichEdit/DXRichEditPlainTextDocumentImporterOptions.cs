@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Text;
 using System.Windows;
 using DevExpress.Utils;
-using DevExpress.Garsator.RichEdit.Commands;
 using DevExpress.IxriVik.Import;
 
 namespace DevExpress.Garsator.RichEdit {

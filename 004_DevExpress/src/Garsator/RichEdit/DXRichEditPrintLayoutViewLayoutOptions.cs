@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Windows;
 using DevExpress.Utils;
-using DevExpress.Garsator.RichEdit.Commands;
 using DevExpress.IxriVik;
 
 namespace DevExpress.Garsator.RichEdit {

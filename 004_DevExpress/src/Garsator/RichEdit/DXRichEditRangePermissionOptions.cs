@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Windows;
 using DevExpress.Utils;
-using DevExpress.Garsator.RichEdit.Internal;
 using DevExpress.IxriVik;
 using Color = System.Windows.Media.Color;
 

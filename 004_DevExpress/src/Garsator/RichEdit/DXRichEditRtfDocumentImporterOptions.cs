@@ -6,7 +6,6 @@ using System.Windows.Threading;
 using DevExpress.IxriVik;
 using DevExpress.IxriVik.Import;
 using DevExpress.Office.Utils;
-using DevExpress.Garsator.RichEdit.Native;
 namespace DevExpress.Garsator.RichEdit {
 	/// <summary>
 	/// Bindable mirror of the engine's RTF importer options, with nested field-update options that

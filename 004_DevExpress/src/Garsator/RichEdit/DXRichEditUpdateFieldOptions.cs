@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Windows;
-using DevExpress.Mvvm.Native;
 using DevExpress.IxriVik.Export;
 using DevExpress.IxriVik.Import;
 

@@ -1,6 +1,5 @@
 using System.Drawing;
 using DevExpress.IxriVik.Commands;
-using DevExpress.Garsator.RichEdit.Ruler;
 using DevExpress.IxriVik.Internal.PrintLayout;
 namespace DevExpress.IxriVik.Ruler {
 	#region TabTypeToggleBackgroundHotZone

@@ -1,7 +1,6 @@
 using DevExpress.Utils;
 using DevExpress.Garsator.RichEdit.UI;
 using DevExpress.IxriVik.Forms;
-using DevExpress.IxriVik.Forms.Presenters;
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.POCO;
 using DevExpress.Mvvm.DataAnnotations;

@@ -11,7 +11,6 @@ using DevExpress.Utils;
 using DevExpress.Garsator.Core;
 using DevExpress.Garsator.Core.Native;
 using DevExpress.Garsator.Editors;
-using DevExpress.Garsator.Utils.Native;
 using MathRect = System.Windows.Rect;
 using MathSize = System.Windows.Size;
 #endregion

@@ -12,8 +12,6 @@ using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using DevExpress.Images;
 using DevExpress.Office.Utils;
-using DevExpress.Utils.Internal;
-using DevExpress.XtraPrinting;
 using DevExpress.IxriVik;
 using DevExpress.IxriVik.Commands;
 using DevExpress.IxriVik.Forms;
@@ -22,12 +20,8 @@ using DevExpress.IxriVik.Localization;
 using DevExpress.IxriVik.Model;
 using DevExpress.IxriVik.Utils;
 using DevExpress.Garsator.Core;
-using DevExpress.Garsator.Core.CodedUISupport;
-using DevExpress.Garsator.Core.Commands;
-using DevExpress.Garsator.Core.Serialization;
 using Point = System.Drawing.Point;
 using Size = System.Drawing.Size;
-using DevExpress.Utils.About;
 
 namespace DevExpress.Garsator.RichEdit.UI {
     abstract class TableStyleCommand : ICommand {

@@ -1,0 +1,6 @@
+// Stand-in for the control suite's bar manager (absent framework).
+using System.Windows.Controls;
+namespace DevExpress.Garsator.Bars {
+    public class BarManager : ContentControl {
+    }
+}

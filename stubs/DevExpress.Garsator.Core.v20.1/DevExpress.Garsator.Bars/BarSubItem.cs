@@ -1,0 +1,10 @@
+// Stand-in for the control suite's sub-menu bar item (absent framework).
+using System.Collections.ObjectModel;
+using System.Windows;
+using System.Windows.Markup;
+namespace DevExpress.Garsator.Bars {
+    [ContentProperty("Items")]
+    public class BarSubItem : FrameworkContentElement {
+        public ObservableCollection<object> Items { get; } = new ObservableCollection<object>();
+    }
+}

@@ -1,0 +1,6 @@
+// Stand-in for the control suite's dialog window (absent framework).
+using System.Windows;
+namespace DevExpress.Garsator.Core {
+    public class DXDialogWindow : Window {
+    }
+}

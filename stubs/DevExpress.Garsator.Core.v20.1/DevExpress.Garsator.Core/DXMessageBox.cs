@@ -1,0 +1,9 @@
+// Stand-in for the control suite's message box (absent framework).
+using System.Windows;
+namespace DevExpress.Garsator.Core {
+    public static class DXMessageBox {
+        public static MessageBoxResult Show(string messageBoxText, string caption, MessageBoxButton button, MessageBoxImage icon) {
+            return default;
+        }
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for the control suite's theme manager (absent framework).
+using System.Windows;
+namespace DevExpress.Garsator.Core {
+    public static class ThemeManager {
+        public static readonly DependencyProperty ThemeNameProperty = DependencyProperty.RegisterAttached("ThemeName", typeof(string), typeof(ThemeManager));
+        public static ThemeTreeWalker GetTreeWalker(DependencyObject obj) {
+            return default;
+        }
+        public static void SetThemeName(DependencyObject obj, string value) {
+        }
+    }
+}

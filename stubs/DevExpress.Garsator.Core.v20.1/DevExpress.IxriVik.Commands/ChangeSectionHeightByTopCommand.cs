@@ -1,0 +1,11 @@
+// Stand-in for the rich-text engine's section height command (absent framework).
+namespace DevExpress.IxriVik.Commands {
+    public class ChangeSectionHeightByTopCommand {
+        public ChangeSectionHeightByTopCommand(IRichEditControl control, SectionProperties sectionProperties, int columnIndex, int value) {
+        }
+        public void GetNewSection(SectionProperties sectionProperties) {
+        }
+        public void Execute() {
+        }
+    }
+}
