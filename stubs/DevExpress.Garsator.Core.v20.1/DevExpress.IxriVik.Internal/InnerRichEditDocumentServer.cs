@@ -3,5 +3,7 @@ using DevExpress.IxriVik.Model;
 namespace DevExpress.IxriVik.Internal {
     public class InnerRichEditDocumentServer {
         public DocumentModel DocumentModel { get; set; }
+        public void RaiseUpdateUI() {
+        }
     }
 }

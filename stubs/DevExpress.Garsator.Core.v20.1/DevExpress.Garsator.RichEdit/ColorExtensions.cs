@@ -1,5 +1,5 @@
 // Stand-in for the control suite's color conversion helpers (absent framework).
-namespace DevExpress.Garsator {
+namespace DevExpress.Garsator.RichEdit {
     public static class ColorExtensions {
         public static System.Drawing.Color ToDrawingColor(this System.Windows.Media.Color color) {
             return default;

@@ -1,0 +1,7 @@
+// Stand-in for the control suite's bar item click event arguments (absent framework).
+using System.Windows;
+namespace DevExpress.Garsator.Bars {
+    public class ItemClickEventArgs : RoutedEventArgs {
+        public BarItem Item { get; set; }
+    }
+}

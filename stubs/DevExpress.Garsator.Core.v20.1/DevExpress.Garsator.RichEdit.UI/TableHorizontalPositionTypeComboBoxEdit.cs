@@ -1,8 +1,0 @@
-// Stand-in for the rich-text control's table position editor (absent framework).
-using System.Collections.Generic;
-using DevExpress.IxriVik.Model;
-namespace DevExpress.Garsator.RichEdit.UI {
-    public class TableHorizontalPositionTypeComboBoxEdit {
-        public static Dictionary<HorizontalAnchorTypes, RichEditControlStringId> HorizontalAnchorTypesTable { get; set; }
-    }
-}

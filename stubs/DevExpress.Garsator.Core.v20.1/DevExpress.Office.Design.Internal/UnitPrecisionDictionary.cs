@@ -1,6 +1,0 @@
-// Stand-in for the office designer's unit precision table (absent framework).
-namespace DevExpress.Office.Design.Internal {
-    public class UnitPrecisionDictionary {
-        public static UnitPrecisionDictionary DefaultPrecisions { get; set; }
-    }
-}

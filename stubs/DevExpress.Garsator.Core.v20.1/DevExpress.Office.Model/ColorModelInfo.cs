@@ -1,0 +1,8 @@
+// Stand-in for the office engine's color model info (absent framework).
+namespace DevExpress.Office.Model {
+    public class ColorModelInfo {
+        public static int GetColorIndex(ColorModelInfoCache cache, System.Drawing.Color color) {
+            return default;
+        }
+    }
+}

@@ -1,0 +1,5 @@
+// Stand-in for the office engine's color model info cache (absent framework).
+namespace DevExpress.Office.Model {
+    public class ColorModelInfoCache {
+    }
+}
