@@ -2,10 +2,6 @@
 namespace DevExpress.Portable {
     public struct PortablePadding {
         public PortablePadding(int left, int top, int right, int bottom) {
-            Left = left;
-            Top = top;
-            Right = right;
-            Bottom = bottom;
         }
         public int Left { get; }
         public int Top { get; }
