@@ -1,4 +1,5 @@
 // Stand-in for the control suite's bar button item (absent framework).
+using System.Windows;
 namespace DevExpress.Garsator.Bars {
     public class BarButtonItem : BarItem {
     }

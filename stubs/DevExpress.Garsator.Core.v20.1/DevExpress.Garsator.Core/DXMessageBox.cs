@@ -5,5 +5,8 @@ namespace DevExpress.Garsator.Core {
         public static MessageBoxResult Show(string messageBoxText) {
             return default;
         }
+        public static MessageBoxResult Show(string messageBoxText, string caption, MessageBoxButton button, MessageBoxImage icon) {
+            return default;
+        }
     }
 }

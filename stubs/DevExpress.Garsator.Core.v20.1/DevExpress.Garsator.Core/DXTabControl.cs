@@ -3,7 +3,7 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 namespace DevExpress.Garsator.Core {
-	public class DXTabControl : Control {
+	public class DXTabControl : TabControl {
 		public static readonly DependencyProperty SelectedItemProperty = DependencyProperty.Register("SelectedItem", typeof(object), typeof(DXTabControl), new PropertyMetadata(null));
 		public int SelectedIndex { get; set; }
 		public event EventHandler<TabControlSelectionChangedEventArgs> SelectionChanged;

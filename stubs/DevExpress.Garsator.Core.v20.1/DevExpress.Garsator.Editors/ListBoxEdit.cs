@@ -1,8 +1,10 @@
 // Stand-in for the control suite's list box editor (absent framework).
 using System.Collections;
+using System.Windows;
+using System.Windows.Controls;
 namespace DevExpress.Garsator.Editors {
-    public class ListBoxEdit : BaseEdit {
-        public IEnumerable ItemsSource { get; set; }
+    public class ListBoxEdit : ListBox {
         public bool AllowItemHighlighting { get; set; }
+        public event RoutedEventHandler SelectedIndexChanged;
     }
 }

@@ -2,6 +2,7 @@
 using System.Windows.Controls;
 using System.Windows.Input;
 
+using System.Windows;
 namespace DevExpress.Garsator.Editors
 {
     public partial class PasswordBoxEdit : ContentControl
@@ -24,6 +25,11 @@ namespace DevExpress.Garsator.Editors
             base.OnGotKeyboardFocus(e);
             if (e.NewFocus == this)
                 caixa.Focus();
+        }
+        public static readonly DependencyProperty PasswordProperty = DependencyProperty.Register("Password", typeof(string), typeof(PasswordBoxEdit));
+        public string Password {
+            get { return (string)GetValue(PasswordProperty); }
+            set { SetValue(PasswordProperty, value); }
         }
     }
 }

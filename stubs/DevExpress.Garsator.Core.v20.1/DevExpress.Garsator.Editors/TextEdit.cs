@@ -4,5 +4,8 @@ using System.Windows;
 namespace DevExpress.Garsator.Editors {
     public class TextEdit : BaseEdit {
 		public static readonly DependencyProperty EditValueProperty = DependencyProperty.Register("EditValue", typeof(object), typeof(TextEdit), new PropertyMetadata(null));
+        public object EditValue { get; set; }
+        public void SelectAll() {
+        }
     }
 }

@@ -2,7 +2,7 @@
 using System.Windows;
 namespace DevExpress.Mvvm.UI.Interactivity {
     public class Behavior<T> : Freezable where T : DependencyObject {
-        protected T AssociatedObject { get; }
+        protected T AssociatedObject { get; set; }
         protected virtual void OnAttached() { }
         protected virtual void OnDetaching() { }
         protected override Freezable CreateInstanceCore() { return default; }
