@@ -1,0 +1,6 @@
+// Stand-in for the diagram core's localizer (absent framework).
+namespace DevExpress.Diagram.Core.Localization {
+    public static class DiagramControlLocalizer {
+        public static string GetString(DiagramControlStringId id) { return default; }
+    }
+}

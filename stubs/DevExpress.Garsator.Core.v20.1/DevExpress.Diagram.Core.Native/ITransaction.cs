@@ -1,0 +1,9 @@
+// Stand-in for the diagram core's transaction contract (absent framework).
+using System;
+using System.Collections.Generic;
+using System.Windows;
+using DevExpress.Diagram.Core;
+namespace DevExpress.Diagram.Core.Native {
+    public interface ITransaction {
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for the diagram core's paper size calculator (absent framework).
+using System;
+using System.Collections.Generic;
+using System.Windows;
+using DevExpress.Diagram.Core;
+namespace DevExpress.Diagram.Core.Native {
+    public static class PaperSizeCalculator {
+        public static string GetForcedKindsPrefix(System.Drawing.Printing.PaperKind paperKind, string format) { return default; }
+    }
+}

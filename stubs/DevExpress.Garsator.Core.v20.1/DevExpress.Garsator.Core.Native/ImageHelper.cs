@@ -1,0 +1,13 @@
+// Stand-in for the control suite's image helper (absent framework).
+using System;
+using System.IO;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Media;
+using System.Windows.Media.Imaging;
+using System.Windows.Markup;
+namespace DevExpress.Garsator.Core.Native {
+    public static class ImageHelper {
+        public static BitmapImage CreateImageFromStream(Stream stream) { return default; }
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for the MVVM helpers' sequence extensions (absent framework).
+using System;
+using System.Collections.Generic;
+namespace DevExpress.Mvvm.Native {
+    public static class LinqExtensions {
+        public static void ForEach<T>(this IEnumerable<T> source, Action<T> action) { }
+    }
+}
