@@ -6,6 +6,8 @@ namespace DevExpress.Diagram.Core.Localization {
         PageSizeModeAutoSizeName,
         PageSizeModeAutoSizeDescription,
         PageSizeModeFillName,
-        PageSizeModeFillDescription
+        PageSizeModeFillDescription,
+        CornerRadius,
+        BorderThickness
     }
 }

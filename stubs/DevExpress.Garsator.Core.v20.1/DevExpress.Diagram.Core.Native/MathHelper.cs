@@ -7,5 +7,12 @@ namespace DevExpress.Diagram.Core.Native {
     public static class MathHelper {
         public static Point GetPointPosition(Point from, double ratio, Point to) { return default; }
         public static Point ScalePoint(this Point point, double scale) { return default; }
+        public static bool IsDragGesture(Point position, Point startPosition, double minDragDistance) { return default; }
+        public static Point OffsetPoint(this Point point, Point offset) { return default; }
+        public static Point InvertPoint(this Point point) { return default; }
+        public static Size CoerceNaNSize(this Size size, Size actualSize) { return default; }
+        public static Size CoerceMinSize(this Size size, Size minSize) { return default; }
+        public static bool IsNotaRect(this Rect rect) { return default; }
+        public static Point GetCenter(this Rect rect) { return default; }
     }
 }

@@ -1,8 +1,12 @@
 // Stand-in for the diagram core's diagram control contract (absent framework).
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
 using System.Windows;
+using DevExpress.Diagram.Core.Native;
 namespace DevExpress.Diagram.Core {
     public interface IDiagramControl {
+        double ZoomFactor { get; }
     }
 }

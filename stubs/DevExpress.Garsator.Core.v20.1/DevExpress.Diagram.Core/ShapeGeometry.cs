@@ -4,5 +4,8 @@ using System.Collections.Generic;
 using System.Windows;
 namespace DevExpress.Diagram.Core {
     public class ShapeGeometry {
+        public DevExpress.Mvvm.Native.Either<object, DevExpress.Utils.Svg.SvgImage> RenderElement { get; }
+        public string BackgroundColor { get; }
+        public string StrokeColor { get; }
     }
 }

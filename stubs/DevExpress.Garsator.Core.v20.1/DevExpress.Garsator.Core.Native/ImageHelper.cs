@@ -9,5 +9,6 @@ using System.Windows.Markup;
 namespace DevExpress.Garsator.Core.Native {
     public static class ImageHelper {
         public static BitmapImage CreateImageFromStream(Stream stream) { return default; }
+        public static ImageSource CreateImageSource(System.Drawing.Image image) { return default; }
     }
 }

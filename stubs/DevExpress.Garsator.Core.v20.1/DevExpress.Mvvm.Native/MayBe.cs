@@ -1,8 +1,11 @@
 // Stand-in for the MVVM helpers' maybe-monad extensions (absent framework).
 using System;
 using System.Collections.Generic;
+using System.Threading.Tasks;
 namespace DevExpress.Mvvm.Native {
     public static class MayBe {
         public static void Do<TI>(this TI input, Action<TI> action) where TI : class { }
+        public static TR With<TI, TR>(this TI input, Func<TI, TR> evaluator) where TI : class where TR : class { return default; }
+        public static TR Return<TI, TR>(this TI input, Func<TI, TR> evaluator, Func<TR> fallback) where TI : class { return default; }
     }
 }

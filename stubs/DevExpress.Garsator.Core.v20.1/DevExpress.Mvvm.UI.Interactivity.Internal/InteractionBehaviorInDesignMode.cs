@@ -7,6 +7,8 @@ namespace DevExpress.Mvvm.UI.Interactivity.Internal {
     public enum InteractionBehaviorInDesignMode {
         Default,
         Enabled,
-        AsInRuntime
+        AsInRuntime,
+        AsWell,
+        AsWellAsNotInDesignMode
     }
 }

@@ -1,0 +1,10 @@
+// Stand-in for the diagram core's background pages information (absent framework).
+using System;
+using System.Collections.Generic;
+using System.Windows;
+using DevExpress.Diagram.Core;
+namespace DevExpress.Diagram.Core.Native {
+    public class BackgroundPagesInfo {
+        public IEnumerable<BackgroundPageInfo> Pages { get; }
+    }
+}

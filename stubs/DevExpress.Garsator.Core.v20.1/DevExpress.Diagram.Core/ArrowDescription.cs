@@ -1,0 +1,13 @@
+// Stand-in for the diagram core's arrow description (absent framework).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows;
+using System.Windows.Media;
+using DevExpress.Diagram.Core;
+using DevExpress.Diagram.Core.Native;
+namespace DevExpress.Diagram.Core {
+    public class ArrowDescription {
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for the diagram core's binding indicator state (absent framework).
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Windows;
+using DevExpress.Diagram.Core.Native;
+namespace DevExpress.Diagram.Core {
+    public enum BindingIndicatorState {
+        Hidden
+    }
+}

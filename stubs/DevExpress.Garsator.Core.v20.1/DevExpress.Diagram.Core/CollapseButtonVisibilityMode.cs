@@ -1,0 +1,13 @@
+// Stand-in for the diagram core's collapse button visibility mode (absent framework).
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Windows;
+using DevExpress.Diagram.Core.Native;
+namespace DevExpress.Diagram.Core {
+    public enum CollapseButtonVisibilityMode {
+        Automatic,
+        Never
+    }
+}

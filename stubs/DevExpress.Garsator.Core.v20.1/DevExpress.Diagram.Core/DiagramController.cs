@@ -1,0 +1,14 @@
+// Stand-in for the diagram core's diagram controller (absent framework).
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using DevExpress.Diagram.Core;
+using DevExpress.Diagram.Core.Native;
+namespace DevExpress.Diagram.Core {
+    public class DiagramController {
+        public Rect ActualPageBounds { get; }
+        public bool CanPrint { get; }
+        public double ModifyZoomFactor(int delta) { return default; }
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for the diagram core's stencil registry (absent framework).
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using DevExpress.Diagram.Core;
+using DevExpress.Diagram.Core.Native;
+namespace DevExpress.Diagram.Core {
+    public class DiagramStencilCollection {
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for the control suite's bar item click event arguments (absent framework).
+using System;
+using System.Collections.Generic;
+using System.Windows;
+using System.Windows.Controls.Primitives;
+namespace DevExpress.Garsator.Bars {
+    public class ItemClickEventArgs : EventArgs {
+    }
+}

@@ -1,0 +1,16 @@
+// Stand-in for the control suite's dependency property consistency checker exemption (absent framework).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media;
+using DevExpress.Diagram.Core;
+using DevExpress.Diagram.Core.Native;
+namespace DevExpress.Garsator.Core {
+    [AttributeUsage(AttributeTargets.Field, AllowMultiple = false)]
+    public sealed class IgnoreDependencyPropertiesConsistencyCheckerAttribute : Attribute {
+    }
+}

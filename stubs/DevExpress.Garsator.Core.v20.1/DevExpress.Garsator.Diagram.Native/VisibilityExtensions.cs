@@ -1,0 +1,15 @@
+// Stand-in for the diagram's visibility conversions (absent framework).
+using System;
+using System.ComponentModel;
+using System.Windows;
+using System.Windows.Controls;
+using System.Collections.Generic;
+using System.Windows.Media;
+using DevExpress.Diagram.Core;
+using DevExpress.Diagram.Core.Native;
+using IInputElement = DevExpress.Diagram.Core.Native.IInputElement;
+namespace DevExpress.Garsator.Diagram.Native {
+    public static class VisibilityExtensions {
+        public static Visibility ToVisibility(this bool value) { return default; }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for the MVVM helpers' empty array holder (absent framework).
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+namespace DevExpress.Mvvm.Native {
+    public static class EmptyArray<T> {
+        public static T[] Instance { get; }
+    }
+}

@@ -1,0 +1,16 @@
+// Stand-in for the utility library's argument guard (absent framework).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media;
+using DevExpress.Diagram.Core;
+using DevExpress.Diagram.Core.Native;
+namespace DevExpress.Utils {
+    public static class Guard {
+        public static void ArgumentNotNull(object value, string name) { }
+    }
+}
