@@ -19,7 +19,7 @@ namespace DevExpress.Garsator.Diagram {
 	public class DiagramDataBindingBehavior : DiagramDataBindingBehaviorBase, IDataBindingBehavior {
 		DataBindingController controller {
 			// The cast holds only because CreateController always returns a DataBindingController.
-			get { return (DataBindingController)BindingController; }
+			get { return (DataBindingController)base.controller; }
 		}
 		#region Dependency Properties
 		/// <summary>

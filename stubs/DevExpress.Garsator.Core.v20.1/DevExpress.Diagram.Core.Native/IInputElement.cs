@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows;
+using System.Windows.Media;
 using DevExpress.Diagram.Core;
 namespace DevExpress.Diagram.Core.Native {
     public interface IInputElement {

@@ -7,5 +7,6 @@ using System.Windows;
 using DevExpress.Diagram.Core.Native;
 namespace DevExpress.Diagram.Core {
     public struct ThicknessInfo {
+        public ThicknessInfo(double uniformLength) { }
     }
 }

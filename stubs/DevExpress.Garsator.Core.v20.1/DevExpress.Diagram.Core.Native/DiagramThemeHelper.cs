@@ -1,14 +1,10 @@
-// Stand-in for the diagram's theme helper (absent framework).
+// Stand-in for the diagram core's theme helper (absent framework).
 using System;
-using System.ComponentModel;
-using System.Windows;
-using System.Windows.Controls;
 using System.Collections.Generic;
+using System.Windows;
 using System.Windows.Media;
 using DevExpress.Diagram.Core;
-using DevExpress.Diagram.Core.Native;
-using IInputElement = DevExpress.Diagram.Core.Native.IInputElement;
-namespace DevExpress.Garsator.Diagram.Native {
+namespace DevExpress.Diagram.Core.Native {
     public static class DiagramThemeHelper {
         public static Pen GetPen(Pen pen, Brush stroke, double thickness, DoubleCollection dashArray, PenLineCap lineCap) { return default; }
         public static Style CreateMergedStyle(Style baseStyle, IEnumerable<Style> styles) { return default; }

@@ -1,0 +1,12 @@
+// Stand-in for the diagram core's layout direction for view models (absent framework).
+using System;
+using System.Collections.Generic;
+using System.Windows;
+using System.Windows.Input;
+using DevExpress.Diagram.Core;
+using DevExpress.Diagram.Core.Native;
+namespace DevExpress.Diagram.Core.MVVM {
+    public enum Direction {
+        Down
+    }
+}

@@ -1,0 +1,15 @@
+// Stand-in for the diagram core's cancellable event result (absent framework).
+using System;
+using System.Collections.Generic;
+using System.Windows;
+using System.Windows.Input;
+using DevExpress.Diagram.Core;
+using DevExpress.Diagram.Core.Native;
+namespace DevExpress.Diagram.Core {
+    public enum CancelEventResult {
+        False,
+        True,
+        Continue = False,
+        Cancel = True
+    }
+}

@@ -1,0 +1,13 @@
+// Stand-in for the diagram core's handled event result (absent framework).
+using System;
+using System.Collections.Generic;
+using System.Windows;
+using System.Windows.Input;
+using DevExpress.Diagram.Core;
+using DevExpress.Diagram.Core.Native;
+namespace DevExpress.Diagram.Core {
+    public enum HandledEventResult {
+        False,
+        True
+    }
+}
