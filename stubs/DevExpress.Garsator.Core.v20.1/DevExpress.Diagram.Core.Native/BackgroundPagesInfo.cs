@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Media;
+using DevExpress.Garsator.Editors;
 using DevExpress.Diagram.Core;
 namespace DevExpress.Diagram.Core.Native {
     public class BackgroundPagesInfo {

@@ -10,6 +10,8 @@ using IInputElement = DevExpress.Diagram.Core.Native.IInputElement;
 namespace DevExpress.Diagram.Core.Native {
     public class DiagramLocker {
         public void DoIfNotLocked(Action action) { }
+        public void Lock() { }
+        public void Unlock() { }
         public void DoLockedAction(Action action) { }
     }
 }

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Media;
+using DevExpress.Garsator.Editors;
 using DevExpress.Diagram.Core;
 namespace DevExpress.Diagram.Core.Native {
     public static class MathHelper {
@@ -15,5 +16,9 @@ namespace DevExpress.Diagram.Core.Native {
         public static Size CoerceMinSize(this Size size, Size minSize) { return default; }
         public static bool IsNotaRect(this Rect rect) { return default; }
         public static Point GetCenter(this Rect rect) { return default; }
+        public static Rect InflateRect(this Rect rect, double value) { return default; }
+        public static Rect InflateRect(this Rect rect, ThicknessInfo thickness) { return default; }
+        public static Rect OffsetRect(this Rect rect, Point offset) { return default; }
+        public static Point GetPanZoomStartupLocation(Rect panelBounds, Size floatSize, double bottomRightOffset) { return default; }
     }
 }

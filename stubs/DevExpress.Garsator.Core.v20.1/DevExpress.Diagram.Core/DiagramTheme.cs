@@ -7,5 +7,6 @@ using DevExpress.Diagram.Core;
 using DevExpress.Diagram.Core.Native;
 namespace DevExpress.Diagram.Core {
     public class DiagramTheme {
+        public DiagramColorPalette ColorPalette { get; }
     }
 }

@@ -7,5 +7,6 @@ using System.Windows;
 using DevExpress.Diagram.Core.Native;
 namespace DevExpress.Diagram.Core {
     public class SolidColorBrushInfo : BrushInfo {
+        public SolidColorBrushInfo(System.Drawing.Color color) { }
     }
 }

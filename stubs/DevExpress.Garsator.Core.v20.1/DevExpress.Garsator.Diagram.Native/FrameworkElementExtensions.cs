@@ -17,5 +17,6 @@ namespace DevExpress.Garsator.Diagram.Native {
         public static Size GetActualSize(this FrameworkElement element) { return default; }
         public static void SetRotateTransform(this FrameworkElement element, double angle, Point center) { }
         public static Rect GetBounds(this FrameworkElement element) { return default; }
+        public static void SetBounds(this FrameworkElement element, Rect bounds) { }
     }
 }
