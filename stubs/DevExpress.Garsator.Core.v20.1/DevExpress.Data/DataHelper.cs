@@ -1,4 +1,4 @@
-// Stand-in for the data library's namespace (no type of it is used by name; this one keeps the namespace present) (absent framework).
+// Stand-in for a type of the data library's namespace, which the part imports without naming any of its types (absent framework).
 namespace DevExpress.Data {
     public static class DataHelper {
     }

@@ -1,4 +1,4 @@
-// Stand-in for the diagram core's layout engine namespace (no type of it is used by name; this one keeps the namespace present) (absent framework).
+// Stand-in for a type of the diagram core's layout engine namespace, which the part imports without naming any of its types (absent framework).
 namespace DevExpress.Diagram.Core.Layout.Native {
     public static class LayoutNativeHelper {
     }

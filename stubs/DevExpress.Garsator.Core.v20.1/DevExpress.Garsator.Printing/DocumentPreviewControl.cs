@@ -1,4 +1,4 @@
-// Stand-in for the control suite's document preview control (absent framework).
+// Stand-in for a type of the control suite's printing namespace, which the part imports without naming any of its types (absent framework).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,4 +1,4 @@
-// Stand-in for the control suite's property grid control (absent framework).
+// Stand-in for a type of the control suite's property grid namespace, which the part imports without naming any of its types (absent framework).
 using System;
 using System.IO;
 using System.Windows.Controls;

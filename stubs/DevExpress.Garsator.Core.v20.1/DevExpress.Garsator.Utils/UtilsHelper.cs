@@ -1,4 +1,4 @@
-// Stand-in for the control suite's utilities namespace (no type of it is used by name; this one keeps the namespace present) (absent framework).
+// Stand-in for a type of the control suite's utilities namespace, which the part imports without naming any of its types (absent framework).
 namespace DevExpress.Garsator.Utils {
     public static class UtilsHelper {
     }

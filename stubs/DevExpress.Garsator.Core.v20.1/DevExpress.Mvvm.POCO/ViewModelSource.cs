@@ -1,4 +1,4 @@
-// Stand-in for the MVVM helpers' POCO view model namespace (no type of it is used by name; this one keeps the namespace present) (absent framework).
+// Stand-in for a type of the MVVM helpers' POCO view model namespace, which the part imports without naming any of its types (absent framework).
 namespace DevExpress.Mvvm.POCO {
     public static class ViewModelSource {
     }
