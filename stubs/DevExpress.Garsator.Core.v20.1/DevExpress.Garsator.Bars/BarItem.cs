@@ -2,6 +2,8 @@
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Media;
+using System;
+using System.Windows.Controls.Primitives;
 namespace DevExpress.Garsator.Bars {
     public class BarItem : FrameworkContentElement, IBarItem {
         public static readonly DependencyProperty UseLightweightTemplatesProperty = DependencyProperty.Register("UseLightweightTemplates", typeof(bool), typeof(BarItem));
@@ -16,5 +18,10 @@ namespace DevExpress.Garsator.Bars {
         public IEnumerable<IBarItemLinkControl> GetLinkControls() {
             return default;
         }
+        public static readonly DependencyProperty GlyphProperty;
+        public static readonly DependencyProperty ContentProperty;
+        public static readonly DependencyProperty HintProperty;
+        public static readonly DependencyProperty KeyGestureProperty;
+        public object CommandParameter { get; set; }
     }
 }

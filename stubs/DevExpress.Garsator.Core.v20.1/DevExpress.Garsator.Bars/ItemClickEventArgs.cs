@@ -1,5 +1,8 @@
 // Stand-in for the control suite's bar item click event arguments (absent framework).
 using System.Windows;
+using System;
+using System.Collections.Generic;
+using System.Windows.Controls.Primitives;
 namespace DevExpress.Garsator.Bars {
     public class ItemClickEventArgs : RoutedEventArgs {
         public BarItem Item { get; set; }

@@ -1,5 +1,12 @@
 // Stand-in for the control suite's keyboard modifier helper (absent framework).
 using System.Windows.Input;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows;
+using System.Windows.Media;
+using DevExpress.Diagram.Core;
+using DevExpress.Diagram.Core.Native;
 namespace DevExpress.Garsator.Editors.Helpers {
 	public static class ModifierKeysHelper {
 		public static ModifierKeys GetKeyboardModifiers(KeyEventArgs e) { return default; }

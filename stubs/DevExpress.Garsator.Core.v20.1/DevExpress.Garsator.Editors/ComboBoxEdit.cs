@@ -5,8 +5,7 @@ using System.Windows.Controls;
 
 namespace DevExpress.Garsator.Editors
 {
-    public partial class ComboBoxEdit : ComboBox
-    {
+    public partial class ComboBoxEdit : System.Windows.Controls.ComboBox {
         public static readonly DependencyProperty EditValueProperty = DependencyProperty.Register(
             "EditValue", typeof(object), typeof(ComboBoxEdit), new PropertyMetadata(null, EditValueAlterado));
 

@@ -1,6 +1,7 @@
 // Stand-in for the control suite's enumerable helper methods (absent framework).
 using System;
 using System.Collections.Generic;
+using System.Threading.Tasks;
 namespace DevExpress.Mvvm.Native {
     public static class LinqExtensions {
         public static void ForEach<T>(this IEnumerable<T> source, Action<T> action) { }

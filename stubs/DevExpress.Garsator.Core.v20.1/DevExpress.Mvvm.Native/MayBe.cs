@@ -1,5 +1,7 @@
 // Stand-in for the control suite's null-safe call helpers (absent framework).
 using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
 namespace DevExpress.Mvvm.Native {
     public static class MayBe {
         public static void Do<TI>(this TI input, Action<TI> action) where TI : class {

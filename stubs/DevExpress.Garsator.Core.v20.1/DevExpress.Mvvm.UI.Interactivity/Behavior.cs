@@ -1,5 +1,8 @@
 // Stand-in for the control suite's attached behavior (absent framework).
 using System.Windows;
+using System;
+using System.Linq.Expressions;
+using System.Windows.Controls;
 namespace DevExpress.Mvvm.UI.Interactivity {
     public class Behavior<T> : Freezable where T : DependencyObject {
         protected T AssociatedObject { get; set; }
