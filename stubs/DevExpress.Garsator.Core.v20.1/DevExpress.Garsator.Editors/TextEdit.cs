@@ -7,5 +7,9 @@ namespace DevExpress.Garsator.Editors {
         public object EditValue { get; set; }
         public void SelectAll() {
         }
+        public FrameworkElement EditCore { get; set; }
+        public bool IsReadOnly { get; set; }
+        public int SelectionStart { get; set; }
+        public int SelectionLength { get; set; }
     }
 }
