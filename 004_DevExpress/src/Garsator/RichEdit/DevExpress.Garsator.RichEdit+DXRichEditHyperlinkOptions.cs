@@ -34,6 +34,12 @@ namespace DevExpress.Garsator.RichEdit {
         private void OnModifierKeysChanged(Keys oldValue, Keys newValue) {
         }
 
+        private object OnModifierKeysCoerceValue(Keys value) {
+            if(UpdateSourceProperty(delegate() { Source.ModifierKeys = value; }))
+                return Source.ModifierKeys;
+            return value;
+        }
+
         [Description("Gets or sets the modifier flags required to activate a hyperlink. The flags indicate which combination of CTRL, SHIFT, and ALT keys should be pressed before a link is clicked, to activate it. This is a dependency property.")]
         public Keys ModifierKeys {
             get { return (Keys)GetValue(ModifierKeysProperty); }

@@ -1,0 +1,9 @@
+// Stand-in for the rich-text control's table position editor (absent framework).
+using System.Collections.Generic;
+using DevExpress.Garsator.RichEdit;
+using DevExpress.IxriVik.Model;
+namespace DevExpress.Garsator.RichEdit.UI {
+    public class TableHorizontalPositionTypeComboBoxEdit {
+        public static Dictionary<HorizontalAnchorTypes, RichEditControlStringId> HorizontalAnchorTypesTable { get; }
+    }
+}

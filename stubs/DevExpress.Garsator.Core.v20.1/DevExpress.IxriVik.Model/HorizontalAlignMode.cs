@@ -1,0 +1,4 @@
+// Stand-in for the rich-text engine's table positioning enumeration (absent framework).
+namespace DevExpress.IxriVik.Model {
+    public enum HorizontalAlignMode { None }
+}

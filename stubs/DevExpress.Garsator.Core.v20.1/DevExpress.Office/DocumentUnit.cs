@@ -1,0 +1,4 @@
+// Stand-in for the office engine's measurement unit (absent framework).
+namespace DevExpress.Office {
+    public enum DocumentUnit { }
+}
