@@ -18,7 +18,11 @@ namespace DevExpress.Garsator.Core
         public static readonly DependencyProperty GlyphWidthProperty = DependencyProperty.Register("GlyphWidth", typeof(double?), typeof(SimpleButton));
         public static readonly DependencyProperty IntervalProperty = DependencyProperty.Register("Interval", typeof(int), typeof(SimpleButton));
 
-        public ButtonKind ButtonKind { get; set; }
+        public ButtonKind ButtonKind
+        {
+            get { return (ButtonKind)GetValue(ButtonKindProperty); }
+            set { SetValue(ButtonKindProperty, value); }
+        }
 
         protected override void OnToggle()
         {
