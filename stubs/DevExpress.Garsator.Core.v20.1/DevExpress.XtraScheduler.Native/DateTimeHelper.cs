@@ -1,0 +1,8 @@
+// Stand-in for the scheduler's date helper (absent framework).
+using System;
+namespace DevExpress.XtraScheduler.Native {
+    public static class DateTimeHelper {
+        public static DateTime Max(DateTime value1, DateTime value2) { return default; }
+        public static DateTime Min(DateTime value1, DateTime value2) { return default; }
+    }
+}

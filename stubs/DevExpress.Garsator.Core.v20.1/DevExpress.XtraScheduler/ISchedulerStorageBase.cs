@@ -1,0 +1,5 @@
+// Stand-in for the scheduler's storage contract (absent framework).
+namespace DevExpress.XtraScheduler {
+    public interface ISchedulerStorageBase {
+    }
+}
