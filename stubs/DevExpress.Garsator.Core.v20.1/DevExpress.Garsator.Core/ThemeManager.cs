@@ -6,6 +6,10 @@ namespace DevExpress.Garsator.Core {
         static void SetIsTouchEnabled(DependencyObject d, bool value) { d.SetValue(IsTouchEnabledProperty, value); }
         public static void AddThemeChangingHandler(DependencyObject d, ThemeChangedRoutedEventHandler handler) { }
         public static void AddThemeChangedHandler(DependencyObject d, ThemeChangedRoutedEventHandler handler) { }
+        public static void RemoveThemeChangedHandler(DependencyObject d, ThemeChangedRoutedEventHandler handler) { }
+        public static string GetThemeName(DependencyObject obj) {
+            return default;
+        }
         public static readonly DependencyProperty ThemeNameProperty = DependencyProperty.RegisterAttached("ThemeName", typeof(string), typeof(ThemeManager));
         public static ThemeTreeWalker GetTreeWalker(DependencyObject obj) {
             return default;

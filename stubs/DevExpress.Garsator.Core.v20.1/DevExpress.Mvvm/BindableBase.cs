@@ -1,0 +1,12 @@
+// Stand-in for the MVVM helpers' bindable base (absent framework).
+using System;
+using System.ComponentModel;
+using System.Linq.Expressions;
+namespace DevExpress.Mvvm {
+    public class BindableBase : INotifyPropertyChanged {
+        public event PropertyChangedEventHandler PropertyChanged;
+        protected T GetProperty<T>(Expression<Func<T>> expression) { return default; }
+        protected bool SetProperty<T>(Expression<Func<T>> expression, T value) { return default; }
+        protected void RaisePropertyChanged(string propertyName) { }
+    }
+}
