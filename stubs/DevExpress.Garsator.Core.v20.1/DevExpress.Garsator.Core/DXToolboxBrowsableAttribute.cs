@@ -1,0 +1,5 @@
+// Stand-in for the control suite's dx toolbox browsable attribute (absent framework).
+namespace DevExpress.Garsator.Core {
+	public class DXToolboxBrowsableAttribute : System.Attribute {
+	}
+}

@@ -1,0 +1,5 @@
+// Stand-in for the scheduler's appointment item drag drop event args, which the part's sources lack (absent framework).
+namespace DevExpress.Garsator.Scheduling.Internal {
+	public class AppointmentItemDragDropEventArgs : System.EventArgs {
+	}
+}

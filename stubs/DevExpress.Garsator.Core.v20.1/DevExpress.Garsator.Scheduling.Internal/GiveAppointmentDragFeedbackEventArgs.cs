@@ -1,0 +1,5 @@
+// Stand-in for the scheduler's give appointment drag feedback event args, which the part's sources lack (absent framework).
+namespace DevExpress.Garsator.Scheduling.Internal {
+	public class GiveAppointmentDragFeedbackEventArgs : System.EventArgs {
+	}
+}

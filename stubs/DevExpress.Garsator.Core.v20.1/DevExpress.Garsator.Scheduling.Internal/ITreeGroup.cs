@@ -1,0 +1,5 @@
+// Stand-in for the scheduler's i tree group, which the part's sources lack (absent framework).
+namespace DevExpress.Garsator.Scheduling.Internal {
+	public interface ITreeGroup {
+	}
+}

@@ -1,0 +1,5 @@
+// Stand-in for the scheduler's i items scroll panel, which the part's sources lack (absent framework).
+namespace DevExpress.Garsator.Scheduling.Panels {
+	public interface IItemsScrollPanel {
+	}
+}

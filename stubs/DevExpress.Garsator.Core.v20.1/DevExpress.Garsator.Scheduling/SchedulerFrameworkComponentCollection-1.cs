@@ -1,0 +1,5 @@
+// Stand-in for the scheduler's scheduler framework component collection, which the part's sources lack (absent framework).
+namespace DevExpress.Garsator.Scheduling {
+	public class SchedulerFrameworkComponentCollection<T> {
+	}
+}

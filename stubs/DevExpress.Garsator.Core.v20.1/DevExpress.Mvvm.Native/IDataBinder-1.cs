@@ -1,0 +1,12 @@
+// Stand-in for the control suite's data binder contract (absent framework).
+using System;
+
+namespace DevExpress.Mvvm.Native {
+
+	public interface IDataBinder<T> : IDisposable {
+		IDataBinder<T> BindOneWay(string targetProperty, string[] sourcePath, Action<T, object> onChanged = null, object fallbackValue = null, bool a = false, bool b = false);
+		void SuppressTargetUpdates();
+		void RestoreTargetUpdates();
+		void UpdateSource();
+	}
+}

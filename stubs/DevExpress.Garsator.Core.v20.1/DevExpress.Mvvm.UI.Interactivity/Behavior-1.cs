@@ -1,0 +1,5 @@
+// Stand-in for the control suite's behavior (absent framework).
+namespace DevExpress.Mvvm.UI.Interactivity {
+	public class Behavior<T> {
+	}
+}

@@ -1,0 +1,12 @@
+// Stand-in for the control suite's scheduler hit test type (absent framework).
+namespace DevExpress.XtraScheduler.Drawing {
+	public enum SchedulerHitTestType {
+		AllDayArea,
+		Appointment,
+		Cell,
+		DayHeader,
+		ResourceHeader,
+		Ruler,
+		TimeRegion
+	}
+}

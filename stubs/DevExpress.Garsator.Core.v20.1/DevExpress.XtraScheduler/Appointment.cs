@@ -1,0 +1,5 @@
+// Stand-in for the control suite's appointment (absent framework).
+namespace DevExpress.XtraScheduler {
+	public class Appointment {
+	}
+}
