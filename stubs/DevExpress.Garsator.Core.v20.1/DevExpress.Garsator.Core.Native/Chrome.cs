@@ -1,5 +1,13 @@
-// Stand-in for the control suite's chrome (absent framework).
+// Stand-in for the control suite's render chrome element (absent framework).
+using System.Windows;
+using System.Windows.Controls;
+
 namespace DevExpress.Garsator.Core.Native {
-	public class Chrome {
+	public class Chrome : FrameworkElement {
+		protected virtual void OnContentChanged(object oldContent, object newContent) { }
+		protected virtual void OnContentTemplateChanged(DataTemplate oldContentTemplate, DataTemplate newContentTemplate) { }
+		protected virtual void OnContentTemplateSelectorChanged(DataTemplateSelector oldContentTemplateSelector, DataTemplateSelector newContentTemplateSelector) { }
+		protected virtual void ReleaseContext(FrameworkRenderElementContext context) { }
+		protected virtual FrameworkRenderElementContext InitializeContext() { return default; }
 	}
 }

@@ -1,4 +1,4 @@
-// Stand-in for the control suite's framework render element context (absent framework).
+// Stand-in for the control suite's render element context (absent framework).
 namespace DevExpress.Garsator.Core.Native {
 	public class FrameworkRenderElementContext {
 	}

@@ -1,5 +1,6 @@
-// Stand-in for the control suite's render real content presenter (absent framework).
+// Stand-in for the control suite's render content presenter template element (absent framework).
 namespace DevExpress.Garsator.Core.Native {
 	public class RenderRealContentPresenter {
+		protected virtual FrameworkRenderElementContext CreateContextInstance() { return default; }
 	}
 }

@@ -1,5 +1,7 @@
-// Stand-in for the control suite's dx framework content element (absent framework).
+// Stand-in for the control suite's framework content element base (absent framework).
+using System.Windows;
+
 namespace DevExpress.Garsator.Core {
-	public class DXFrameworkContentElement {
+	public class DXFrameworkContentElement : FrameworkContentElement {
 	}
 }

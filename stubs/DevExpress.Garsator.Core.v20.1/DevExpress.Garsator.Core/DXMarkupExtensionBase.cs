@@ -1,5 +1,7 @@
-// Stand-in for the control suite's dx markup extension base (absent framework).
+// Stand-in for the control suite's markup extension base (absent framework).
+using System.Windows.Markup;
+
 namespace DevExpress.Garsator.Core {
-	public class DXMarkupExtensionBase {
+	public abstract class DXMarkupExtensionBase : MarkupExtension {
 	}
 }

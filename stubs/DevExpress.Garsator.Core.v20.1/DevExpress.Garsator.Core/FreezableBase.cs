@@ -1,5 +1,7 @@
 // Stand-in for the control suite's freezable base (absent framework).
+using System.Windows;
+
 namespace DevExpress.Garsator.Core {
-	public class FreezableBase {
+	public abstract class FreezableBase : Freezable {
 	}
 }

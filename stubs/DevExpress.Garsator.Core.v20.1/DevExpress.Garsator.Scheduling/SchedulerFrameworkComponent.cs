@@ -1,5 +1,9 @@
-// Stand-in for the scheduler's scheduler framework component, which the part's sources lack (absent framework).
+// Stand-in for the scheduler's framework component base, which the part's sources lack (absent framework).
+using System.Windows;
+
 namespace DevExpress.Garsator.Scheduling {
-	public class SchedulerFrameworkComponent {
+	public class SchedulerFrameworkComponent : FrameworkElement {
+		protected virtual void OnAttached() { }
+		protected virtual void OnDetaching() { }
 	}
 }

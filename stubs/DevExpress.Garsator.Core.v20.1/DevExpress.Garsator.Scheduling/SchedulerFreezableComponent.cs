@@ -1,5 +1,10 @@
-// Stand-in for the scheduler's scheduler freezable component, which the part's sources lack (absent framework).
+// Stand-in for the scheduler's freezable component base, which the part's sources lack (absent framework).
+using System.Windows;
+
 namespace DevExpress.Garsator.Scheduling {
-	public class SchedulerFreezableComponent {
+	public class SchedulerFreezableComponent : Freezable {
+		protected virtual void OnAttached() { }
+		protected virtual void OnDetaching() { }
+		protected override Freezable CreateInstanceCore() { return default; }
 	}
 }

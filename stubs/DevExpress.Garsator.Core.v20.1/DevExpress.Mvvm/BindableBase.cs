@@ -1,5 +1,8 @@
-// Stand-in for the control suite's bindable base (absent framework).
+// Stand-in for the control suite's bindable view model base (absent framework).
+using System.ComponentModel;
+
 namespace DevExpress.Mvvm {
-	public class BindableBase {
+	public abstract class BindableBase : INotifyPropertyChanged {
+		public event PropertyChangedEventHandler PropertyChanged;
 	}
 }
