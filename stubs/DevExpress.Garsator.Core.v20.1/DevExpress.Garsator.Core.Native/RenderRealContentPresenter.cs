@@ -1,6 +1,9 @@
 // Stand-in for the control suite's render content presenter template element (absent framework).
+using System.Windows;
+
 namespace DevExpress.Garsator.Core.Native {
 	public class RenderRealContentPresenter {
 		protected virtual FrameworkRenderElementContext CreateContextInstance() { return default; }
+		protected virtual FrameworkElement CreateFrameworkElement(FrameworkRenderElementContext context) { return default; }
 	}
 }

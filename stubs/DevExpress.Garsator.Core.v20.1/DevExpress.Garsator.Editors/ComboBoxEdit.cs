@@ -1,5 +1,10 @@
-// Stand-in for the control suite's combo box edit (absent framework).
+// Stand-in for the control suite's combo box editor (absent framework).
+using System.Windows.Controls;
+
 namespace DevExpress.Garsator.Editors {
-	public class ComboBoxEdit {
+	public partial class ComboBoxEdit : Control {
+		public string DisplayMember { get; set; }
+		public string ValueMember { get; set; }
+		public bool IsTextEditable { get; set; }
 	}
 }

@@ -1,5 +1,7 @@
 // Stand-in for the scheduler's tree group, which the part's sources lack (absent framework).
 namespace DevExpress.Garsator.Scheduling.Internal {
-	public class TreeGroup {
+	public class TreeGroup : ITreeGroup {
+		public static TreeGroup CreateBound(object group, string[] idPath, string[] parentIdPath, string[] checkBoxPath, string[] captionPath) { return default; }
+		public static TreeGroup CreateStandalone(object id) { return default; }
 	}
 }

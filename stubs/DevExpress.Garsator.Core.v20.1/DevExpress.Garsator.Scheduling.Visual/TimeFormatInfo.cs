@@ -1,5 +1,5 @@
 // Stand-in for the control suite's time format info (absent framework).
-namespace DevExpress.XtraScheduler.Drawing {
+namespace DevExpress.Garsator.Scheduling.Visual {
 	public class TimeFormatInfo {
 	}
 }

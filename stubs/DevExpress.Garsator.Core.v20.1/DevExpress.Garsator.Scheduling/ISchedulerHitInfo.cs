@@ -1,5 +1,5 @@
 // Stand-in for the control suite's i scheduler hit info (absent framework).
-namespace DevExpress.XtraScheduler.Drawing {
+namespace DevExpress.Garsator.Scheduling {
 	public interface ISchedulerHitInfo {
 	}
 }

@@ -1,5 +1,5 @@
 // Stand-in for the control suite's scheduler hit test type (absent framework).
-namespace DevExpress.XtraScheduler.Drawing {
+namespace DevExpress.Garsator.Scheduling {
 	public enum SchedulerHitTestType {
 		AllDayArea,
 		Appointment,

@@ -1,7 +1,0 @@
-// Stand-in for the control suite's freezable base (absent framework).
-using System.Windows;
-
-namespace DevExpress.Garsator.Core {
-	public abstract class FreezableBase : Freezable {
-	}
-}
