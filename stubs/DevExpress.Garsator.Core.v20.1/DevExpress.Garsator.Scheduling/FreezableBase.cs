@@ -3,5 +3,7 @@ using System.Windows;
 
 namespace DevExpress.Garsator.Scheduling {
 	public abstract class FreezableBase : Freezable {
+		protected virtual void FreezeCore() { }
+		protected override Freezable CreateInstanceCore() { return default; }
 	}
 }

@@ -1,5 +1,5 @@
 // Stand-in for the control suite's time format info (absent framework).
-namespace DevExpress.Garsator.Scheduling.Visual {
+namespace DevExpress.XtraScheduler.Drawing {
 	public class TimeFormatInfo {
 	}
 }
