@@ -4,6 +4,12 @@ using System.Windows.Controls;
 
 namespace DevExpress.Garsator.Core.Native {
 	public class Chrome : FrameworkElement {
+		public object Content { get; set; }
+		public DataTemplate ContentTemplate { get; set; }
+		public DataTemplateSelector ContentTemplateSelector { get; set; }
+		public RenderTemplate RenderTemplate { get; set; }
+		protected bool EnableContentPresenterLogic { get; set; }
+		protected INamescope Namescope { get; }
 		protected virtual void OnContentChanged(object oldContent, object newContent) { }
 		protected virtual void OnContentTemplateChanged(DataTemplate oldContentTemplate, DataTemplate newContentTemplate) { }
 		protected virtual void OnContentTemplateSelectorChanged(DataTemplateSelector oldContentTemplateSelector, DataTemplateSelector newContentTemplateSelector) { }

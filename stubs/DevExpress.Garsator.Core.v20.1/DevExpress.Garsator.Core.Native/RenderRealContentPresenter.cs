@@ -3,6 +3,7 @@ using System.Windows;
 
 namespace DevExpress.Garsator.Core.Native {
 	public class RenderRealContentPresenter {
+		public bool RecognizesAccessKey { get; set; }
 		protected virtual FrameworkRenderElementContext CreateContextInstance() { return default; }
 		protected virtual FrameworkElement CreateFrameworkElement(FrameworkRenderElementContext context) { return default; }
 	}

@@ -1,5 +1,9 @@
-// Stand-in for the control suite's render real content presenter context (absent framework).
+// Stand-in for the control suite's render content presenter context (absent framework).
+using System.Windows;
+
 namespace DevExpress.Garsator.Core.Native {
-	public class RenderRealContentPresenterContext {
+	public class RenderRealContentPresenterContext : FrameworkRenderElementContext {
+		public RenderRealContentPresenterContext(RenderRealContentPresenter factory) { }
+		public FrameworkElement Control { get; }
 	}
 }

@@ -1,5 +1,9 @@
-// Stand-in for the control suite's value changed event args (absent framework).
+// Stand-in for the control suite's value changed event arguments (absent framework).
+using System;
+
 namespace DevExpress.Garsator.Core {
-	public class ValueChangedEventArgs<T> : System.EventArgs {
+	public class ValueChangedEventArgs<T> : EventArgs {
+		public T OldValue { get; }
+		public T NewValue { get; }
 	}
 }

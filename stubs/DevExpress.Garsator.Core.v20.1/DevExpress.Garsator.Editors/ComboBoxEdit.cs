@@ -6,5 +6,6 @@ namespace DevExpress.Garsator.Editors {
 		public string DisplayMember { get; set; }
 		public string ValueMember { get; set; }
 		public bool IsTextEditable { get; set; }
+		public object EditValue { get; set; }
 	}
 }

@@ -18,6 +18,9 @@ namespace DevExpress.Garsator.Scheduling.Panels {
 		protected virtual Rect BeforeArrangeOverride(Rect availableRect) { return default; }
 		protected virtual Rect ArrangeOverrideCore(Rect availableRect) { return default; }
 		protected virtual Rect AfterArrangeOverride(Rect availableRect) { return default; }
+		protected virtual void MeasureChild(FrameworkElement child, Size availableSize) { }
+		protected virtual void ArrangeChild(FrameworkElement child, Rect rect) { }
+		protected Size GetDesiredSize(FrameworkElement child, bool a) { return default; }
 		public static Size ValidateMeasureSize(Size size) { return default; }
 		public static class StretchHelper {
 			public static double GetScaledSize(double size) { return default; }

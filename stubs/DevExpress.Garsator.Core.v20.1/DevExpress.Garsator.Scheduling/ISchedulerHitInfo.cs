@@ -1,5 +1,6 @@
-// Stand-in for the control suite's i scheduler hit info (absent framework).
+// Stand-in for the scheduler's hit information contract, which the part's sources lack (absent framework).
 namespace DevExpress.Garsator.Scheduling {
 	public interface ISchedulerHitInfo {
+		SchedulerHitTestType HitTestType { get; }
 	}
 }
