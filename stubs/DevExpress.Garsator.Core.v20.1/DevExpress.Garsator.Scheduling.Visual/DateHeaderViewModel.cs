@@ -4,5 +4,6 @@ using System.Collections.Generic;
 namespace DevExpress.Garsator.Scheduling.Visual {
 	public class DateHeaderViewModel {
 		public IEnumerable<string> DisplayTexts { get; }
+		public bool IsToday { get; }
 	}
 }

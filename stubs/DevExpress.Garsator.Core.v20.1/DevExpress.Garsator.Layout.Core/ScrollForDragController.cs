@@ -1,5 +1,5 @@
 // Stand-in for the control suite's scroll for drag controller (absent framework).
-namespace DevExpress.Garsator.Core.Native {
+namespace DevExpress.Garsator.Layout.Core {
 	public class ScrollForDragController {
 	}
 }

@@ -1,0 +1,6 @@
+// Stand-in for the control suite's screen helper (absent framework).
+namespace DevExpress.Garsator.Core.Native {
+	public static class ScreenHelper {
+		public static double DpiThicknessCorrection { get; }
+	}
+}
