@@ -1,5 +1,0 @@
-// Stand-in for the scheduler's one month view cell selection manager, which the part's sources lack (absent framework).
-namespace DevExpress.Garsator.Scheduling.Internal {
-	public class OneMonthViewCellSelectionManager {
-	}
-}

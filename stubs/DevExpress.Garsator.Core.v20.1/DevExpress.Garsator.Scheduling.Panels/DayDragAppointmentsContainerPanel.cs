@@ -1,5 +1,0 @@
-// Stand-in for the scheduler's day drag appointments container panel, which the part's sources lack (absent framework).
-namespace DevExpress.Garsator.Scheduling.Panels {
-	public class DayDragAppointmentsContainerPanel {
-	}
-}

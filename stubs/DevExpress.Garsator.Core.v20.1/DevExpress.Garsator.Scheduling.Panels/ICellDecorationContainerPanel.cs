@@ -1,5 +1,0 @@
-// Stand-in for the scheduler's i cell decoration container panel, which the part's sources lack (absent framework).
-namespace DevExpress.Garsator.Scheduling.Panels {
-	public interface ICellDecorationContainerPanel {
-	}
-}

@@ -1,5 +1,0 @@
-// Stand-in for the scheduler's month view visual data base, which the part's sources lack (absent framework).
-namespace DevExpress.Garsator.Scheduling.Visual {
-	public class MonthViewVisualDataBase {
-	}
-}

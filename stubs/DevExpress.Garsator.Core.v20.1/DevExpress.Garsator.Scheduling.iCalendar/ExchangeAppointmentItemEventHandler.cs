@@ -1,4 +1,0 @@
-// Stand-in for the scheduler's exchange appointment item event handler, which the part's sources lack (absent framework).
-namespace DevExpress.Garsator.Scheduling.iCalendar {
-	public delegate void ExchangeAppointmentItemEventHandler(object sender, ExchangeAppointmentItemEventArgs e);
-}

@@ -1,4 +1,0 @@
-// Stand-in for the scheduler's create source object event handler, which the part's sources lack (absent framework).
-namespace DevExpress.Garsator.Scheduling {
-	public delegate void CreateSourceObjectEventHandler(object sender, CreateSourceObjectEventArgs e);
-}

@@ -1,5 +1,0 @@
-// Stand-in for the scheduler's custom timeline work times cache, which the part's sources lack (absent framework).
-namespace DevExpress.Garsator.Scheduling {
-	public class CustomTimelineWorkTimesCache {
-	}
-}

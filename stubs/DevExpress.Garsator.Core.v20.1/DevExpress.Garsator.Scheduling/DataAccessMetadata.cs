@@ -1,5 +1,0 @@
-// Stand-in for the scheduler's data access metadata, which the part's sources lack (absent framework).
-namespace DevExpress.Garsator.Scheduling {
-	public class DataAccessMetadata {
-	}
-}

@@ -1,9 +1,0 @@
-// Stand-in for the scheduler's framework component base, which the part's sources lack (absent framework).
-using System.Windows;
-
-namespace DevExpress.Garsator.Scheduling {
-	public class SchedulerFrameworkComponent : FrameworkElement {
-		protected virtual void OnAttached() { }
-		protected virtual void OnDetaching() { }
-	}
-}

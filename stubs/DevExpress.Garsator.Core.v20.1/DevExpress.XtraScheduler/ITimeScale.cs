@@ -1,5 +1,0 @@
-// Stand-in for the control suite's i time scale (absent framework).
-namespace DevExpress.XtraScheduler {
-	public interface ITimeScale {
-	}
-}

@@ -1,5 +1,0 @@
-// Stand-in for the control suite's time interval collection (absent framework).
-namespace DevExpress.XtraScheduler {
-	public class TimeIntervalCollection {
-	}
-}
