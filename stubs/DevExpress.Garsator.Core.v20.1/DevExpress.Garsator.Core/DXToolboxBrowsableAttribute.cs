@@ -1,4 +1,4 @@
-// Stand-in for the control suite's dx toolbox browsable attribute (absent framework).
+// Stand-in for the control suite's toolbox browsable attribute (absent framework).
 namespace DevExpress.Garsator.Core {
 	public class DXToolboxBrowsableAttribute : System.Attribute {
 	}

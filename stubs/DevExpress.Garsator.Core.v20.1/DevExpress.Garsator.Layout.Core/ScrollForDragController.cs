@@ -1,4 +1,4 @@
-// Stand-in for the control suite's scroll for drag controller (absent framework).
+// Stand-in for the control suite's scroll-on-drag controller (absent framework).
 namespace DevExpress.Garsator.Layout.Core {
 	public class ScrollForDragController {
 	}

@@ -1,4 +1,4 @@
-// Stand-in for the scheduler's i brush transform, which the part's sources lack (absent framework).
+// Stand-in for the scheduler's brush transform contract, which the part's sources lack (absent framework).
 namespace DevExpress.Garsator.Scheduling.Common {
 	public interface IBrushTransform {
 	}

@@ -1,4 +1,4 @@
-// Stand-in for the scheduler's i item data, which the part's sources lack (absent framework).
+// Stand-in for the scheduler's panel item data contract, which the part's sources lack (absent framework).
 namespace DevExpress.Garsator.Scheduling.Panels {
 	public interface IItemData {
 	}

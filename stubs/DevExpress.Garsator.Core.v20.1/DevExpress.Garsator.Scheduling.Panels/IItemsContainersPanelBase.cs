@@ -1,4 +1,4 @@
-// Stand-in for the scheduler's i items containers panel base, which the part's sources lack (absent framework).
+// Stand-in for the scheduler's items containers panel contract, which the part's sources lack (absent framework).
 namespace DevExpress.Garsator.Scheduling.Panels {
 	public interface IItemsContainersPanelBase {
 	}

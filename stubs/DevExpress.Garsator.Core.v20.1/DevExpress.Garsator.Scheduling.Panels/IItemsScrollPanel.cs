@@ -1,4 +1,4 @@
-// Stand-in for the scheduler's i items scroll panel, which the part's sources lack (absent framework).
+// Stand-in for the scheduler's items scroll panel contract, which the part's sources lack (absent framework).
 namespace DevExpress.Garsator.Scheduling.Panels {
 	public interface IItemsScrollPanel {
 	}

@@ -1,4 +1,4 @@
-// Stand-in for the scheduler's i scroll panel, which the part's sources lack (absent framework).
+// Stand-in for the scheduler's scroll panel contract, which the part's sources lack (absent framework).
 namespace DevExpress.Garsator.Scheduling.Panels {
 	public interface IScrollPanel {
 	}

@@ -1,4 +1,4 @@
-// Stand-in for the scheduler's appointment item exported event args, which the part's sources lack (absent framework).
+// Stand-in for the scheduler's appointment item exported event arguments, which the part's sources lack (absent framework).
 namespace DevExpress.Garsator.Scheduling.iCalendar.Core {
 	public class AppointmentItemExportedEventArgs : System.EventArgs {
 	}

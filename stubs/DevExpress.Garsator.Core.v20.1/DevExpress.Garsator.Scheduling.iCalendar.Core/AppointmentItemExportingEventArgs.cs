@@ -1,4 +1,4 @@
-// Stand-in for the scheduler's appointment item exporting event args, which the part's sources lack (absent framework).
+// Stand-in for the scheduler's appointment item exporting event arguments, which the part's sources lack (absent framework).
 namespace DevExpress.Garsator.Scheduling.iCalendar.Core {
 	public class AppointmentItemExportingEventArgs : System.EventArgs {
 	}

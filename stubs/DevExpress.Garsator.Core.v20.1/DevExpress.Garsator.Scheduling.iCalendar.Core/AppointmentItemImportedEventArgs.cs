@@ -1,4 +1,4 @@
-// Stand-in for the scheduler's appointment item imported event args, which the part's sources lack (absent framework).
+// Stand-in for the scheduler's appointment item imported event arguments, which the part's sources lack (absent framework).
 namespace DevExpress.Garsator.Scheduling.iCalendar.Core {
 	public class AppointmentItemImportedEventArgs : System.EventArgs {
 	}

@@ -1,4 +1,4 @@
-// Stand-in for the scheduler's appointment item importing event args, which the part's sources lack (absent framework).
+// Stand-in for the scheduler's appointment item importing event arguments, which the part's sources lack (absent framework).
 namespace DevExpress.Garsator.Scheduling.iCalendar.Core {
 	public class AppointmentItemImportingEventArgs : System.EventArgs {
 	}

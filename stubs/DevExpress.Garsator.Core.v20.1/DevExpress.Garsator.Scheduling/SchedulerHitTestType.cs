@@ -1,4 +1,4 @@
-// Stand-in for the control suite's scheduler hit test type (absent framework).
+// Stand-in for the scheduler's hit test type, which the part's sources lack (absent framework).
 namespace DevExpress.Garsator.Scheduling {
 	public enum SchedulerHitTestType {
 		AllDayArea,

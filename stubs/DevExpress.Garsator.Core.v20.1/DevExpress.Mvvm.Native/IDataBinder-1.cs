@@ -2,7 +2,6 @@
 using System;
 
 namespace DevExpress.Mvvm.Native {
-
 	public interface IDataBinder<T> : IDisposable {
 		IDataBinder<T> BindOneWay(string targetProperty, string[] sourcePath, Action<T, object> onChanged = null, object fallbackValue = null, bool a = false, bool b = false);
 		void SuppressTargetUpdates();

@@ -2,7 +2,6 @@
 using System.Windows;
 
 namespace DevExpress.Mvvm.Native {
-
 	public interface INotifyDependencyPropertyChanged {
 		event DependencyPropertyChangedEventHandler DependencyPropertyChanged;
 	}

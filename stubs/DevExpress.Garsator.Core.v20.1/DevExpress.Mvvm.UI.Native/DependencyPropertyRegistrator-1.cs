@@ -4,7 +4,6 @@ using System.Linq.Expressions;
 using System.Windows;
 
 namespace DevExpress.Mvvm.UI.Native {
-
 	public class DependencyPropertyRegistrator<T> where T : DependencyObject {
 		public static DependencyPropertyRegistrator<T> New() { return default; }
 		public DependencyPropertyRegistrator<T> OverrideDefaultStyleKey() { return default; }

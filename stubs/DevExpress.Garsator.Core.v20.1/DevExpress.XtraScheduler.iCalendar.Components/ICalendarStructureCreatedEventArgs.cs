@@ -1,4 +1,4 @@
-// Stand-in for the control suite's i calendar structure created event args (absent framework).
+// Stand-in for the control suite's iCalendar structure created event arguments (absent framework).
 namespace DevExpress.XtraScheduler.iCalendar.Components {
 	public class ICalendarStructureCreatedEventArgs : System.EventArgs {
 	}

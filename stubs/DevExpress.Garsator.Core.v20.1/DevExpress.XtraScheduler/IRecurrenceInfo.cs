@@ -1,4 +1,4 @@
-// Stand-in for the control suite's i recurrence info (absent framework).
+// Stand-in for the control suite's recurrence info contract (absent framework).
 namespace DevExpress.XtraScheduler {
 	public interface IRecurrenceInfo {
 	}

@@ -1,6 +1,5 @@
 // Stand-in for the control suite's week days (absent framework).
 namespace DevExpress.XtraScheduler {
-	[System.Flags]
 	public enum WeekDays {
 		EveryDay,
 		Friday,

@@ -1,5 +1,0 @@
-// Stand-in for the control suite's recurrence info (absent framework).
-namespace DevExpress.XtraScheduler {
-	public class RecurrenceInfo {
-	}
-}
