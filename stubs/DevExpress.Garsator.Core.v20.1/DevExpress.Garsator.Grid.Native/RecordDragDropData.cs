@@ -1,0 +1,6 @@
+// Stand-in for the control suite's drag-and-drop data of grid records (absent framework).
+namespace DevExpress.Garsator.Grid.Native {
+	public class RecordDragDropData {
+		public object[] Records { get; }
+	}
+}

@@ -1,0 +1,7 @@
+// Stand-in for the control suite's tree list node change type (absent framework).
+namespace DevExpress.Garsator.Grid.TreeList {
+	public enum NodeChangeType {
+		Add,
+		Remove
+	}
+}

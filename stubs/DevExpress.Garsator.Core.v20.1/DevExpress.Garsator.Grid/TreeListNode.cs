@@ -1,0 +1,11 @@
+// Stand-in for the control suite's tree list node (absent framework).
+using System.Collections.ObjectModel;
+
+namespace DevExpress.Garsator.Grid {
+	public class TreeListNode {
+		public TreeListNode ParentNode { get; }
+		public ObservableCollection<TreeListNode> Nodes { get; }
+		public bool? IsChecked { get; set; }
+		public bool IsExpanded { get; set; }
+	}
+}
