@@ -4,5 +4,6 @@ namespace DevExpress.Garsator.Core {
     public class ValueChangedEventArgs<T> : EventArgs {
         public ValueChangedEventArgs(T oldValue, T newValue) { }
         public T NewValue { get; }
+		public T OldValue { get; }
     }
 }

@@ -3,6 +3,7 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 
+using DevExpress.Garsator.Editors.Settings;
 namespace DevExpress.Garsator.Editors
 {
     public partial class ComboBoxEdit : System.Windows.Controls.ComboBox {
@@ -64,5 +65,10 @@ namespace DevExpress.Garsator.Editors
             if (e.Property == TextProperty && IsEditable)
                 EditValue = Text;
         }
+		public string DisplayMember { get; set; }
+		public string ValueMember { get; set; }
+		public object SelectedItem { get; set; }
+		public BaseEditSettings Settings { get; }
+		protected virtual void OnSelectedItemChanged(object oldValue, object newValue) { }
     }
 }

@@ -11,5 +11,7 @@ namespace DevExpress.Garsator.Editors {
         public bool IsReadOnly { get; set; }
         public int SelectionStart { get; set; }
         public int SelectionLength { get; set; }
+		public int CaretIndex { get; set; }
+		public string Text { get; set; }
     }
 }

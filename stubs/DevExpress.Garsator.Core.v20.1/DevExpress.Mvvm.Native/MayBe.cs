@@ -4,7 +4,8 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 namespace DevExpress.Mvvm.Native {
     public static class MayBe {
-        public static void Do<TI>(this TI input, Action<TI> action) where TI : class {
+        public static TI Do<TI>(this TI input, Action<TI> action) where TI : class {
+            return default;
         }
         public static TR With<TI, TR>(this TI input, Func<TI, TR> evaluator) where TI : class where TR : class {
             return default;

@@ -9,5 +9,6 @@ namespace DevExpress.Mvvm.UI.Interactivity {
         protected virtual void OnAttached() { }
         protected virtual void OnDetaching() { }
         protected override Freezable CreateInstanceCore() { return default; }
+		protected bool IsAttached { get; }
     }
 }

@@ -2,6 +2,10 @@
 using DevExpress.Garsator.Grid.Native;
 using System.Collections.Generic;
 using System.Windows;
+using System;
+using System.Collections.ObjectModel;
+using System.Windows.Controls;
+using DevExpress.Garsator.Core;
 namespace DevExpress.Garsator.Grid {
     public class TreeListView : DataViewBase, ITableView {
         public TreeListNode FocusedNode { get; set; }
@@ -27,5 +31,12 @@ namespace DevExpress.Garsator.Grid {
 		public ColumnBase GetTreeColumn() { return default; }
 		public bool RequestUIUpdate() { return default; }
 		internal DevExpress.Garsator.Grid.Native.GridRowsEnumerator CreateVisibleRowsEnumerator() { return default; }
+		public ObservableCollection<TreeListNode> Nodes { get; }
+		public object RootValue { get; set; }
+		public event EventHandler<TreeListNodeChangedEventArgs> NodeChanged;
+		public event EventHandler<DragRecordOverEventArgs> DragRecordOver;
+		public event EventHandler<TreeListNodeEventArgs> NodeCheckStateChanged;
+		public TreeListNode GetNodeByRowHandle(int rowHandle) { return default; }
+		public TreeListNode GetNodeByContent(object content) { return default; }
     }
 }

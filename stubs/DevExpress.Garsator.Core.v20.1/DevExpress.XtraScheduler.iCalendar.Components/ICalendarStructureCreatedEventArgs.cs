@@ -1,0 +1,5 @@
+// Stand-in for the control suite's iCalendar structure created event arguments (absent framework).
+namespace DevExpress.XtraScheduler.iCalendar.Components {
+	public class ICalendarStructureCreatedEventArgs : System.EventArgs {
+	}
+}

@@ -1,0 +1,5 @@
+// Stand-in for the control suite's recurrence info contract (absent framework).
+namespace DevExpress.XtraScheduler {
+	public interface IRecurrenceInfo {
+	}
+}
