@@ -11,5 +11,7 @@ namespace DevExpress.Garsator.Dialogs.Native.Helpers {
         }
         public void DoIfNotLocked(Action action) {
         }
+        public void DoLockedActionIfNotLocked(Action action) {
+        }
     }
 }

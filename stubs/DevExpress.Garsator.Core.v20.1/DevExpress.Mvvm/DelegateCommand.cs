@@ -8,6 +8,7 @@ using DevExpress.Diagram.Core.Native;
 namespace DevExpress.Mvvm {
     public class DelegateCommand : ICommand {
         public DelegateCommand(Action executeMethod, Func<bool> canExecuteMethod, bool? useCommandManager) { }
+        public DelegateCommand(Action executeMethod, Func<bool> canExecuteMethod) { }
         public event EventHandler CanExecuteChanged;
         public bool CanExecute(object parameter) { return default; }
         public void Execute(object parameter) { }

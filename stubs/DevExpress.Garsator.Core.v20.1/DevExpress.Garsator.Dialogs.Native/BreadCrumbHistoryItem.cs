@@ -1,0 +1,5 @@
+// Stand-in for the dialogs' breadcrumb history entry (absent framework).
+namespace DevExpress.Garsator.Dialogs.Native {
+    public class BreadCrumbHistoryItem {
+    }
+}
