@@ -2,6 +2,9 @@
 namespace DevExpress.Dialogs.Core.Localization {
     public class DialogsLocalizer {
         public static DialogsLocalizer Active { get; }
+        public static string GetString(DialogsStringId id) {
+            return default;
+        }
         public string GetLocalizedString(DialogsStringId id) {
             return default;
         }

@@ -4,5 +4,6 @@ using DevExpress.Dialogs.Core.Items;
 namespace DevExpress.Dialogs.Core.View {
     public class ViewController {
         public IEnumerable<IShellObject> SelectedItems { get; }
+        public IFilterInfo Filter { get; }
     }
 }

@@ -2,6 +2,10 @@
 using System.Windows;
 namespace DevExpress.Garsator.Core {
     public static class ScrollBarExtensions {
+        public static void SetAllowMouseScrolling(DependencyObject element, bool value) {
+        }
+        public static void SetAllowShiftKeyMode(DependencyObject element, bool value) {
+        }
         public static readonly DependencyProperty ScrollBarModeProperty = DependencyProperty.RegisterAttached("ScrollBarMode", typeof(ScrollBarMode), typeof(ScrollBarExtensions), new FrameworkPropertyMetadata(ScrollBarMode.TouchOverlap, FrameworkPropertyMetadataOptions.Inherits));
     }
 }

@@ -1,6 +1,8 @@
 // Stand-in for the control suite's grid navigation styles (absent framework).
 namespace DevExpress.Garsator.Grid {
 	public enum GridViewNavigationStyle {
-		None
+		None,
+		Row,
+		Cell
 	}
 }

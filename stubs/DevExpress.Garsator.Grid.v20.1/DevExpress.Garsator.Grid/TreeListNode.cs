@@ -5,5 +5,7 @@ namespace DevExpress.Garsator.Grid {
 		public TreeListNode RootNode { get; }
 		public object Content { get; }
 		public void ExpandAll() { }
+		public TreeListNodeCollection Nodes { get; }
+		public bool IsExpanded { get; set; }
     }
 }
