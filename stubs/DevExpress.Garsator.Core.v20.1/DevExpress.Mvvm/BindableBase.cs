@@ -8,5 +8,8 @@ namespace DevExpress.Mvvm {
         protected T GetProperty<T>(Expression<Func<T>> expression) { return default; }
         protected bool SetProperty<T>(Expression<Func<T>> expression, T value) { return default; }
         protected void RaisePropertyChanged(string propertyName) { }
+        protected bool SetProperty<T>(Expression<Func<T>> expression, T value, Action changedCallback) {
+            return default;
+        }
     }
 }

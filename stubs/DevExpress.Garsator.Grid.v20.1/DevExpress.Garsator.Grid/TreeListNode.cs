@@ -7,7 +7,7 @@ namespace DevExpress.Garsator.Grid {
 		public object Content { get; }
 		public void ExpandAll() { }
 		public TreeListNode ParentNode { get; }
-		public ObservableCollection<TreeListNode> Nodes { get; }
+		public TreeListNodeCollection Nodes { get; }
 		public bool? IsChecked { get; set; }
 		public bool IsExpanded { get; set; }
     }
