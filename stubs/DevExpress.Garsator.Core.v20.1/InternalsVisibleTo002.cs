@@ -1,2 +1,0 @@
-// Lets part 002 reach and override the framework's internal members, as it did when it shared the framework's assembly.
-[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("002_DevExpressGarsator")]
