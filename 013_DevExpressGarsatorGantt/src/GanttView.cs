@@ -144,7 +144,6 @@ namespace DevExpress.Garsator.Gantt {
 		GanttScrollBarContainer chartScrollBar;
 		GanttViewEditState editState;
 		GanttHeaderControl ganttHeaderControl;
-		List<GanttViewportRow> ganttViewportRows;
 		/// <summary>
 		/// Shares the "DX$" prefix with the unbound column field names matched below. It matches
 		/// neither lookup switch, so both lookups return null for it.
@@ -166,15 +165,10 @@ namespace DevExpress.Garsator.Gantt {
 		internal SelectorData<TaskMappingsChange, IChildNodesSelector> TaskChildNodesSelectorData;
 		internal FieldNameData<TaskMappingsChange> TaskKeyFieldNameData;
 		internal FieldNameData<TaskMappingsChange> TaskParentFieldNameData;
-		internal SelectorData<TaskMappingsChange, IPredecessorLinksSelector> TaskPredecessorLinksSelectorData;
 		/// <summary>
 		/// Baseline mappings use the same value types as the task start, finish and duration
 		/// mappings above.
 		/// </summary>
-		internal MappingData<GanttNode, GanttColumnBindingSource, TaskMappingsChange, GanttNode.Changes, DateTime?> TaskBaselineStartDateMappingData;
-		internal MappingData<GanttNode, GanttColumnBindingSource, TaskMappingsChange, GanttNode.Changes, DateTime?> TaskBaselineFinishDateMappingData;
-		internal MappingData<GanttNode, GanttColumnBindingSource, TaskMappingsChange, GanttNode.Changes, TimeSpan> TaskBaselineDurationMappingData;
-		internal SelectorData<TaskMappingsChange, IResourceLinksSelector> TaskResourceLinksSelectorData;
 		public static readonly DependencyProperty StartDateMappingProperty;
 		public static readonly DependencyProperty FinishDateMappingProperty;
 		public static readonly DependencyProperty DurationMappingProperty;

@@ -1,5 +1,6 @@
 // Stand-in for the diagram core's data binding behavior base contract (absent framework).
 using System;
+using DevExpress.Garsator;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Input;

@@ -1,4 +1,5 @@
 // Stand-in for the control suite's visual and logical tree helpers (absent framework).
+using System;
 using System.Windows;
 namespace DevExpress.Garsator.Core.Native {
     public static class LayoutHelper {
@@ -12,5 +13,6 @@ namespace DevExpress.Garsator.Core.Native {
         public static bool IsInVisualTree(this DependencyObject element) { return default; }
 		public static FrameworkElement GetTopLevelVisual(FrameworkElement element) { return default; }
 		public static bool IsPointInsideElementBounds(Point point, FrameworkElement element, Thickness margin) { return default; }
+        public static FrameworkElement FindElement(FrameworkElement treeRoot, Func<FrameworkElement, bool> predicate) { return default; }
     }
 }

@@ -9,5 +9,7 @@ namespace DevExpress.Garsator.Core {
         public void DoLockedAction(Action action) { }
         public void DoIfNotLocked(Action action) { }
         public void DoLockedActionIfNotLocked(Action action) { }
+        public event EventHandler Unlocked;
+        public TResult DoIfNotLocked<TResult>(Func<TResult> action, Func<TResult> lockedAction) { return default; }
     }
 }

@@ -1,10 +1,7 @@
-// Stand-in for the MVVM helpers' two-way union (absent framework).
-using System;
-using System.Collections.Generic;
-using System.Threading.Tasks;
+// Stand-in for the MVVM helpers' factory of either-values (absent framework).
 namespace DevExpress.Mvvm.Native {
-    public class Either<TLeft, TRight> {
-        public T Match<T>(Func<TLeft, T> left, Func<TRight, T> right) { return default; }
-        public void Match(Action<TLeft> left, Action<TRight> right) { }
+    public static class Either {
+        public static Either<TLeft, object> AsLeft<TLeft>(TLeft value) { return default; }
+        public static Either<object, TRight> AsRight<TRight>(TRight value) { return default; }
     }
 }

@@ -13,5 +13,6 @@ namespace DevExpress.Mvvm.Native {
             return default;
         }
         public static bool ReturnSuccess<TI>(this TI input) where TI : class { return default; }
+        public static TR Return<TI, TR>(this TI? input, Func<TI?, TR> evaluator, Func<TR> fallback) where TI : struct { return default; }
     }
 }

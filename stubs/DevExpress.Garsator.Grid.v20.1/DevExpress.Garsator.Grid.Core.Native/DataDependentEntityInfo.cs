@@ -3,5 +3,6 @@ using System.Collections.Generic;
 namespace DevExpress.Garsator.Grid.Core.Native {
 	public class DataDependentEntityInfo {
 		public DataDependentEntityInfo(IEnumerable<string> fieldNames, DataDependentEntity entity) { }
+		public DataDependentEntityInfo(IEnumerable<string> fieldNames) { }
 	}
 }

@@ -2,5 +2,6 @@
 using System.Windows;
 namespace DevExpress.Garsator.Grid {
     public class BaseColumn : DependencyObject {
+        public static int GetVisibleIndex(DependencyObject obj) { return default; }
     }
 }

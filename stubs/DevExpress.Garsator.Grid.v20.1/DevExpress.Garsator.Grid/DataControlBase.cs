@@ -19,5 +19,7 @@ namespace DevExpress.Garsator.Grid {
 		public bool IsGroupRowHandle(int rowHandle) { return default; }
 		public static void SetCurrentView(DependencyObject element, DataViewBase value) { }
 		public event PropertyChangedEventHandler PropertyChanged;
+		public static readonly DependencyProperty ActiveViewProperty = DependencyProperty.Register("ActiveView", typeof(DataViewBase), typeof(DataControlBase), new PropertyMetadata(null));
+		public object GetTotalSummaryValue(object item) { return default; }
 	}
 }

@@ -30,11 +30,26 @@ namespace DevExpress.Garsator.Grid {
 		public void MoveNextPage() { }
 		public int GetRowHandleByMouseEventArgs(MouseEventArgs e) { return default; }
 		public string GetLocalizedString(GridControlStringId id) { return default; }
-		public bool IsTreeColumn(ColumnBase column) { return default; }
+		protected internal virtual bool IsTreeColumn(ColumnBase column) { return default; }
 		public Tuple<double, double> GetOffsetAndHeightMergeCell(LightweightCellEditor cell, RowData rowData, double height) { return default; }
 		internal virtual FrameworkElement CreateRowElement(RowData rowData) { return default; }
 		protected internal virtual DevExpress.Garsator.Core.IDragElement CreateDragElement(BaseGridHeader columnHeader, Point offset) { return default; }
 		public event EventHandler<FocusedRowHandleChangedEventArgs> FocusedRowHandleChanged;
 		public event PropertyChangedEventHandler PropertyChanged;
+        public static readonly DependencyPropertyKey IsAdditionalElementScrollBarVisiblePropertyKey = DependencyProperty.RegisterReadOnly("IsAdditionalElementScrollBarVisible", typeof(bool), typeof(DataViewBase), new PropertyMetadata(false));
+        internal IList<ColumnBase> ColumnsCore { get; }
+        public DataPresenter DataPresenter { get; }
+        public EditFormShowMode EditFormShowMode { get; set; }
+        internal bool ActualShowIndicator { get; }
+        public double IndicatorWidth { get; set; }
+        internal double VerticalScrollBarWidth { get; }
+        internal double RightDataAreaIndent { get; }
+        internal void AddChild(object child) { }
+        internal void RemoveChild(object child) { }
+        public bool CommitEditing() { return default; }
+        protected void RaisePropertyChanged(string propertyName) { }
+        internal void UpdateRowData(Action<RowData> updateMethod, bool updateInvisibleRows, bool updateFocusedRow) { }
+        internal void EnqueueImmediateAction(Action action) { }
+        public HeadersData HeadersData { get; }
     }
 }

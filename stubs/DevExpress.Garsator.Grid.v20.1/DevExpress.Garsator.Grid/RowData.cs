@@ -10,5 +10,7 @@ namespace DevExpress.Garsator.Grid {
 		public int Level { get; }
 		protected virtual FrameworkElement CreateRowElement() { return default; }
 		protected void AssignFrom(int rowHandle) { }
+		public FrameworkElement AdditionalElement { get; }
+		internal bool FadeSelection() { return default; }
 	}
 }

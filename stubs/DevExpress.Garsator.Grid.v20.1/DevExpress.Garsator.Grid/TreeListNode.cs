@@ -5,5 +5,8 @@ namespace DevExpress.Garsator.Grid {
 		public TreeListNode RootNode { get; }
 		public object Content { get; }
 		public void ExpandAll() { }
+        public bool HasChildren { get; }
+        public TreeListNode ParentNode { get; }
+        public bool IsExpanded { get; set; }
     }
 }

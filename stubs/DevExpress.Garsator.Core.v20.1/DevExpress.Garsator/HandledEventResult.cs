@@ -1,13 +1,15 @@
-// Stand-in for the diagram core's handled event result (absent framework).
+// Stand-in for the control suite's handled event result (absent framework).
 using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Input;
 using DevExpress.Diagram.Core;
 using DevExpress.Diagram.Core.Native;
-namespace DevExpress.Diagram.Core {
+namespace DevExpress.Garsator {
     public enum HandledEventResult {
         False,
-        True
+        True,
+        Handled,
+        Proceed
     }
 }

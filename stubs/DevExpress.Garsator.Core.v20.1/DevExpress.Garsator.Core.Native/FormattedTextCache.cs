@@ -7,7 +7,7 @@ using System.Windows;
 using System.Windows.Media;
 using DevExpress.Diagram.Core;
 using DevExpress.Diagram.Core.Native;
-namespace DevExpress.Diagram.Core.Native {
+namespace DevExpress.Garsator.Core.Native {
     public class FormattedTextCache {
         public FormattedTextCache(FrameworkElement owner) { }
         public static void Register<T>(DevExpress.Mvvm.UI.Native.DependencyPropertyRegistrator<T> registrator, Action<T> invalidate) where T : DependencyObject { }

@@ -5,7 +5,7 @@ using System.Windows;
 using System.Windows.Media;
 using DevExpress.Garsator.Editors;
 using DevExpress.Diagram.Core;
-namespace DevExpress.Diagram.Core.Native {
+namespace DevExpress.Garsator {
     public static class MathHelper {
         public static Point GetPointPosition(Point from, double ratio, Point to) { return default; }
         public static Point ScalePoint(this Point point, double scale) { return default; }
@@ -20,5 +20,6 @@ namespace DevExpress.Diagram.Core.Native {
         public static Rect InflateRect(this Rect rect, ThicknessInfo thickness) { return default; }
         public static Rect OffsetRect(this Rect rect, Point offset) { return default; }
         public static Point GetPanZoomStartupLocation(Rect panelBounds, Size floatSize, double bottomRightOffset) { return default; }
+        public static double GetAngle(Point point1, Point point2) { return default; }
     }
 }

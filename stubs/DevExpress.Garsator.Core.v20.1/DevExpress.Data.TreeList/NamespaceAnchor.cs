@@ -1,0 +1,4 @@
+// Stand-in holder for a namespace that part 013 imports but takes no type from (absent framework).
+namespace DevExpress.Data.TreeList {
+    internal static class NamespaceAnchor { }
+}

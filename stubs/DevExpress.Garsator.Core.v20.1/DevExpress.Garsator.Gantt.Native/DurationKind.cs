@@ -1,0 +1,14 @@
+// Stand-in for the gantt view's duration kinds (absent framework).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media;
+namespace DevExpress.Garsator.Gantt.Native {
+    public enum DurationKind {
+        WithoutHolidaysAndNonworkingTime
+    }
+}

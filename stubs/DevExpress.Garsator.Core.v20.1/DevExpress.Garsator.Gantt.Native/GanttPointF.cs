@@ -1,0 +1,13 @@
+// Stand-in for the gantt view's floating-point chart point (absent framework).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media;
+namespace DevExpress.Garsator.Gantt.Native {
+    public struct GanttPointF {
+    }
+}

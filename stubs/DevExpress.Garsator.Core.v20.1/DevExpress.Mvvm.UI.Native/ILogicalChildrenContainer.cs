@@ -1,0 +1,15 @@
+// Stand-in for the MVVM helpers' logical children container contract (absent framework).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media;
+namespace DevExpress.Mvvm.UI.Native {
+    public interface ILogicalChildrenContainer {
+        void AddLogicalChild(object child);
+        void RemoveLogicalChild(object child);
+    }
+}

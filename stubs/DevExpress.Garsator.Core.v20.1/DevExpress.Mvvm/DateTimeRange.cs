@@ -1,0 +1,18 @@
+// Stand-in for the MVVM helpers' date-time range (absent framework).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media;
+namespace DevExpress.Mvvm {
+    public struct DateTimeRange {
+        public DateTimeRange(DateTime start, DateTime end) { Start = start; End = end; }
+        public DateTime Start { get; }
+        public DateTime End { get; }
+        public bool IsValid { get { return default; } }
+        public DateTimeRange Union(DateTimeRange range) { return default; }
+    }
+}

@@ -1,0 +1,37 @@
+// Stand-in for the gantt view's task node (absent framework).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Windows;
+using System.Windows.Input;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Media;
+using DevExpress.Mvvm;
+using DevExpress.Mvvm.Gantt;
+using DevExpress.Mvvm.Native;
+using DevExpress.Garsator.Core;
+using DevExpress.Garsator.Core.Native;
+using DevExpress.Garsator.Grid;
+using DevExpress.Garsator.Grid.Native;
+using DevExpress.Garsator.Gantt;
+namespace DevExpress.Garsator.Gantt.Native {
+    public class GanttNode : TreeListNode {
+        [Flags]
+        public enum Changes {
+            None = 0
+        }
+        public GanttNode(Either<object, object> content) { }
+        public DateTime? StartDate { get; set; }
+        public DateTime? FinishDate { get; set; }
+        public TimeSpan Duration { get; set; }
+        public double Progress { get; set; }
+        public DateTime? BaselineStartDate { get; set; }
+        public DateTime? BaselineFinishDate { get; set; }
+        public TimeSpan BaselineDuration { get; set; }
+        public GanttTaskKind TaskKind { get; }
+        public bool IsMilestone() { return default; }
+    }
+}

@@ -1,0 +1,27 @@
+// Stand-in for the gantt view's typed task mapping data (absent framework).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Input;
+using System.Windows.Media;
+using DevExpress.Mvvm;
+using DevExpress.Mvvm.Gantt;
+using DevExpress.Mvvm.Native;
+using DevExpress.Garsator.Core;
+using DevExpress.Garsator.Core.Native;
+using DevExpress.Garsator.Grid;
+using DevExpress.Garsator.Grid.Native;
+using DevExpress.Garsator.Gantt;
+namespace DevExpress.Garsator.Gantt.Native {
+    public class MappingData<TValue> : IMappingData<GanttView.TaskMappingsChange> {
+        public Func<GanttNode, TValue> Getter { get; set; }
+        public Action<GanttNode, TValue> Setter { get; set; }
+        public Func<object, TValue> Converter { get; set; }
+        public Func<bool> IsReadOnly { get; set; }
+    }
+}

@@ -1,0 +1,26 @@
+// Stand-in for the gantt view's summary task bounds event arguments (absent framework).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Windows;
+using System.Windows.Input;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Media;
+using DevExpress.Mvvm;
+using DevExpress.Mvvm.Gantt;
+using DevExpress.Mvvm.Native;
+using DevExpress.Garsator.Core;
+using DevExpress.Garsator.Core.Native;
+using DevExpress.Garsator.Grid;
+using DevExpress.Garsator.Grid.Native;
+using DevExpress.Garsator.Gantt.Native;
+namespace DevExpress.Garsator.Gantt {
+    public class CalculateSummaryTaskBoundsEventArgs : RoutedEventArgs {
+        internal CalculateSummaryTaskBoundsEventArgs(GanttView source, TreeListNode node, DateTime startDate, DateTime finishDate) { }
+        public DateTime StartDate { get; set; }
+        public DateTime FinishDate { get; set; }
+    }
+}

@@ -1,0 +1,27 @@
+// Stand-in for the gantt view's timescale rulers request event arguments (absent framework).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Windows;
+using System.Windows.Input;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Media;
+using DevExpress.Mvvm;
+using DevExpress.Mvvm.Gantt;
+using DevExpress.Mvvm.Native;
+using DevExpress.Garsator.Core;
+using DevExpress.Garsator.Core.Native;
+using DevExpress.Garsator.Grid;
+using DevExpress.Garsator.Grid.Native;
+using DevExpress.Garsator.Gantt.Native;
+namespace DevExpress.Garsator.Gantt {
+    public class RequestTimescaleRulersEventArgs : RoutedEventArgs {
+        internal RequestTimescaleRulersEventArgs(GanttView source, List<TimescaleRuler> timescaleRulers, Visibility nonworkingDayVisibility, Visibility nonworkingTimeVisibility, TimeSpan zoom) { }
+        public List<TimescaleRuler> TimescaleRulers { get; set; }
+        public Visibility NonworkingDayVisibility { get; set; }
+        public Visibility NonworkingTimeVisibility { get; set; }
+    }
+}
