@@ -5,3 +5,4 @@
 [assembly: System.Runtime.CompilerServices.InternalsVisibleTo("012_DevExpressGarsatorSpellChecker")]
 [assembly: System.Runtime.CompilerServices.InternalsVisibleTo("014_DevExpressGarsatorCodeView")]
 [assembly: System.Runtime.CompilerServices.InternalsVisibleTo("015_DevExpressGarsatorDiagram")]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("013_DevExpressGarsatorGantt")]

@@ -1,6 +1,13 @@
 // Stand-in for the control suite's date-time range (absent framework).
 using System;
 
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media;
 namespace DevExpress.Mvvm {
 	public struct DateTimeRange {
 		public static readonly DateTimeRange Empty;
@@ -8,5 +15,7 @@ namespace DevExpress.Mvvm {
 		public DateTimeRange(DateTime start, TimeSpan duration) { }
 		public DateTime Start { get; }
 		public DateTime End { get; }
-	}
+        public bool IsValid { get { return default; } }
+        public DateTimeRange Union(DateTimeRange range) { return default; }
+    }
 }

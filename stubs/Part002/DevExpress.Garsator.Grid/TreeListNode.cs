@@ -10,5 +10,6 @@ namespace DevExpress.Garsator.Grid {
 		public TreeListNodeCollection Nodes { get; }
 		public bool? IsChecked { get; set; }
 		public bool IsExpanded { get; set; }
+        public bool HasChildren { get; }
     }
 }
