@@ -1,0 +1,5 @@
+// Stand-in for the control suite's document importer options (absent framework).
+namespace DevExpress.XtraSpreadsheet.Import {
+    public class XlsmDocumentImporterOptions : OpenXmlDocumentImporterOptions {
+    }
+}
