@@ -1,0 +1,7 @@
+// Stand-in for the control suite's UI automation helper (absent framework).
+namespace DevExpress.Garsator.Spreadsheet.Automation {
+    public static class AutomationHelper {
+        public static void SetupUIElement(System.Windows.DependencyObject owner, string name, DevExpress.Garsator.Spreadsheet.SpreadsheetControlStringId id) {
+        }
+    }
+}

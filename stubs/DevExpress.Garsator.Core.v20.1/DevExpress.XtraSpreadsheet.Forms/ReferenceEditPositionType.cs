@@ -1,0 +1,15 @@
+// Stand-in for the control suite's reference editor position type (absent framework).
+namespace DevExpress.XtraSpreadsheet.Forms {
+    public enum ReferenceEditPositionType {
+        Bottom,
+        Center,
+        ConditionalFormattingRule,
+        DataValidation,
+        NameValue,
+        SelectionListClosed,
+        SelectionNum,
+        SetControlPosition,
+        Side,
+        SingleCell
+    }
+}
