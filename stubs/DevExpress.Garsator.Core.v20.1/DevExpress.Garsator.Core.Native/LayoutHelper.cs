@@ -1,0 +1,6 @@
+// Stand-in for the control suite's layout tree helper (absent framework).
+namespace DevExpress.Garsator.Core.Native {
+    public static class LayoutHelper {
+        public static System.Windows.FrameworkElement FindElement(System.Windows.FrameworkElement treeRoot, System.Predicate<System.Windows.FrameworkElement> predicate) { return default; }
+    }
+}

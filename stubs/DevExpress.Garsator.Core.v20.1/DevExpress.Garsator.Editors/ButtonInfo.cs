@@ -1,0 +1,8 @@
+// Stand-in for the control suite's editor button description (absent framework).
+namespace DevExpress.Garsator.Editors {
+    public class ButtonInfo : System.Windows.FrameworkContentElement {
+        public bool IsDefaultButton { get; set; }
+        public object Content { get; set; }
+        public System.Windows.Visibility Visibility { get; set; }
+    }
+}

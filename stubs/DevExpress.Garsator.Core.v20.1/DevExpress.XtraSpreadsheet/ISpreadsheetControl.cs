@@ -1,0 +1,5 @@
+// Stand-in for the control suite's spreadsheet control contract (absent framework).
+namespace DevExpress.XtraSpreadsheet {
+    public interface ISpreadsheetControl {
+    }
+}
