@@ -1,0 +1,6 @@
+// Stand-in for the control suite's document theme (absent framework).
+namespace DevExpress.Office.Model {
+    public class OfficeTheme {
+        public ThemeColors Colors { get; set; }
+    }
+}

@@ -1,0 +1,5 @@
+// Stand-in for the control suite's color palette (absent framework).
+namespace DevExpress.Office.Model {
+    public class Palette {
+    }
+}

@@ -1,0 +1,6 @@
+// Stand-in for the control suite's color helpers (absent framework).
+namespace DevExpress.Utils {
+    public static class DXColor {
+        public static bool IsTransparentOrEmpty(System.Drawing.Color color) { return default; }
+    }
+}

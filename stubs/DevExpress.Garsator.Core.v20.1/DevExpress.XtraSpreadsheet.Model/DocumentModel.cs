@@ -1,0 +1,12 @@
+// Stand-in for the control suite's spreadsheet document model (absent framework).
+namespace DevExpress.XtraSpreadsheet.Model {
+    public class DocumentModel : DevExpress.Office.Model.DocumentModelBase<DevExpress.Spreadsheet.DocumentFormat> {
+        public DevExpress.Office.Layout.DocumentLayoutUnitConverter LayoutUnitConverter { get; set; }
+        public bool AllowCjkCorrection { get; set; }
+        public bool UseSystemFontQuality { get; set; }
+        public DocumentCache Cache { get; set; }
+        public StyleSheet StyleSheet { get; set; }
+        public DevExpress.Office.Model.OfficeTheme OfficeTheme { get; set; }
+        public System.Drawing.Color SkinBackColor { get; set; }
+    }
+}
