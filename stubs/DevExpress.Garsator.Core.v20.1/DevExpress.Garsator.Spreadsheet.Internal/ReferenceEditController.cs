@@ -2,5 +2,6 @@
 namespace DevExpress.Garsator.Spreadsheet.Internal {
     public class ReferenceEditController {
         public bool IsCollapsed { get; set; }
+        public DevExpress.XtraSpreadsheet.Forms.ReferenceEditSelectionMode SelectionMode { get; set; }
     }
 }

@@ -8,5 +8,7 @@ namespace DevExpress.XtraSpreadsheet.Model {
         public StyleSheet StyleSheet { get; set; }
         public DevExpress.Office.Model.OfficeTheme OfficeTheme { get; set; }
         public System.Drawing.Color SkinBackColor { get; set; }
+        public bool ShowReferenceSelection { get; set; }
+        public bool ReferenceEditMode { get; set; }
     }
 }

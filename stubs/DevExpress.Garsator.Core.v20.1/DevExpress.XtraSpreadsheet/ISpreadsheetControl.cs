@@ -1,5 +1,7 @@
 // Stand-in for the control suite's spreadsheet control contract (absent framework).
 namespace DevExpress.XtraSpreadsheet {
     public interface ISpreadsheetControl {
+        DevExpress.XtraSpreadsheet.Internal.InnerSpreadsheetControl InnerControl { get; }
+        void Redraw();
     }
 }

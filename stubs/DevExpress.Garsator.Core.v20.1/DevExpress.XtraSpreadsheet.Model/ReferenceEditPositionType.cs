@@ -1,5 +1,5 @@
 // Stand-in for the control suite's reference editor position type (absent framework).
-namespace DevExpress.XtraSpreadsheet.Forms {
+namespace DevExpress.XtraSpreadsheet.Model {
     public enum ReferenceEditPositionType {
         Bottom,
         Center,

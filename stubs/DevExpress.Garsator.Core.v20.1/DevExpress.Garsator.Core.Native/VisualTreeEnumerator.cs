@@ -1,0 +1,11 @@
+// Stand-in for the control suite's visual tree enumerator (absent framework).
+namespace DevExpress.Garsator.Core.Native {
+    public class VisualTreeEnumerator : System.Collections.IEnumerator {
+        public VisualTreeEnumerator(System.Windows.DependencyObject root) {
+        }
+        public object Current { get { return default; } }
+        public bool MoveNext() { return default; }
+        public void Reset() {
+        }
+    }
+}

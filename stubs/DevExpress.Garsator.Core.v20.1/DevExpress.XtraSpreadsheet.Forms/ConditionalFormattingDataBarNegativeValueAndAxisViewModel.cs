@@ -1,0 +1,5 @@
+// Stand-in for the control suite's conditional formatting data bar negative value and axis dialog view model (absent framework).
+namespace DevExpress.XtraSpreadsheet.Forms {
+    public class ConditionalFormattingDataBarNegativeValueAndAxisViewModel {
+    }
+}

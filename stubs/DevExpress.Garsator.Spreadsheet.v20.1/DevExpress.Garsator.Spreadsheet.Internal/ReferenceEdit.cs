@@ -1,0 +1,17 @@
+// Stand-in for the control suite's spreadsheet reference editor (absent framework).
+namespace DevExpress.Garsator.Spreadsheet.Internal {
+    public class ReferenceEdit : DevExpress.Garsator.Editors.ButtonEdit, System.IDisposable {
+        public ReferenceEditController Controller { get; set; }
+        public bool Activated { get; set; }
+        public DevExpress.XtraSpreadsheet.Model.ReferenceEditPositionType PositionType { get; set; }
+        public string EditValuePrefix { get; set; }
+        public bool IncludeSheetName { get; set; }
+        public bool SuppressActiveSheetChanging { get; set; }
+        public event System.EventHandler ActivatedChanged;
+        public event System.EventHandler<CollapsedChangedEventArgs> CollapsedChanged;
+        public void SetReferenceEditFocus() {
+        }
+        public void Dispose() {
+        }
+    }
+}
