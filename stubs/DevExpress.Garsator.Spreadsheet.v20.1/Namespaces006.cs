@@ -4,5 +4,4 @@ namespace DevExpress.Data.Internal { }
 namespace DevExpress.Garsator.Editors.Helpers { }
 namespace DevExpress.Garsator.Editors.Internal { }
 namespace DevExpress.Garsator.Editors.Popups { }
-namespace DevExpress.Garsator.Spreadsheet.Menu.Internal { }
 namespace DevExpress.Garsator.Spreadsheet.Model { }

@@ -23,5 +23,6 @@ namespace DevExpress.Garsator.Editors {
     }
     public event EditValueChangedEventHandler EditValueChanged;
     public event ValidationEventHandler Validate;
+        public bool DoValidate() { return default; }
     }
 }

@@ -30,5 +30,11 @@ namespace DevExpress.Garsator.Editors {
     public System.Windows.DataTemplate ItemTemplate { get; set; }
     public System.Collections.ObjectModel.ObservableCollection<object> Items { get; set; }
     public event System.Windows.RoutedEventHandler SelectedIndexChanged;
+        public System.Collections.IList SelectedItems { get; set; }
+        public static readonly System.Windows.DependencyProperty DisplayMemberProperty = System.Windows.DependencyProperty.Register("DisplayMember", typeof(string), typeof(ListBoxEdit));
+        public string DisplayMember {
+            get { return (string)GetValue(DisplayMemberProperty); }
+            set { SetValue(DisplayMemberProperty, value); }
+        }
     }
 }

@@ -2,5 +2,6 @@
 namespace DevExpress.Garsator.Editors {
     public class TrackBarEdit : BaseEdit {
         public event System.Windows.RoutedEventHandler EditorActivated;
+        public System.Windows.FrameworkElement EditCore { get; set; }
     }
 }

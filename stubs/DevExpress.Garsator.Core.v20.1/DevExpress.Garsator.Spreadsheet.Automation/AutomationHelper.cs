@@ -3,5 +3,7 @@ namespace DevExpress.Garsator.Spreadsheet.Automation {
     public static class AutomationHelper {
         public static void SetupUIElement(System.Windows.DependencyObject owner, string name, DevExpress.Garsator.Spreadsheet.SpreadsheetControlStringId id) {
         }
+        public static void SetupUIElement(System.Windows.DependencyObject owner, string name, DevExpress.Garsator.Spreadsheet.SpreadsheetControlStringId id, DevExpress.Garsator.Spreadsheet.SpreadsheetControlStringId descriptionId) {
+        }
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for the control suite's conditional formatting date occurring rule dialog view model (absent framework).
 namespace DevExpress.XtraSpreadsheet.Forms {
-    public class ConditionalFormattingDateOccurringRuleViewModel {
+    public class ConditionalFormattingDateOccurringRuleViewModel : ConditionalFormattingRuleViewModelBase {
     }
 }

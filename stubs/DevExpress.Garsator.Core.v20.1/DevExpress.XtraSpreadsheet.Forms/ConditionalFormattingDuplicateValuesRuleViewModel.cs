@@ -1,5 +1,5 @@
 // Stand-in for the control suite's conditional formatting duplicate values rule dialog view model (absent framework).
 namespace DevExpress.XtraSpreadsheet.Forms {
-    public class ConditionalFormattingDuplicateValuesRuleViewModel {
+    public class ConditionalFormattingDuplicateValuesRuleViewModel : ConditionalFormattingRuleViewModelBase {
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for the control suite's conditional formatting rule view model base (absent framework).
 namespace DevExpress.XtraSpreadsheet.Forms {
-    public class ConditionalFormattingRuleViewModelBase {
+    public class ConditionalFormattingRuleViewModelBase : ConditionalFormattingViewModelBase {
     }
 }

@@ -1,5 +1,6 @@
 // Stand-in for the control suite's conditional formatting view model base (absent framework).
 namespace DevExpress.XtraSpreadsheet.Forms {
-    public class ConditionalFormattingViewModelBase {
+    public class ConditionalFormattingViewModelBase : IReferenceEditViewModel {
+        public DevExpress.XtraSpreadsheet.ISpreadsheetControl Control { get; set; }
     }
 }

@@ -1,5 +1,6 @@
 // Stand-in for the control suite's move pivot table dialog view model (absent framework).
 namespace DevExpress.XtraSpreadsheet.Forms {
-    public class MovePivotTableViewModel {
+    public class MovePivotTableViewModel : IReferenceEditViewModel {
+        public DevExpress.XtraSpreadsheet.ISpreadsheetControl Control { get; set; }
     }
 }

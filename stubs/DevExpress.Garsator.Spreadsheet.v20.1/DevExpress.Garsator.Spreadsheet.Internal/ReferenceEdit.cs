@@ -1,4 +1,4 @@
-// Stand-in for the control suite's spreadsheet reference editor (absent framework).
+// Stand-in for the reference editor of the spreadsheet assembly, which the part's XAML names in its own clr-namespace (absent framework).
 namespace DevExpress.Garsator.Spreadsheet.Internal {
     public class ReferenceEdit : DevExpress.Garsator.Editors.ButtonEdit, System.IDisposable {
         public ReferenceEditController Controller { get; set; }
@@ -13,5 +13,7 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
         }
         public void Dispose() {
         }
+        public DevExpress.XtraSpreadsheet.ISpreadsheetControl SpreadsheetControl { get; set; }
+        public object NullValue { get; set; }
     }
 }

@@ -1,0 +1,5 @@
+// Stand-in for the control suite's SVG image (absent framework).
+namespace DevExpress.Utils.Svg {
+    public class SvgImage {
+    }
+}

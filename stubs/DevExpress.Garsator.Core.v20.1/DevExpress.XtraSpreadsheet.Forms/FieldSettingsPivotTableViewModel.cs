@@ -1,0 +1,5 @@
+// Stand-in for the control suite's field settings pivot table dialog view model (absent framework).
+namespace DevExpress.XtraSpreadsheet.Forms {
+    public class FieldSettingsPivotTableViewModel {
+    }
+}

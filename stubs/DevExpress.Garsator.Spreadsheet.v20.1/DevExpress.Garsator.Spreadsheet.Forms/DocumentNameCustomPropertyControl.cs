@@ -1,0 +1,5 @@
+// Stand-in for the control suite's custom document property name control of the spreadsheet assembly (absent framework).
+namespace DevExpress.Garsator.Spreadsheet.Forms {
+    public class DocumentNameCustomPropertyControl : System.Windows.Controls.UserControl {
+    }
+}
