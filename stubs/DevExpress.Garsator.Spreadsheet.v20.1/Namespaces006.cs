@@ -5,3 +5,8 @@ namespace DevExpress.Garsator.Editors.Helpers { }
 namespace DevExpress.Garsator.Editors.Internal { }
 namespace DevExpress.Garsator.Editors.Popups { }
 namespace DevExpress.Garsator.Spreadsheet.Model { }
+namespace DevExpress.Garsator.ConditionalFormatting.Dialogs { }
+namespace DevExpress.Garsator.ConditionalFormatting.Editors { }
+namespace DevExpress.Garsator.Core.Serialization { }
+namespace DevExpress.Garsator.Printing { }
+namespace DevExpress.Garsator.Utils.PopupMenuHelpers { }

@@ -1,7 +1,10 @@
 // Stand-in for the control suite's spreadsheet control (absent framework).
 namespace DevExpress.Garsator.Spreadsheet {
-    public class SpreadsheetControl : System.Windows.Controls.Control {
+    public class SpreadsheetControl : System.Windows.Controls.Control, DevExpress.XtraSpreadsheet.ISpreadsheetControl {
         public void ShowHeaderFooterForm(DevExpress.XtraSpreadsheet.Forms.HeaderFooterViewModel viewModel) {
+        }
+        public DevExpress.XtraSpreadsheet.Internal.InnerSpreadsheetControl InnerControl { get; set; }
+        public void Redraw() {
         }
     }
 }

@@ -1,6 +1,6 @@
 // Stand-in for the control suite's document importer options (absent framework).
 namespace DevExpress.XtraSpreadsheet.Import {
-    public class TxtDocumentImporterOptions : DevExpress.XtraSpreadsheet.SpreadsheetNotificationOptions {
+    public class TxtDocumentImporterOptions : TextDocumentImporterOptionsBase {
         public bool AutoDetectDelimiter { get; set; }
         public bool AutoDetectEncoding { get; set; }
         public CsvImportCellIndexStrategy CellIndexOutOfRangeStrategy { get; set; }
