@@ -10,3 +10,14 @@ namespace DevExpress.Garsator.ConditionalFormatting.Editors { }
 namespace DevExpress.Garsator.Core.Serialization { }
 namespace DevExpress.Garsator.Printing { }
 namespace DevExpress.Garsator.Utils.PopupMenuHelpers { }
+namespace DevExpress.Charts.Native { }
+namespace DevExpress.Garsator.Bars.Native { }
+namespace DevExpress.Garsator.Bars.Themes { }
+namespace DevExpress.Garsator.Charts { }
+namespace DevExpress.Office.Utils { }
+namespace DevExpress.XtraPrinting.Native { }
+namespace DevExpress.XtraSpreadsheet.Auxiliary { }
+namespace DevExpress.XtraSpreadsheet.Export { }
+namespace DevExpress.XtraSpreadsheet.History { }
+namespace DevExpress.XtraSpreadsheet.Layout { }
+namespace DevExpress.XtraSpreadsheet.Utils { }

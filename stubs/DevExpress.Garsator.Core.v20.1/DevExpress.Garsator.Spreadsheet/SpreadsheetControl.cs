@@ -6,5 +6,8 @@ namespace DevExpress.Garsator.Spreadsheet {
         public DevExpress.XtraSpreadsheet.Internal.InnerSpreadsheetControl InnerControl { get; set; }
         public void Redraw() {
         }
+        public DevExpress.XtraSpreadsheet.Model.DocumentModel DocumentModel { get; set; }
+        public event System.EventHandler DocumentLoaded;
+        public event System.EventHandler EmptyDocumentCreated;
     }
 }

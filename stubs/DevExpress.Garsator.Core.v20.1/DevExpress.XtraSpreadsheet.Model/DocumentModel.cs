@@ -10,5 +10,8 @@ namespace DevExpress.XtraSpreadsheet.Model {
         public System.Drawing.Color SkinBackColor { get; set; }
         public bool ShowReferenceSelection { get; set; }
         public bool ReferenceEditMode { get; set; }
+        public event System.EventHandler DocumentCleared;
+        public bool IsSetContentMode { get; set; }
+        public Worksheet ActiveSheet { get; set; }
     }
 }

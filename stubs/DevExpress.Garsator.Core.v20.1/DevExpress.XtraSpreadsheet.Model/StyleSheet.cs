@@ -2,5 +2,6 @@
 namespace DevExpress.XtraSpreadsheet.Model {
     public class StyleSheet {
         public DevExpress.Office.Model.Palette Palette { get; set; }
+        public TableStyleCollection TableStyles { get; set; }
     }
 }
