@@ -21,3 +21,5 @@ namespace DevExpress.XtraSpreadsheet.Export { }
 namespace DevExpress.XtraSpreadsheet.History { }
 namespace DevExpress.XtraSpreadsheet.Layout { }
 namespace DevExpress.XtraSpreadsheet.Utils { }
+namespace DevExpress.Garsator.Spreadsheet.GraphicsDrawing.Themes { }
+namespace DevExpress.XtraSpreadsheet.CommandLayout { }

@@ -24,5 +24,6 @@ namespace DevExpress.Garsator.Editors {
     public event EditValueChangedEventHandler EditValueChanged;
     public event ValidationEventHandler Validate;
         public bool DoValidate() { return default; }
+        public event EditValueChangingEventHandler EditValueChanging;
     }
 }

@@ -36,5 +36,7 @@ namespace DevExpress.Garsator.Editors {
             get { return (string)GetValue(DisplayMemberProperty); }
             set { SetValue(DisplayMemberProperty, value); }
         }
+        public void UnSelectAll() {
+        }
     }
 }

@@ -9,5 +9,7 @@ namespace DevExpress.Garsator.Spreadsheet {
         public DevExpress.XtraSpreadsheet.Model.DocumentModel DocumentModel { get; set; }
         public event System.EventHandler DocumentLoaded;
         public event System.EventHandler EmptyDocumentCreated;
+        public void ShowPivotTableMoreSortOptionsForm(DevExpress.XtraSpreadsheet.Forms.PivotTableMoreSortOptionsViewModel viewModel) {
+        }
     }
 }

@@ -11,5 +11,6 @@ namespace DevExpress.XtraSpreadsheet.Forms {
         public System.Collections.IEnumerable BaseItemTableValues { get; set; }
         public string GetBaseItemNameStringByInt(int index) { return default; }
         public System.Collections.Generic.Dictionary<int, string> PopulateBaseItemTable(int baseField, bool flag) { return default; }
+        public int NumberFormatIndex { get; set; }
     }
 }

@@ -3,5 +3,6 @@ namespace DevExpress.XtraSpreadsheet {
     public interface ISpreadsheetControl {
         DevExpress.XtraSpreadsheet.Internal.InnerSpreadsheetControl InnerControl { get; }
         void Redraw();
+        void ShowPivotTableMoreSortOptionsForm(DevExpress.XtraSpreadsheet.Forms.PivotTableMoreSortOptionsViewModel viewModel);
     }
 }

@@ -1,0 +1,8 @@
+// Stand-in for the control suite's pivot table model (absent framework).
+namespace DevExpress.XtraSpreadsheet.Model {
+    public class PivotTable {
+        public PivotCache Cache { get; set; }
+        public void BeginTransaction(IErrorHandler errorHandler) {
+        }
+    }
+}
