@@ -8,7 +8,6 @@ namespace DevExpress.Garsator.Spreadsheet.Model { }
 namespace DevExpress.Garsator.ConditionalFormatting.Dialogs { }
 namespace DevExpress.Garsator.ConditionalFormatting.Editors { }
 namespace DevExpress.Garsator.Core.Serialization { }
-namespace DevExpress.Garsator.Printing { }
 namespace DevExpress.Garsator.Utils.PopupMenuHelpers { }
 namespace DevExpress.Charts.Native { }
 namespace DevExpress.Garsator.Bars.Native { }
@@ -23,3 +22,5 @@ namespace DevExpress.XtraSpreadsheet.Layout { }
 namespace DevExpress.XtraSpreadsheet.Utils { }
 namespace DevExpress.Garsator.Spreadsheet.GraphicsDrawing.Themes { }
 namespace DevExpress.XtraSpreadsheet.CommandLayout { }
+namespace DevExpress.Utils.CommonDialogs.Internal { }
+namespace DevExpress.XtraPrinting.DataNodes.Printers { }

@@ -1,0 +1,5 @@
+// Stand-in for the control suite's rendered image result (absent framework).
+namespace DevExpress.XtraSpreadsheet.Model {
+    public class ImageResult {
+    }
+}
