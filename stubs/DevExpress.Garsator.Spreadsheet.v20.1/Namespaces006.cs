@@ -24,3 +24,6 @@ namespace DevExpress.Garsator.Spreadsheet.GraphicsDrawing.Themes { }
 namespace DevExpress.XtraSpreadsheet.CommandLayout { }
 namespace DevExpress.Utils.CommonDialogs.Internal { }
 namespace DevExpress.XtraPrinting.DataNodes.Printers { }
+namespace DevExpress.Garsator.Drawing { }
+namespace DevExpress.XtraPrinting.Shape { }
+namespace DevExpress.XtraSpreadsheet.Fonts { }

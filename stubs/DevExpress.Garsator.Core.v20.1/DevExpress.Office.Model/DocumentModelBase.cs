@@ -2,5 +2,7 @@
 namespace DevExpress.Office.Model {
     public abstract class DocumentModelBase<TFormat> {
         public static float Dpi { get { return default; } }
+        public static float DpiX { get { return default; } }
+        public static float DpiY { get { return default; } }
     }
 }

@@ -13,5 +13,11 @@ namespace DevExpress.XtraSpreadsheet.Model {
         public event System.EventHandler DocumentCleared;
         public bool IsSetContentMode { get; set; }
         public Worksheet ActiveSheet { get; set; }
+        public DocumentHistory History { get; set; }
+        public T GetService<T>() { return default; }
+        public void BeginUpdate() {
+        }
+        public void EndUpdate() {
+        }
     }
 }

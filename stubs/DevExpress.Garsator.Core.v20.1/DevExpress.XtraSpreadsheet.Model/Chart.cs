@@ -1,0 +1,10 @@
+// Stand-in for the control suite's chart model (absent framework).
+namespace DevExpress.XtraSpreadsheet.Model {
+    public class Chart : System.IDisposable {
+        public DocumentModel DocumentModel { get; set; }
+        public DevExpress.Charts.Model.IChartController Controller { get; set; }
+        public Chart Clone() { return default; }
+        public void Dispose() {
+        }
+    }
+}
