@@ -27,3 +27,4 @@ namespace DevExpress.XtraPrinting.DataNodes.Printers { }
 namespace DevExpress.Garsator.Drawing { }
 namespace DevExpress.XtraPrinting.Shape { }
 namespace DevExpress.XtraSpreadsheet.Fonts { }
+namespace DevExpress.Utils.Localization { }

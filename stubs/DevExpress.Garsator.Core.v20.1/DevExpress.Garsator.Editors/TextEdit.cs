@@ -17,5 +17,7 @@ namespace DevExpress.Garsator.Editors {
         set { SetValue(AcceptsReturnProperty, value); }
     }
     public int SelectionStart { get; set; }
+        public void SelectAll() {
+        }
     }
 }

@@ -5,5 +5,7 @@ namespace DevExpress.Garsator.Spreadsheet.Automation {
         }
         public static void SetupUIElement(System.Windows.DependencyObject owner, string name, DevExpress.Garsator.Spreadsheet.SpreadsheetControlStringId id, DevExpress.Garsator.Spreadsheet.SpreadsheetControlStringId descriptionId) {
         }
+        public static void SetupUIElement(System.Windows.DependencyObject element, string name) {
+        }
     }
 }

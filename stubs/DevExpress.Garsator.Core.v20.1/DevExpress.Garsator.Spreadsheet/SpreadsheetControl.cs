@@ -11,5 +11,6 @@ namespace DevExpress.Garsator.Spreadsheet {
         public event System.EventHandler EmptyDocumentCreated;
         public void ShowPivotTableMoreSortOptionsForm(DevExpress.XtraSpreadsheet.Forms.PivotTableMoreSortOptionsViewModel viewModel) {
         }
+        public DevExpress.Garsator.Spreadsheet.Internal.SpreadsheetViewControl ViewControl { get; set; }
     }
 }

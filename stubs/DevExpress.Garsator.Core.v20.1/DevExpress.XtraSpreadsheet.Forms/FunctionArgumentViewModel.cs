@@ -5,5 +5,9 @@ namespace DevExpress.XtraSpreadsheet.Forms {
         public bool IsRequired { get; set; }
         public object Value { get; set; }
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        public string Name { get; set; }
+        public bool IsVisible { get; set; }
+        public void SetValueCore(string value) {
+        }
     }
 }

@@ -7,5 +7,6 @@ namespace DevExpress.XtraSpreadsheet.Internal {
         }
         public void RaiseUpdateUI() {
         }
+        public InplaceEditorController InplaceEditor { get; set; }
     }
 }

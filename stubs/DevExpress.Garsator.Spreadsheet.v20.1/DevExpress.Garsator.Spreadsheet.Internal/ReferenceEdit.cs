@@ -15,5 +15,8 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
         }
         public DevExpress.XtraSpreadsheet.ISpreadsheetControl SpreadsheetControl { get; set; }
         public object NullValue { get; set; }
+        public int InitialSheetIndex { get; set; }
+        public void ForceEditValueChanged() {
+        }
     }
 }

@@ -1,0 +1,7 @@
+// Stand-in for the control suite's in-place editor controller (absent framework).
+namespace DevExpress.XtraSpreadsheet.Internal {
+    public class InplaceEditorController {
+        public bool IsActive { get; set; }
+        public int InitialSheetIndex { get; set; }
+    }
+}
