@@ -13,7 +13,6 @@ namespace DevExpress.Charts.Native { }
 namespace DevExpress.Garsator.Bars.Native { }
 namespace DevExpress.Garsator.Bars.Themes { }
 namespace DevExpress.Garsator.Charts { }
-namespace DevExpress.Office.Utils { }
 namespace DevExpress.XtraPrinting.Native { }
 namespace DevExpress.XtraSpreadsheet.Auxiliary { }
 namespace DevExpress.XtraSpreadsheet.Export { }
@@ -28,3 +27,10 @@ namespace DevExpress.Garsator.Drawing { }
 namespace DevExpress.XtraPrinting.Shape { }
 namespace DevExpress.XtraSpreadsheet.Fonts { }
 namespace DevExpress.Utils.Localization { }
+namespace DevExpress.XtraSpreadsheet.UI { }
+namespace DevExpress.Garsator.Spreadsheet.Native { }
+namespace DevExpress.Garsator.Editors.Validation { }
+namespace DevExpress.Utils.Commands { }
+namespace DevExpress.Utils.Displaying { }
+namespace DevExpress.XtraSpreadsheet.Forms.Implementation { }
+namespace DevExpress.Office.Utils { }

@@ -3,5 +3,9 @@ namespace DevExpress.Garsator.Editors {
     public class EditValueChangedEventArgs : System.Windows.RoutedEventArgs {
         public object NewValue { get; set; }
         public object OldValue { get; set; }
+        public EditValueChangedEventArgs() {
+        }
+        public EditValueChangedEventArgs(object oldValue, object newValue) {
+        }
     }
 }

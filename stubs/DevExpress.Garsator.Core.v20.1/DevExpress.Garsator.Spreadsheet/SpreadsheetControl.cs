@@ -12,5 +12,8 @@ namespace DevExpress.Garsator.Spreadsheet {
         public void ShowPivotTableMoreSortOptionsForm(DevExpress.XtraSpreadsheet.Forms.PivotTableMoreSortOptionsViewModel viewModel) {
         }
         public DevExpress.Garsator.Spreadsheet.Internal.SpreadsheetViewControl ViewControl { get; set; }
+        public System.Collections.IEnumerable TableStylePopupGalleryGroups { get; set; }
+        public System.Collections.IEnumerable PivotTableStylePopupGalleryGroups { get; set; }
+        public DevExpress.XtraSpreadsheet.Commands.SpreadsheetCommand CreateCommand(DevExpress.XtraSpreadsheet.Commands.SpreadsheetCommandId commandId) { return default; }
     }
 }

@@ -19,5 +19,8 @@ namespace DevExpress.XtraSpreadsheet.Model {
         }
         public void EndUpdate() {
         }
+        public WorkbookDataContext DataContext { get; set; }
+        public System.Drawing.Color SkinForeColor { get; set; }
+        public UIBorderInfoRepository UiBorderInfoRepository { get; set; }
     }
 }

@@ -1,6 +1,6 @@
 // Stand-in for the control suite's pivot table model (absent framework).
 namespace DevExpress.XtraSpreadsheet.Model {
-    public class PivotTable {
+    public class PivotTable : ITableBase {
         public PivotCache Cache { get; set; }
         public void BeginTransaction(IErrorHandler errorHandler) {
         }

@@ -2,5 +2,7 @@
 namespace DevExpress.XtraSpreadsheet.Model {
     public class Worksheet {
         public WorksheetProperties Properties { get; set; }
+        public SheetViewSelection Selection { get; set; }
+        public ITableBase TryGetActiveTableBase() { return default; }
     }
 }

@@ -1,0 +1,6 @@
+// Stand-in for the control suite's bar item display mode (absent framework).
+namespace DevExpress.Garsator.Bars {
+    public enum BarItemDisplayMode {
+        Content
+    }
+}

@@ -1,0 +1,5 @@
+// Stand-in for the control suite's spreadsheet command identifier (absent framework).
+namespace DevExpress.XtraSpreadsheet.Commands {
+    public struct SpreadsheetCommandId {
+    }
+}

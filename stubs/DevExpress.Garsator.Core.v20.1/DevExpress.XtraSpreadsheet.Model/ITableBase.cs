@@ -1,0 +1,5 @@
+// Stand-in for the control suite's table contract (absent framework).
+namespace DevExpress.XtraSpreadsheet.Model {
+    public interface ITableBase {
+    }
+}
