@@ -3,5 +3,6 @@ namespace DevExpress.XtraSpreadsheet.Model {
     public class StyleSheet {
         public DevExpress.Office.Model.Palette Palette { get; set; }
         public TableStyleCollection TableStyles { get; set; }
+        public CellStyleCollection CellStyles { get; set; }
     }
 }

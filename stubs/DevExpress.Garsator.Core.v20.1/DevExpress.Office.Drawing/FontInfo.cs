@@ -1,0 +1,6 @@
+// Stand-in for the control suite's font info (absent framework).
+namespace DevExpress.Office.Drawing {
+    public class FontInfo {
+        public System.Drawing.Font Font { get; set; }
+    }
+}
