@@ -2,5 +2,6 @@
 namespace DevExpress.Garsator.Core {
     public class DXTabControl : System.Windows.Controls.ItemsControl {
         public event TabControlSelectionChangedEventHandler SelectionChanged;
+        public int SelectedIndex { get; set; }
     }
 }

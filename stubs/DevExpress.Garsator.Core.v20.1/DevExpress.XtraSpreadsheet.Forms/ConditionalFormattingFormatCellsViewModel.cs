@@ -5,5 +5,8 @@ namespace DevExpress.XtraSpreadsheet.Forms {
         }
         public void SetOutlineBorders() {
         }
+        public NumberFormatViewModel NumberFormatViewModel { get; set; }
+        public void Clear() {
+        }
     }
 }

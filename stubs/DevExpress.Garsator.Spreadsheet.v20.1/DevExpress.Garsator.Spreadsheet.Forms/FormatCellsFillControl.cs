@@ -1,5 +1,7 @@
 // Stand-in for the control suite's format cells fill control of the spreadsheet assembly (absent framework).
 namespace DevExpress.Garsator.Spreadsheet.Forms {
     public class FormatCellsFillControl : System.Windows.Controls.UserControl {
+        public void UnselectPatternStyle() {
+        }
     }
 }
