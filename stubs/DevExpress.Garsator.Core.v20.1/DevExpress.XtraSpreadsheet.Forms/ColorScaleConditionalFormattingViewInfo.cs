@@ -1,0 +1,6 @@
+// Stand-in for the control suite's colorscale rule preview info (absent framework).
+namespace DevExpress.XtraSpreadsheet.Forms {
+    public class ColorScaleConditionalFormattingViewInfo : IConditionalFormattingViewInfo {
+        public DevExpress.XtraSpreadsheet.Model.ConditionalFormattingType Type { get; set; }
+    }
+}

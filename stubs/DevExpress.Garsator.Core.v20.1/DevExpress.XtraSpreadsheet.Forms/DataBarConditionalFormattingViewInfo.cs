@@ -1,0 +1,6 @@
+// Stand-in for the control suite's databar rule preview info (absent framework).
+namespace DevExpress.XtraSpreadsheet.Forms {
+    public class DataBarConditionalFormattingViewInfo : IConditionalFormattingViewInfo {
+        public DevExpress.XtraSpreadsheet.Model.ConditionalFormattingType Type { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for the control suite's formula rule preview info (absent framework).
+namespace DevExpress.XtraSpreadsheet.Forms {
+    public abstract class FormulaConditionalFormattingViewInfoBase : IConditionalFormattingViewInfo {
+        public DevExpress.XtraSpreadsheet.Model.ConditionalFormattingType Type { get; set; }
+        public object Format { get; set; }
+    }
+}

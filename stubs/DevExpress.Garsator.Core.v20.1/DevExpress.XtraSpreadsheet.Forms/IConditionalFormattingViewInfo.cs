@@ -1,0 +1,6 @@
+// Stand-in for the control suite's conditional formatting rule preview info contract (absent framework).
+namespace DevExpress.XtraSpreadsheet.Forms {
+    public interface IConditionalFormattingViewInfo {
+        DevExpress.XtraSpreadsheet.Model.ConditionalFormattingType Type { get; }
+    }
+}

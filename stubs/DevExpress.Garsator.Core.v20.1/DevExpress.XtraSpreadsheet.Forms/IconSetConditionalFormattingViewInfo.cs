@@ -1,0 +1,6 @@
+// Stand-in for the control suite's iconset rule preview info (absent framework).
+namespace DevExpress.XtraSpreadsheet.Forms {
+    public class IconSetConditionalFormattingViewInfo : IConditionalFormattingViewInfo {
+        public DevExpress.XtraSpreadsheet.Model.ConditionalFormattingType Type { get; set; }
+    }
+}
