@@ -3,5 +3,6 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
     public class FormatCellsFillControl : System.Windows.Controls.UserControl {
         public void UnselectPatternStyle() {
         }
+        public static System.Windows.Point GetPosition(System.Windows.UIElement element, System.Windows.UIElement relativeTo) { return default; }
     }
 }

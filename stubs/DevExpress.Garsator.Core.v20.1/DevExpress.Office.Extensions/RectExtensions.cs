@@ -1,0 +1,6 @@
+// Stand-in for the control suite's rectangle conversion extensions (absent framework).
+namespace DevExpress.Office.Extensions {
+    public static class RectExtensions {
+        public static System.Drawing.Rectangle ToRectangle(this System.Windows.Rect rect) { return default; }
+    }
+}
