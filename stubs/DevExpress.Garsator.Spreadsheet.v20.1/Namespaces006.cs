@@ -34,3 +34,5 @@ namespace DevExpress.Utils.Commands { }
 namespace DevExpress.Utils.Displaying { }
 namespace DevExpress.XtraSpreadsheet.Forms.Implementation { }
 namespace DevExpress.Office.Utils { }
+namespace DevExpress.Garsator.Spreadsheet.Commands { }
+namespace DevExpress.Office.History { }

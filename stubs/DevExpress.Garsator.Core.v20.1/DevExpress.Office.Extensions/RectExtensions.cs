@@ -2,5 +2,6 @@
 namespace DevExpress.Office.Extensions {
     public static class RectExtensions {
         public static System.Drawing.Rectangle ToRectangle(this System.Windows.Rect rect) { return default; }
+        public static System.Windows.Rect ToRect(this System.Drawing.Rectangle rectangle) { return default; }
     }
 }

@@ -22,5 +22,6 @@ namespace DevExpress.XtraSpreadsheet.Model {
         public WorkbookDataContext DataContext { get; set; }
         public System.Drawing.Color SkinForeColor { get; set; }
         public UIBorderInfoRepository UiBorderInfoRepository { get; set; }
+        public DevExpress.XtraSpreadsheet.Internal.SpreadsheetClipboardWithDelayedRendering Clipboard { get; set; }
     }
 }
