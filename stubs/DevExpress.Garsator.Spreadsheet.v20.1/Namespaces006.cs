@@ -36,3 +36,10 @@ namespace DevExpress.XtraSpreadsheet.Forms.Implementation { }
 namespace DevExpress.Office.Utils { }
 namespace DevExpress.Garsator.Spreadsheet.Commands { }
 namespace DevExpress.Office.History { }
+namespace DevExpress.Printing.Core { }
+namespace DevExpress.Utils.Drawing { }
+namespace DevExpress.XtraPrinting.Localization { }
+namespace DevExpress.XtraSpreadsheet.Forms.Native { }
+namespace DevExpress.XtraSpreadsheet.Menu { }
+namespace DevExpress.XtraSpreadsheet.Native { }
+namespace DevExpress.XtraSpreadsheet.Printing.Native { }

@@ -15,5 +15,7 @@ namespace DevExpress.Garsator.Spreadsheet {
         public System.Collections.IEnumerable TableStylePopupGalleryGroups { get; set; }
         public System.Collections.IEnumerable PivotTableStylePopupGalleryGroups { get; set; }
         public DevExpress.XtraSpreadsheet.Commands.SpreadsheetCommand CreateCommand(DevExpress.XtraSpreadsheet.Commands.SpreadsheetCommandId commandId) { return default; }
+        public void BeginInvoke(System.Action action) {
+        }
     }
 }
