@@ -6,5 +6,9 @@ namespace DevExpress.XtraSpreadsheet.Model {
         public Chart Clone() { return default; }
         public void Dispose() {
         }
+        public DrawingObject DrawingObject { get; set; }
+        public DevExpress.Office.Drawing.ShapeProperties ShapeProperties { get; set; }
+        public bool BlackAndWhiteMode { get; set; }
+        public DevExpress.Office.Drawing.ModelShapeCustomGeometry GetCalculatedGeometry() { return default; }
     }
 }

@@ -23,5 +23,6 @@ namespace DevExpress.XtraSpreadsheet.Model {
         public System.Drawing.Color SkinForeColor { get; set; }
         public UIBorderInfoRepository UiBorderInfoRepository { get; set; }
         public DevExpress.XtraSpreadsheet.Internal.SpreadsheetClipboardWithDelayedRendering Clipboard { get; set; }
+        public DevExpress.Office.DocumentLayoutUnit LayoutUnit { get; set; }
     }
 }

@@ -1,0 +1,5 @@
+// Stand-in for the control suite's custom shape geometry (absent framework).
+namespace DevExpress.Office.Drawing {
+    public class ModelShapeCustomGeometry {
+    }
+}

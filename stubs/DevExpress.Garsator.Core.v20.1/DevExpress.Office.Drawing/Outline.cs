@@ -1,0 +1,5 @@
+// Stand-in for the control suite's drawing outline (absent framework).
+namespace DevExpress.Office.Drawing {
+    public class Outline {
+    }
+}
