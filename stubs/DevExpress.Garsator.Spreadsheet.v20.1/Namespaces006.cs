@@ -43,3 +43,5 @@ namespace DevExpress.XtraSpreadsheet.Forms.Native { }
 namespace DevExpress.XtraSpreadsheet.Menu { }
 namespace DevExpress.XtraSpreadsheet.Native { }
 namespace DevExpress.XtraSpreadsheet.Printing.Native { }
+namespace DevExpress.Office.Export.OpenXml { }
+namespace DevExpress.Office.Export.Rtf { }

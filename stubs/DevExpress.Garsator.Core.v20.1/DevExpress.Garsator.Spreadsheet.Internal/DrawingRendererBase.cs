@@ -19,5 +19,7 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
         protected virtual System.Windows.Media.ContainerVisual CreateReflectionVisual(System.Windows.Media.ContainerVisual shadowContainer) { return default; }
         protected virtual System.Windows.Media.Brush GetFinalBrush(System.Windows.Rect bounds) { return default; }
         protected abstract System.Windows.Media.DrawingVisual CreateVisualCore(System.Windows.Rect bounds, System.Windows.Media.Brush brush, System.Windows.Media.Pen pen, DevExpress.Office.Drawing.IShapeGeometryInfo geometryInfo, bool parentIsRendered);
+        protected void InitializeCore(DevExpress.Office.Drawing.IShapeGeometryInfo geometryInfo, System.Windows.Media.Brush brush, System.Windows.Media.Pen pen, System.Windows.Media.Brush reflectionBrush) {
+        }
     }
 }

@@ -5,5 +5,7 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
         }
         public bool GroupShapeBlackAndWhitePrintMode { get; set; }
         public System.Windows.Media.Brush Result { get; set; }
+        public WPFShapeFillRenderVisitor(System.Windows.Media.Color foreColor, System.Windows.Media.Color? backColor, System.Windows.Rect bounds, DevExpress.Office.Drawing.ShapePreset shapeType, float rotationAngle) {
+        }
     }
 }

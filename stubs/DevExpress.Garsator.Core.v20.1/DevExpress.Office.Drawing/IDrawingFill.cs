@@ -2,5 +2,6 @@
 namespace DevExpress.Office.Drawing {
     public interface IDrawingFill {
         void Visit(IDrawingFillVisitor visitor);
+        DrawingFillType FillType { get; }
     }
 }

@@ -1,5 +1,6 @@
 // Stand-in for the control suite's drawing outline (absent framework).
 namespace DevExpress.Office.Drawing {
     public class Outline {
+        public bool IsDefault { get; set; }
     }
 }

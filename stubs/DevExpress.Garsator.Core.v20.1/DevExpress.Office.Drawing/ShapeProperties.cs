@@ -4,5 +4,7 @@ namespace DevExpress.Office.Drawing {
         public ShapePreset ShapeType { get; set; }
         public Outline Outline { get; set; }
         public Transform2D Transform2D { get; set; }
+        public bool BlackAndWhitePrintMode { get; set; }
+        public bool IsConnectionShape() { return default; }
     }
 }

@@ -2,5 +2,6 @@
 namespace DevExpress.Office.Model {
     public class OfficeTheme {
         public ThemeColors Colors { get; set; }
+        public DevExpress.Office.Model.FontScheme FontScheme { get; set; }
     }
 }

@@ -24,5 +24,6 @@ namespace DevExpress.XtraSpreadsheet.Model {
         public UIBorderInfoRepository UiBorderInfoRepository { get; set; }
         public DevExpress.XtraSpreadsheet.Internal.SpreadsheetClipboardWithDelayedRendering Clipboard { get; set; }
         public DevExpress.Office.DocumentLayoutUnit LayoutUnit { get; set; }
+        public DevExpress.Office.DocumentModelUnitToLayoutUnitConverter ToDocumentLayoutUnitConverter { get; set; }
     }
 }
