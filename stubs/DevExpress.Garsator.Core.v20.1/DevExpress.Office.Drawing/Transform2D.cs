@@ -3,6 +3,6 @@ namespace DevExpress.Office.Drawing {
     public class Transform2D {
         public bool FlipH { get; set; }
         public bool FlipV { get; set; }
-        public double GetRotationAngleInDegrees() { return default; }
+        public float GetRotationAngleInDegrees() { return default; }
     }
 }

@@ -2,5 +2,6 @@
 namespace DevExpress.XtraSpreadsheet.Model {
     public class DrawingObject {
         public Worksheet Sheet { get; set; }
+        public DevExpress.Office.Drawing.Transform2D Transform2D { get; set; }
     }
 }

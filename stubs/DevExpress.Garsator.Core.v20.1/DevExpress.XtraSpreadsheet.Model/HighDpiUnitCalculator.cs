@@ -5,5 +5,7 @@ namespace DevExpress.XtraSpreadsheet.Model {
         public static int GetCorrectedWidth(double width, float dpi) { return default; }
         public static int GetCorrectedHeight(double height, float dpi) { return default; }
         public static int GetCorrectedSize(int size, float dpi) { return default; }
+        public static double GetCorrectedWidthD(double width, float dpi) { return default; }
+        public static double GetCorrectedHeightD(double height, float dpi) { return default; }
     }
 }

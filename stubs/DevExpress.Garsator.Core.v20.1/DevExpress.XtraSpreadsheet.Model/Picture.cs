@@ -8,5 +8,6 @@ namespace DevExpress.XtraSpreadsheet.Model {
         public DevExpress.Office.Drawing.IDrawingFill PictureFill { get; set; }
         public float GetRotationAngleInDegrees() { return default; }
         public DevExpress.Office.Drawing.ModelShapeCustomGeometry GetCalculatedGeometry() { return default; }
+        public bool RenderAsShape() { return default; }
     }
 }
