@@ -19,5 +19,6 @@ namespace DevExpress.Garsator.Editors {
     public int SelectionStart { get; set; }
         public void SelectAll() {
         }
+        public int CaretIndex { get; set; }
     }
 }

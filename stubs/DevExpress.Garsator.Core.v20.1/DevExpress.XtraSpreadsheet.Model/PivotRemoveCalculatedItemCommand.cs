@@ -3,7 +3,6 @@ namespace DevExpress.XtraSpreadsheet.Model {
     public class PivotRemoveCalculatedItemCommand {
         public PivotRemoveCalculatedItemCommand(PivotCache cache, int calculatedItemIndex, IErrorHandler errorHandler) {
         }
-        public void Execute() {
-        }
+        public bool Execute() { return default; }
     }
 }

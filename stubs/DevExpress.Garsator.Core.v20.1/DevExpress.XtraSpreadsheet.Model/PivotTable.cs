@@ -4,5 +4,8 @@ namespace DevExpress.XtraSpreadsheet.Model {
         public PivotCache Cache { get; set; }
         public void BeginTransaction(IErrorHandler errorHandler) {
         }
+        public System.Collections.Generic.List<PivotField> Fields { get; set; }
+        public void AddDataField(int fieldIndex, IErrorHandler errorHandler) {
+        }
     }
 }
