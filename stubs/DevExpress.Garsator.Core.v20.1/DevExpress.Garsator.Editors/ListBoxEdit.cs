@@ -28,7 +28,7 @@ namespace DevExpress.Garsator.Editors {
         set { SetValue(SelectionModeProperty, value); }
     }
     public System.Windows.DataTemplate ItemTemplate { get; set; }
-    public System.Collections.ObjectModel.ObservableCollection<object> Items { get; set; }
+    public ListItemCollection Items { get; set; }
     public event System.Windows.RoutedEventHandler SelectedIndexChanged;
         public System.Collections.IList SelectedItems { get; set; }
         public static readonly System.Windows.DependencyProperty DisplayMemberProperty = System.Windows.DependencyProperty.Register("DisplayMember", typeof(string), typeof(ListBoxEdit));
