@@ -35,7 +35,6 @@ namespace DevExpress.Utils.Displaying { }
 namespace DevExpress.XtraSpreadsheet.Forms.Implementation { }
 namespace DevExpress.Office.Utils { }
 namespace DevExpress.Garsator.Spreadsheet.Commands { }
-namespace DevExpress.Office.History { }
 namespace DevExpress.Printing.Core { }
 namespace DevExpress.Utils.Drawing { }
 namespace DevExpress.XtraPrinting.Localization { }
@@ -45,3 +44,5 @@ namespace DevExpress.XtraSpreadsheet.Native { }
 namespace DevExpress.XtraSpreadsheet.Printing.Native { }
 namespace DevExpress.Office.Export.OpenXml { }
 namespace DevExpress.Office.Export.Rtf { }
+namespace DevExpress.Office.History.Internal { }
+namespace DevExpress.XtraEditors.DXErrorProvider { }

@@ -25,5 +25,9 @@ namespace DevExpress.Garsator.Editors {
     public event ValidationEventHandler Validate;
         public bool DoValidate() { return default; }
         public event EditValueChangingEventHandler EditValueChanging;
+        public PostMode EditValuePostMode { get; set; }
+        public bool ValidateOnTextInput { get; set; }
+        protected void BeforePreviewKeyDown(System.Windows.Input.KeyEventArgs e) {
+        }
     }
 }

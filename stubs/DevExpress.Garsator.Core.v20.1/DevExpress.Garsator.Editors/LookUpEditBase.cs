@@ -31,5 +31,6 @@ namespace DevExpress.Garsator.Editors {
         get { return (bool)GetValue(IsTextEditableProperty); }
         set { SetValue(IsTextEditableProperty, value); }
     }
+        public ListItemCollection Items { get; set; }
     }
 }

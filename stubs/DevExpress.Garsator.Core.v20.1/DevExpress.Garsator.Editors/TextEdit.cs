@@ -20,5 +20,9 @@ namespace DevExpress.Garsator.Editors {
         public void SelectAll() {
         }
         public int CaretIndex { get; set; }
+        public string DisplayText { get; set; }
+        public int SelectionLength { get; set; }
+        public void Select(int start, int length) {
+        }
     }
 }

@@ -2,5 +2,6 @@
 namespace DevExpress.Garsator.Spreadsheet.Internal {
     public class SpreadsheetViewControl : System.Windows.Controls.Control {
         public GarsatorCellInplaceEditor GetEditor() { return default; }
+        public WorksheetControl WorksheetControl { get; set; }
     }
 }

@@ -17,5 +17,6 @@ namespace DevExpress.Garsator.Spreadsheet {
         public DevExpress.XtraSpreadsheet.Commands.SpreadsheetCommand CreateCommand(DevExpress.XtraSpreadsheet.Commands.SpreadsheetCommandId commandId) { return default; }
         public void BeginInvoke(System.Action action) {
         }
+        public DevExpress.XtraSpreadsheet.SpreadsheetControlOptions Options { get; set; }
     }
 }

@@ -5,5 +5,7 @@ namespace DevExpress.XtraSpreadsheet.Commands {
         public string Description { get; set; }
         public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
         public System.Drawing.Image LargeImage { get; set; }
+        public void Execute() {
+        }
     }
 }

@@ -3,5 +3,7 @@ namespace DevExpress.XtraSpreadsheet.Internal {
     public class InplaceEditorController {
         public bool IsActive { get; set; }
         public int InitialSheetIndex { get; set; }
+        public void OnKeyDown(DevExpress.Portable.Input.PortableKeyEventArgs e) {
+        }
     }
 }

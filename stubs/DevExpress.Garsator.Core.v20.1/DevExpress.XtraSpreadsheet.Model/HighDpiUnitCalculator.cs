@@ -7,5 +7,6 @@ namespace DevExpress.XtraSpreadsheet.Model {
         public static int GetCorrectedSize(int size, float dpi) { return default; }
         public static double GetCorrectedWidthD(double width, float dpi) { return default; }
         public static double GetCorrectedHeightD(double height, float dpi) { return default; }
+        public static double GetCorrectedSizeD(double size, float dpi) { return default; }
     }
 }

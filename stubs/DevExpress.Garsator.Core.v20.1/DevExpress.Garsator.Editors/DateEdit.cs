@@ -1,0 +1,6 @@
+// Stand-in for the control suite's date editor (absent framework).
+namespace DevExpress.Garsator.Editors {
+    public class DateEdit : PopupBaseEdit {
+        public System.DateTime DateTime { get; set; }
+    }
+}
