@@ -3,5 +3,6 @@ namespace DevExpress.Data.Utils {
     public static class SafeProcess {
         public static void Start(string fileName) {
         }
+        public static bool TryStart(string fileName, string arguments, System.Action<System.Diagnostics.ProcessStartInfo> setup) { return default; }
     }
 }

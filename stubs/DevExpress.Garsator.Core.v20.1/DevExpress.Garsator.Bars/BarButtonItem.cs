@@ -2,5 +2,10 @@
 using System.Windows;
 namespace DevExpress.Garsator.Bars {
     public class BarButtonItem : BarItem {
+        public System.Windows.Media.ImageSource Glyph { get; set; }
+        public BarItemDisplayMode BarItemDisplayMode { get; set; }
+        public object Content { get; set; }
+        public System.Windows.DataTemplate ContentTemplate { get; set; }
+        public event ItemClickEventHandler ItemClick;
     }
 }

@@ -23,5 +23,9 @@ namespace DevExpress.Garsator.Bars {
         public static readonly DependencyProperty HintProperty;
         public static readonly DependencyProperty KeyGestureProperty;
         public object CommandParameter { get; set; }
+        protected virtual void OnLoaded(object sender, System.Windows.RoutedEventArgs e) {
+        }
+        protected virtual void OnUnloaded(object sender, System.Windows.RoutedEventArgs e) {
+        }
     }
 }

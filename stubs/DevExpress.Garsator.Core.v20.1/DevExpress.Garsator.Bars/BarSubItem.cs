@@ -6,5 +6,7 @@ namespace DevExpress.Garsator.Bars {
     [ContentProperty("Items")]
     public class BarSubItem : BarItem {
         public ObservableCollection<object> Items { get; } = new ObservableCollection<object>();
+        public System.Collections.ObjectModel.ObservableCollection<object> ItemLinks { get; set; }
+        public System.Windows.Input.ICommand Command { get; set; }
     }
 }

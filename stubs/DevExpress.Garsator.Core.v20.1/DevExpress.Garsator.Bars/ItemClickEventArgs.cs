@@ -4,7 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Controls.Primitives;
 namespace DevExpress.Garsator.Bars {
-    public class ItemClickEventArgs : RoutedEventArgs {
+    public class ItemClickEventArgs : System.Windows.RoutedEventArgs {
         public BarItem Item { get; set; }
     }
 }

@@ -10,5 +10,6 @@ namespace DevExpress.Garsator.Core.Native {
     public static class ImageHelper {
         public static BitmapImage CreateImageFromStream(Stream stream) { return default; }
         public static ImageSource CreateImageSource(System.Drawing.Image image) { return default; }
+        public static System.Windows.Controls.Image CreatePlatformImage(System.Drawing.Image image) { return default; }
     }
 }

@@ -14,5 +14,8 @@ namespace DevExpress.Garsator.Core.Native {
 		public static FrameworkElement GetTopLevelVisual(FrameworkElement element) { return default; }
 		public static bool IsPointInsideElementBounds(Point point, FrameworkElement element, Thickness margin) { return default; }
         public static FrameworkElement FindElement(FrameworkElement treeRoot, Func<FrameworkElement, bool> predicate) { return default; }
+        public static System.Windows.FrameworkElement FindElementByType(System.Windows.FrameworkElement treeRoot, System.Type type) { return default; }
+        public static System.Windows.FrameworkElement GetRootParent(this System.Windows.FrameworkElement element) { return default; }
+        public static System.Windows.Point GetPosition(this System.Windows.FrameworkElement element) { return default; }
     }
 }

@@ -7,5 +7,6 @@ using DevExpress.Utils.Svg;
 namespace DevExpress.Garsator.Core.Native {
     public static class WpfSvgRenderer {
         public static void DrawToDrawingContext(SvgImage image, WpfSvgPalette palette, DrawingContext context, object options) { }
+        public static System.Windows.Media.ImageSource CreateImageSource(DevExpress.Utils.Svg.SvgImage image, System.Windows.Size size, object palette, object state, bool autoSize, bool useCache) { return default; }
     }
 }

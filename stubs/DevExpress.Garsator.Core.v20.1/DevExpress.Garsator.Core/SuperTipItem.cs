@@ -11,5 +11,6 @@ using DevExpress.Diagram.Core;
 using DevExpress.Diagram.Core.Native;
 namespace DevExpress.Garsator.Core {
     public class SuperTipItem : SuperTipItemBase {
+        public object Content { get; set; }
     }
 }

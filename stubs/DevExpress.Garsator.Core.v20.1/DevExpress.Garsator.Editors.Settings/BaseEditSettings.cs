@@ -3,6 +3,9 @@ using System.Windows;
 using System;
 using System.Windows.Media;
 namespace DevExpress.Garsator.Editors.Settings {
-    public class BaseEditSettings : DependencyObject {
+    public class BaseEditSettings : System.Windows.FrameworkContentElement {
+        public DevExpress.Garsator.Editors.BaseEdit CreateEditor() { return default; }
+        public void ApplyToEdit(DevExpress.Garsator.Editors.BaseEdit edit, bool assignEditorSettings, IDefaultEditorViewInfo defaultViewInfo) {
+        }
     }
 }

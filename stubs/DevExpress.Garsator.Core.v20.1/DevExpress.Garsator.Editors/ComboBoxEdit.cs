@@ -1,35 +1,46 @@
-// Stand-in for the control suite's combo box editor (absent framework), built on WPF's ComboBox; EditValue is the selected item, or the text when it is editable.
+// Stand-in for the control suite's combo box editor (absent framework), showing WPF's ComboBox; EditValue is the selected item, or the text when it is editable.
 using System;
 using System.Windows;
 using System.Windows.Controls;
-
+using System.Windows.Controls.Primitives;
+using System.Windows.Input;
+using System.Windows.Media;
 using DevExpress.Garsator.Editors.Settings;
+
 namespace DevExpress.Garsator.Editors
 {
-    public partial class ComboBoxEdit : System.Windows.Controls.ComboBox {
-        public static readonly DependencyProperty EditValueProperty = DependencyProperty.Register(
-            "EditValue", typeof(object), typeof(ComboBoxEdit), new PropertyMetadata(null, EditValueAlterado));
+    public partial class ComboBoxEdit : LookUpEditBase
+    {
+        private readonly ComboBox caixa = new ComboBox();
 
         public event RoutedEventHandler SelectedIndexChanged;
 
         public ComboBoxEdit()
         {
-            IsEditable = true;
-            ItemsSource = Items;
+            Items = new ListItemCollection();
+            caixa.ItemsSource = Items;
+            caixa.IsEditable = true;
+            caixa.SelectionChanged += SelecaoAlterada;
+            caixa.AddHandler(TextBoxBase.TextChangedEvent, new TextChangedEventHandler(TextoAlterado));
+            AddVisualChild(caixa);
         }
 
-        public new ListItemCollection Items { get; } = new ListItemCollection();
-
-        public bool IsTextEditable
+        public new bool IsTextEditable
         {
-            get { return IsEditable; }
-            set { IsEditable = value; }
+            get { return caixa.IsEditable; }
+            set { caixa.IsEditable = value; }
         }
 
-        public object EditValue
+        public new object SelectedItem
         {
-            get { return GetValue(EditValueProperty); }
-            set { SetValue(EditValueProperty, value); }
+            get { return caixa.SelectedItem; }
+            set { caixa.SelectedItem = value; }
+        }
+
+        public new int SelectedIndex
+        {
+            get { return caixa.SelectedIndex; }
+            set { caixa.SelectedIndex = value; }
         }
 
         /// <summary>
@@ -42,32 +53,58 @@ namespace DevExpress.Garsator.Editors
             EditValue = valorPadrao;
         }
 
-        private static void EditValueAlterado(DependencyObject d, DependencyPropertyChangedEventArgs e)
-        {
-            ComboBoxEdit combo = (ComboBoxEdit)d;
-            if (combo.IsEditable)
-                combo.Text = Convert.ToString(e.NewValue);
-            else
-                combo.SelectedItem = e.NewValue;
-        }
-
-        protected override void OnSelectionChanged(SelectionChangedEventArgs e)
-        {
-            base.OnSelectionChanged(e);
-            if (!IsEditable)
-                EditValue = SelectedItem;
-            SelectedIndexChanged?.Invoke(this, new RoutedEventArgs());
-        }
-
         protected override void OnPropertyChanged(DependencyPropertyChangedEventArgs e)
         {
             base.OnPropertyChanged(e);
-            if (e.Property == TextProperty && IsEditable)
-                EditValue = Text;
+            if (e.Property != EditValueProperty)
+                return;
+            if (caixa.IsEditable)
+                caixa.Text = Convert.ToString(e.NewValue);
+            else
+                caixa.SelectedItem = e.NewValue;
         }
-		public string DisplayMember { get; set; }
-		public string ValueMember { get; set; }
-		public object SelectedItem { get; set; }
+
+        private void SelecaoAlterada(object sender, SelectionChangedEventArgs e)
+        {
+            if (!caixa.IsEditable)
+                EditValue = caixa.SelectedItem;
+            SelectedIndexChanged?.Invoke(this, new RoutedEventArgs());
+        }
+
+        private void TextoAlterado(object sender, TextChangedEventArgs e)
+        {
+            if (caixa.IsEditable)
+                EditValue = caixa.Text;
+        }
+
+        protected override void OnGotKeyboardFocus(KeyboardFocusChangedEventArgs e)
+        {
+            base.OnGotKeyboardFocus(e);
+            if (e.NewFocus == this)
+                caixa.Focus();
+        }
+
+        protected override int VisualChildrenCount
+        {
+            get { return 1; }
+        }
+
+        protected override Visual GetVisualChild(int index)
+        {
+            return caixa;
+        }
+
+        protected override Size MeasureOverride(Size constraint)
+        {
+            caixa.Measure(constraint);
+            return caixa.DesiredSize;
+        }
+
+        protected override Size ArrangeOverride(Size arrangeBounds)
+        {
+            caixa.Arrange(new Rect(arrangeBounds));
+            return arrangeBounds;
+        }
 		public BaseEditSettings Settings { get; }
 		protected virtual void OnSelectedItemChanged(object oldValue, object newValue) { }
     }

@@ -2,6 +2,7 @@
 using System.Windows.Controls;
 
 namespace DevExpress.Garsator.Editors {
-	public class DateEdit : Control {
-	}
+	public class DateEdit : PopupBaseEdit {
+        public System.DateTime DateTime { get; set; }
+    }
 }

@@ -4,12 +4,15 @@ using System.Collections.ObjectModel;
 
 namespace DevExpress.Garsator.Editors
 {
-    public partial class ListItemCollection : ObservableCollection<object>
-    {
+    public partial class ListItemCollection : System.Collections.ObjectModel.ObservableCollection<object> {
         public void AddRange(IEnumerable itens)
         {
             foreach (object item in itens)
                 Add(item);
+        }
+        public void BeginUpdate() {
+        }
+        public void EndUpdate() {
         }
     }
 }

@@ -2,9 +2,16 @@
 using System.Windows;
 using System.Windows.Controls;
 namespace DevExpress.Garsator.Editors {
-    public class PopupBaseEdit : TextEdit {
+    public class PopupBaseEdit : ButtonEdit {
         public bool IsPopupOpen { get; set; }
 		public static readonly DependencyProperty PopupContentTemplateProperty = DependencyProperty.Register("PopupContentTemplate", typeof(ControlTemplate), typeof(PopupBaseEdit), new PropertyMetadata(null));
 		public void ClosePopup() { }
+        protected virtual void RaisePopupClosed(PopupCloseMode mode, object value) {
+        }
+        protected virtual void ClosePopupOnClick() {
+        }
+        public double PopupMaxHeight { get; set; }
+        public void ShowPopup() {
+        }
     }
 }

@@ -1,22 +1,25 @@
-// Stand-in for the control suite's numeric spin editor (absent framework), built on WPF's TextBox; Value and EditValue follow the typed number.
+// Stand-in for the control suite's numeric spin editor (absent framework), showing WPF's TextBox; Value and EditValue follow the typed number.
 using System;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Input;
+using System.Windows.Media;
 
 namespace DevExpress.Garsator.Editors
 {
-    public partial class SpinEdit : TextBox
+    public partial class SpinEdit : TextEdit
     {
+        private readonly TextBox caixa = new TextBox();
+
         public static readonly DependencyProperty ValueProperty = DependencyProperty.Register(
             "Value", typeof(decimal), typeof(SpinEdit),
             new FrameworkPropertyMetadata(0m, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, ValueAlterado));
 
-        public static readonly DependencyProperty EditValueProperty = DependencyProperty.Register(
-            "EditValue", typeof(object), typeof(SpinEdit), new PropertyMetadata(null, EditValueAlterado));
-
         public SpinEdit()
         {
-            Text = "0";
+            caixa.Text = "0";
+            caixa.TextChanged += TextoAlterado;
+            AddVisualChild(caixa);
         }
 
         public bool IsFloatValue { get; set; } = true;
@@ -30,32 +33,26 @@ namespace DevExpress.Garsator.Editors
             set { SetValue(ValueProperty, value); }
         }
 
-        public object EditValue
-        {
-            get { return GetValue(EditValueProperty); }
-            set { SetValue(EditValueProperty, value); }
-        }
-
         private static void ValueAlterado(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             SpinEdit spin = (SpinEdit)d;
             decimal valor = (decimal)e.NewValue;
             // The text is rewritten only when it does not already read as this value, so typing is not disturbed.
-            if (!decimal.TryParse(spin.Text, out decimal digitado) || digitado != valor)
-                spin.Text = valor.ToString(string.IsNullOrEmpty(spin.Mask) ? "G" : spin.Mask);
+            if (!decimal.TryParse(spin.caixa.Text, out decimal digitado) || digitado != valor)
+                spin.caixa.Text = valor.ToString(string.IsNullOrEmpty(spin.Mask) ? "G" : spin.Mask);
             spin.EditValue = valor;
         }
 
-        private static void EditValueAlterado(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        protected override void OnPropertyChanged(DependencyPropertyChangedEventArgs e)
         {
-            if (e.NewValue != null)
-                ((SpinEdit)d).Value = Convert.ToDecimal(e.NewValue);
+            base.OnPropertyChanged(e);
+            if (e.Property == EditValueProperty && e.NewValue != null)
+                Value = Convert.ToDecimal(e.NewValue);
         }
 
-        protected override void OnTextChanged(TextChangedEventArgs e)
+        private void TextoAlterado(object sender, TextChangedEventArgs e)
         {
-            base.OnTextChanged(e);
-            if (decimal.TryParse(Text, out decimal valor))
+            if (decimal.TryParse(caixa.Text, out decimal valor))
             {
                 if (!IsFloatValue)
                     valor = decimal.Truncate(valor);
@@ -63,6 +60,45 @@ namespace DevExpress.Garsator.Editors
                     valor = MinValue.Value;
                 Value = valor;
             }
+        }
+        protected override void OnGotKeyboardFocus(KeyboardFocusChangedEventArgs e)
+        {
+            base.OnGotKeyboardFocus(e);
+            if (e.NewFocus == this)
+                caixa.Focus();
+        }
+
+        protected override int VisualChildrenCount
+        {
+            get { return 1; }
+        }
+
+        protected override Visual GetVisualChild(int index)
+        {
+            return caixa;
+        }
+
+        protected override Size MeasureOverride(Size constraint)
+        {
+            caixa.Measure(constraint);
+            return caixa.DesiredSize;
+        }
+
+        protected override Size ArrangeOverride(Size arrangeBounds)
+        {
+            caixa.Arrange(new Rect(arrangeBounds));
+            return arrangeBounds;
+        }
+        public static readonly System.Windows.DependencyProperty MinValueProperty = System.Windows.DependencyProperty.Register("MinValue", typeof(decimal), typeof(SpinEdit));
+        public static readonly System.Windows.DependencyProperty MaxValueProperty = System.Windows.DependencyProperty.Register("MaxValue", typeof(decimal), typeof(SpinEdit));
+        public decimal MaxValue {
+            get { return (decimal)GetValue(MaxValueProperty); }
+            set { SetValue(MaxValueProperty, value); }
+        }
+        public static readonly System.Windows.DependencyProperty DisplayFormatStringProperty = System.Windows.DependencyProperty.Register("DisplayFormatString", typeof(string), typeof(SpinEdit));
+        public string DisplayFormatString {
+            get { return (string)GetValue(DisplayFormatStringProperty); }
+            set { SetValue(DisplayFormatStringProperty, value); }
         }
     }
 }

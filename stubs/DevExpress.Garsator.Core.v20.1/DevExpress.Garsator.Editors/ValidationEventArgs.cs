@@ -8,10 +8,12 @@ using System.Windows.Media;
 using DevExpress.Diagram.Core;
 using DevExpress.Diagram.Core.Native;
 namespace DevExpress.Garsator.Editors {
-    public class ValidationEventArgs : RoutedEventArgs {
+    public class ValidationEventArgs : System.Windows.RoutedEventArgs {
         public object Value { get; set; }
         public bool IsValid { get; set; }
         public ErrorType ErrorType { get; set; }
         public object ErrorContent { get; set; }
+        public void SetError(string errorContent) {
+        }
     }
 }

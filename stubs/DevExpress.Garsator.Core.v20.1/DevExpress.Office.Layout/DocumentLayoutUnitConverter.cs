@@ -7,5 +7,8 @@ namespace DevExpress.Office.Layout {
         public int ToLayoutUnits(int value) {
             return default;
         }
+        public float Dpi { get { return default; } }
+        public System.Drawing.Rectangle LayoutUnitsToPixels(System.Drawing.Rectangle value, float dpiX, float dpiY) { return default; }
+        public float PointsToLayoutUnitsF(float value) { return default; }
     }
 }

@@ -4,5 +4,7 @@ namespace DevExpress.Office.Model {
         public static int GetColorIndex(ColorModelInfoCache cache, System.Drawing.Color color) {
             return default;
         }
+        public static int GetDefaultBackgroundColorIndex(ColorModelInfoCache cache) { return default; }
+        public System.Drawing.Color ToRgb(Palette palette, ThemeColors colors) { return default; }
     }
 }

@@ -6,5 +6,7 @@ using DevExpress.Diagram.Core;
 using DevExpress.Utils.Svg;
 namespace DevExpress.Utils.Svg {
     public class SvgImage {
+        public double Width { get; set; }
+        public double Height { get; set; }
     }
 }

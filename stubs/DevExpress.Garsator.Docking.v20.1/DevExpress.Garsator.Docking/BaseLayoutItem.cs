@@ -5,7 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 using DevExpress.Garsator.Docking.Base;
 namespace DevExpress.Garsator.Docking {
-    public class BaseLayoutItem : ContentControl {
+    public class BaseLayoutItem : System.Windows.Controls.HeaderedContentControl {
         public static readonly DependencyProperty IsClosedProperty;
         public bool Closed { get; set; }
     }

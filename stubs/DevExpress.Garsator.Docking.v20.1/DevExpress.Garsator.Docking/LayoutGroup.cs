@@ -6,6 +6,8 @@ using System.Windows.Controls;
 using DevExpress.Garsator.Docking.Base;
 namespace DevExpress.Garsator.Docking {
     public class LayoutGroup : BaseLayoutItem {
-        public IList<BaseLayoutItem> Items { get; }
+        public BaseLayoutItemCollection Items { get; set; }
+        protected virtual void OnDataContextChanged(object value) {
+        }
     }
 }

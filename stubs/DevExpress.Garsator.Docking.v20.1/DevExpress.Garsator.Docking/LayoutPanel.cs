@@ -10,5 +10,6 @@ namespace DevExpress.Garsator.Docking {
         public bool AutoHidden { get; set; }
         public bool ShowBorder { get; set; }
         public bool IsFloating { get; }
+        public object Caption { get; set; }
     }
 }
