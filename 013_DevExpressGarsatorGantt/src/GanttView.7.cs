@@ -407,9 +407,9 @@ namespace DevExpress.Garsator.Gantt {
             switch(mode) {
                 case DragDropTreeDerivationMode.SelfReference:
                     return new GanttViewSelfReferenceDataModifier(this);
-                case DragDropTreeDerivationMode.HierarchicalDataSource:
+                case DragDropTreeDerivationMode.Hierarchical:
                     return new GanttViewNodeDataModifier(this, new HierarchicalNodeSourceAdapter());
-                case DragDropTreeDerivationMode.UnboundSource:
+                case DragDropTreeDerivationMode.Unbound:
                     return new GanttViewNodeDataModifier(this, new UnboundNodeSourceAdapter());
             }
             throw new InvalidOperationException();

@@ -41,7 +41,6 @@ namespace DevExpress.Mvvm.UI.Native {
         public DependencyPropertyRegistrator<T> OverrideMetadata(DependencyProperty property, Action<T> onChanged, Func<T, IEnumerable, IEnumerable> coerce) { return default; }
         public DependencyPropertyRegistrator<T> FixPropertyValue<TProperty>(DependencyProperty property, TProperty value) { return default; }
         public DependencyPropertyRegistrator<T> Attributes(params object[] attributes) { return default; }
-        public DependencyPropertyRegistrator<T> Register<TProperty>(Expression<Func<T, TProperty>> property, out DependencyProperty propertyField, TProperty defaultValue, PropertyChangedCallback onChanged, FrameworkPropertyMetadataOptions? frameworkOptions = null) { propertyField = default; return default; }
         public DependencyPropertyRegistrator<T> RegisterAttached<TOwner, TProperty>(Expression<Func<TOwner, TProperty>> getMethodName, out DependencyProperty propertyField, TProperty defaultValue, FrameworkPropertyMetadataOptions frameworkOptions) { propertyField = default; return default; }
     }
     public static class DependencyPropertyRegistratorExtensions {

@@ -16,6 +16,7 @@ using DevExpress.Garsator.Core;
 using DevExpress.Garsator.Core.Native;
 using DevExpress.Garsator.Grid;
 using DevExpress.Garsator.Grid.Native;
+using DevExpress.Garsator.Grid.TreeList;
 using DevExpress.Garsator.Gantt.Native;
 namespace DevExpress.Garsator.Gantt {
     public class GanttViewHitInfo : TreeListViewHitInfo, ITableViewHitInfo, IDataViewHitInfo {
