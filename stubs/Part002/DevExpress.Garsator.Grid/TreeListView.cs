@@ -115,7 +115,7 @@ namespace DevExpress.Garsator.Grid {
 		internal void MouseScrollHorizontalByWheelGestureInternal(int lineCount) { }
 		internal void TouchHorizontalOffsetInternal(double delta) { }
 		internal void ProcessManipulationScalingInternal(Vector scale) { }
-		public object NodesSource { get; set; }
+		public object NodesSource { get; }
 		internal TreeDerivationMode GetTreeDerivationMode() { return default; }
 		internal TreeDerivationMode GetActualTreeDerivationMode() { return default; }
 		internal TreeDerivationMode TreeDerivationModeInternal { get; }
