@@ -2,7 +2,8 @@
 using System;
 using System.Windows;
 using DevExpress.Diagram.Core;
+using DevExpress.Diagram.Core.Native;
 namespace DevExpress.Garsator.Diagram {
-    public class DiagramCustomGetEditableItemPropertiesCacheKeyEventArgs : EventArgs {
+    public class DiagramCustomGetEditableItemPropertiesCacheKeyEventArgs : EventArgs, IDiagramCustomGetEditableItemPropertiesCacheKeyEventArgs {
     }
 }

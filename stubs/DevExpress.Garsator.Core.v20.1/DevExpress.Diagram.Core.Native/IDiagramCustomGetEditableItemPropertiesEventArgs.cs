@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.IO;
 using System.Windows;
 using DevExpress.Diagram.Core.Native;
-namespace DevExpress.Diagram.Core {
+namespace DevExpress.Diagram.Core.Native {
     public interface IDiagramCustomGetEditableItemPropertiesEventArgs {
         IDiagramItem Item { get; }
         PropertyDescriptorCollection Properties { get; }

@@ -1,0 +1,62 @@
+// Stand-in for the diagram control (absent from the part's sources); its events carry the part's own event-args types, so it builds with the part.
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using DevExpress.Diagram.Core;
+using DevExpress.Diagram.Core.Native;
+namespace DevExpress.Garsator.Diagram {
+    public class DiagramControl : Control, IDiagramControl {
+        public static readonly DependencyProperty SelectedStencilsProperty;
+        public static readonly DependencyProperty StencilsProperty;
+        public static readonly DependencyProperty ShowQuickShapesProperty;
+        public static readonly DependencyProperty ThemeProperty;
+        public static readonly RoutedEvent QueryItemsModifySelectionModeEvent;
+        public static readonly RoutedEvent SelectionChangedEvent;
+        public static readonly RoutedEvent ExceptionMessageEvent;
+        public static readonly RoutedEvent ShowingOpenDialogEvent;
+        public static readonly RoutedEvent ShowingOpenImageDialogEvent;
+        public static readonly RoutedEvent ShowingSaveDialogEvent;
+        internal System.Windows.Controls.ScrollContentPresenter layersHost;
+        public static PlatformCache PlatformCache { get; }
+        public DiagramController Controller { get; }
+        public DiagramCommands Commands { get; }
+        public DiagramTheme Theme { get; set; }
+        public double ZoomFactor { get; set; }
+        public double MinDragDistance { get; set; }
+        public bool AllowZoom { get; set; }
+        public FrameworkElement RootItem { get; }
+        public event EventHandler<DiagramCanvasBoundsChangedEventArgs> CanvasBoundsChanged;
+        public event EventHandler<DiagramCustomLoadImageEventArgs> CustomLoadImage;
+        public event EventHandler<DiagramDocumentLoadedEventArgs> DocumentLoaded;
+        public event EventHandler<DiagramShowingEditorEventArgs> ShowingEditor;
+        public event EventHandler<DiagramItemsChangedEventArgs> ItemsChanged;
+        public event EventHandler<DiagramAddingNewItemEventArgs> AddingNewItem;
+        public event EventHandler<DiagramBeforeAddItemsEventArgs> BeforeAddItems;
+        public event EventHandler<DiagramItemsDeletingInternalEventArgs> ItemsDeletingInternal;
+        public event EventHandler<DiagramCustomItemAdornersEventArgs> CustomItemAdorners;
+        public event EventHandler<DiagramCustomMouseMoveFeedbackEventArgs> CustomMouseMoveFeedback;
+        public event EventHandler<DiagramContainerShowHeaderChangedEventArgs> ContainerShowHeaderChanged;
+        public event EventHandler<DiagramHasChangesChangedInternalEventArgs> HasChangesChangedInternal;
+        public event EventHandler<DiagramCustomGetCollapseButtonStateEventArgs> CustomGetCollapseButtonState;
+        public event EventHandler<DiagramSubordinatesHidingEventArgs> SubordinatesHiding;
+        public event EventHandler<DiagramSubordinatesHiddenInternalEventArgs> SubordinatesHiddenInternal;
+        public event EventHandler<DiagramSubordinatesShowingInternalEventArgs> SubordinatesShowingInternal;
+        public event EventHandler<DiagramSubordinatesShownInternalEventArgs> SubordinatesShownInternal;
+        public event EventHandler<DiagramQueryConnectionPointsInternalEventArgs> QueryConnectionPointsInternal;
+        public event EventHandler<DiagramConnectionChangingInternalEventArgs> ConnectionChangingInternal;
+        public event EventHandler<DiagramConnectionChangedInternalEventArgs> ConnectionChangedInternal;
+        public event EventHandler<DiagramBeforeCloneItemsEventArgs> BeforeCloneItems;
+        public event EventHandler<DiagramCloneItemEventArgs> CloneItem;
+        public event EventHandler<DiagramAfterCloneItemsEventArgs> AfterCloneItems;
+        public event EventHandler<DiagramConnectorRelationsRestoredEventArgs> ConnectorRelationsRestored;
+        public event EventHandler<DiagramCustomGetSerializableItemPropertiesEventArgs> CustomGetSerializableItemProperties;
+        public event EventHandler<DiagramCustomGetEditableItemPropertiesCacheKeyEventArgs> CustomGetEditableItemPropertiesCacheKey;
+        public event EventHandler<DiagramCustomGetEditableItemPropertiesEventArgs> CustomGetEditableItemProperties;
+        internal void AddAdvancedItem(IDiagramItem item) { }
+        internal void RemoveAdvancedItem(IDiagramItem item) { }
+        internal void AttachToWindow() { }
+        internal void DetachFromWindow() { }
+        internal Rect GetActualPanZoomBounds() { return default; }
+    }
+}
