@@ -26,6 +26,14 @@ namespace DevExpress.Garsator.Diagram {
         public double MinDragDistance { get; set; }
         public bool AllowZoom { get; set; }
         public FrameworkElement RootItem { get; }
+        public string Title { get; set; }
+        public Size PageSize { get; set; }
+        public Thickness PageMargin { get; set; }
+        public DataTemplate BackgroundTemplate { get; set; }
+        public DataTemplate DiagramPageBackgroundTemplate { get; set; }
+        public DataTemplateSelector DiagramPageBackgroundTemplateSelector { get; set; }
+        public DataTemplate PrintPageBackgroundTemplate { get; set; }
+        public DataTemplateSelector PrintPageBackgroundTemplateSelector { get; set; }
         public event EventHandler<DiagramCanvasBoundsChangedEventArgs> CanvasBoundsChanged;
         public event EventHandler<DiagramCustomLoadImageEventArgs> CustomLoadImage;
         public event EventHandler<DiagramDocumentLoadedEventArgs> DocumentLoaded;
@@ -53,10 +61,12 @@ namespace DevExpress.Garsator.Diagram {
         public event EventHandler<DiagramCustomGetSerializableItemPropertiesEventArgs> CustomGetSerializableItemProperties;
         public event EventHandler<DiagramCustomGetEditableItemPropertiesCacheKeyEventArgs> CustomGetEditableItemPropertiesCacheKey;
         public event EventHandler<DiagramCustomGetEditableItemPropertiesEventArgs> CustomGetEditableItemProperties;
-        internal void AddAdvancedItem(IDiagramItem item) { }
-        internal void RemoveAdvancedItem(IDiagramItem item) { }
+        internal void AddAdvancedItem(FrameworkElement item) { }
+        internal void RemoveAdvancedItem(FrameworkElement item) { }
         internal void AttachToWindow() { }
         internal void DetachFromWindow() { }
         internal Rect GetActualPanZoomBounds() { return default; }
+        public static void SetDiagram(DependencyObject element, DiagramControl value) { }
+        public static void SetDrawingContext(DependencyObject element, DiagramDrawingContext value) { }
     }
 }

@@ -111,7 +111,7 @@ namespace DevExpress.Garsator.Diagram.Native {
             border.UpdateLayout();
             drawingContext.DrawVisual(border);
         }
-        public static void DrawBackgroundControl(this System.Windows.Media.DrawingContext drawingContext, DevExpress.Garsator.Diagram.DiagramControl diagram, DevExpress.Garsator.Diagram.Native.DiagramDrawingContext context, System.Windows.Rect visualBounds, System.Windows.Rect totalBounds, System.Windows.Rect backgroundBounds, DevExpress.Diagram.Core.ThicknessInfo backgroundMargin, double scale) {
+        public static void DrawBackgroundControl(this System.Windows.Media.DrawingContext drawingContext, DevExpress.Garsator.Diagram.DiagramControl diagram, DevExpress.Garsator.Diagram.DiagramDrawingContext context, System.Windows.Rect visualBounds, System.Windows.Rect totalBounds, System.Windows.Rect backgroundBounds, DevExpress.Diagram.Core.ThicknessInfo backgroundMargin, double scale) {
             // The drawer carries the arguments into the clipped draw callback.
             BackgroundControlDrawer drawer = new BackgroundControlDrawer() {
                 diagram = diagram,

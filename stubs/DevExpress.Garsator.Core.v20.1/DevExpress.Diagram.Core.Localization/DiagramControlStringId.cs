@@ -8,6 +8,7 @@ namespace DevExpress.Diagram.Core.Localization {
         PageSizeModeFillName,
         PageSizeModeFillDescription,
         CornerRadius,
-        BorderThickness
+        BorderThickness,
+        PrintPreview_WindowTitle
     }
 }

@@ -8,5 +8,8 @@ using DevExpress.Diagram.Core;
 namespace DevExpress.Diagram.Core.Native {
     public static class ExportExtensions {
         public static Rect GetBackgroundPrintBounds(this IDiagramControl diagram) { return default; }
+        public static Rect GetActualExportBounds(this IDiagramControl diagram) { return default; }
+        public static Rect GetActualPrintBounds(this IDiagramControl diagram) { return default; }
+        public static bool IsContentExport(this IDiagramControl diagram) { return default; }
     }
 }

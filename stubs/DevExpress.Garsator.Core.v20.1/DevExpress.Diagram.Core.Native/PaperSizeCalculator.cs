@@ -8,5 +8,6 @@ using DevExpress.Diagram.Core;
 namespace DevExpress.Diagram.Core.Native {
     public static class PaperSizeCalculator {
         public static string GetForcedKindsPrefix(System.Drawing.Printing.PaperKind paperKind, string format) { return default; }
+        public static System.Drawing.Printing.PaperKind? CalculatePaperKind(Size size, System.Drawing.Printing.PaperKind? defaultPaperKind, double tolerance) { return default; }
     }
 }

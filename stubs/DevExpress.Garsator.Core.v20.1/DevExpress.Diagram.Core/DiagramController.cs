@@ -8,6 +8,7 @@ using DevExpress.Diagram.Core.Native;
 namespace DevExpress.Diagram.Core {
     public class DiagramController {
         public Rect ActualPageBounds { get; }
+        public bool CanPrint { get; }
         public double ModifyZoomFactor(int delta) { return default; }
     }
 }

@@ -1,0 +1,7 @@
+// Stand-in for the diagram control's theme key markup extension (absent from the part's sources); it is keyed by the part's own theme key enum, so it builds with the part.
+using DevExpress.Garsator.Utils.Themes;
+
+namespace DevExpress.Garsator.Diagram.Themes {
+    public class DiagramControlThemeKeysExtension : ThemeKeyExtensionBase<DiagramControlThemeKeys> {
+    }
+}
