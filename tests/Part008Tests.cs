@@ -4,13 +4,9 @@ using Xunit;
 namespace Tests {
     public class Part008Tests {
         [Fact]
-        public void OnlyTheTwoBuiltInMenuNamesCountAsDefault() {
+        public void OnlyTheTwoBuiltInMenuNamesCountAsDefaultMatchedExactly() {
             Assert.True(DefaultMenuItemNames.IsDefaultName("bSeparator"));
             Assert.True(DefaultMenuItemNames.IsDefaultName("bgMenuButtonsGroup"));
-        }
-
-        [Fact]
-        public void DefaultNameMatchingIsExactAndCaseSensitive() {
             Assert.False(DefaultMenuItemNames.IsDefaultName("bseparator"));
             Assert.False(DefaultMenuItemNames.IsDefaultName("bSeparator "));
             Assert.False(DefaultMenuItemNames.IsDefaultName(null));
