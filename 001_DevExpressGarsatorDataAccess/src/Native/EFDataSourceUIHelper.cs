@@ -20,6 +20,7 @@ using DevExpress.Entity.ProjectModel;
 using DevExpress.Mvvm;
 using DevExpress.Utils;
 using DevExpress.Garsator.DataAccess.DataSourceWizard.Native;
+using DevExpress.Garsator.DataAccess.DataSourceWizard;
 namespace DevExpress.Garsator.DataAccess.Native {
     /// <summary>
     /// Runs the entity-model wizard over an EFDataSource and, on OK, copies the result back into

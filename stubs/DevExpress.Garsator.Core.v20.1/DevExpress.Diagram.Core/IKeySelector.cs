@@ -7,5 +7,6 @@ using DevExpress.Diagram.Core;
 using DevExpress.Diagram.Core.Native;
 namespace DevExpress.Diagram.Core {
     public interface IKeySelector {
+        object GetKey(object obj);
     }
 }

@@ -10,6 +10,7 @@ using DevExpress.Utils.Serializing;
 using DevExpress.DataAccess.Native.DataFederation.QueryBuilder;
 using DevExpress.Mvvm.POCO;
 using DevExpress.DataAccess.Native.Sql.QueryBuilder;
+using SelectionItemData = DevExpress.DataAccess.Native.DataFederation.QueryBuilder.SelectionItemData;
 
 namespace DevExpress.Garsator.DataAccess.Native.DataFederation {
 	[DevExpress.Mvvm.DataAnnotations.POCOViewModel]

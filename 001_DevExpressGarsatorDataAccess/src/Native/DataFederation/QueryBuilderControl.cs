@@ -18,6 +18,7 @@ using DevExpress.Garsator.Core;
 using DevExpress.Garsator.DataAccess.Native.Editors;
 using DevExpress.Garsator.DataAccess.Native.QueryBuilder;
 using DevExpress.Garsator.Diagram;
+using SelectionItemData = DevExpress.DataAccess.Native.DataFederation.QueryBuilder.SelectionItemData;
 
 namespace DevExpress.Garsator.DataAccess.Native.DataFederation {
     class QueryBuilderControl : Control<QueryBuilderControl>, IQueryBuilderUI {

@@ -9,6 +9,7 @@ using DevExpress.Diagram.Core.Routing;
 using DevExpress.Garsator.Bars;
 using DevExpress.Garsator.DataAccess.Native.Editors;
 using DevExpress.Garsator.Diagram;
+using ResizeMode = DevExpress.Diagram.Core.ResizeMode;
 
 namespace DevExpress.Garsator.DataAccess.Native.QueryBuilder {
     public abstract class QueryBuilderDiagramControlBase : DiagramControl {

@@ -1,0 +1,5 @@
+// Stand-in for the control suite's errors evaluator criteria validator (absent framework).
+namespace DevExpress.Data.Filtering.Helpers {
+    public class ErrorsEvaluatorCriteriaValidator {
+    }
+}

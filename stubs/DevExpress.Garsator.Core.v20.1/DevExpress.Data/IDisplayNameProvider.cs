@@ -1,0 +1,5 @@
+// Stand-in for the control suite's display name provider contract (absent framework).
+namespace DevExpress.Data {
+    public interface IDisplayNameProvider {
+    }
+}

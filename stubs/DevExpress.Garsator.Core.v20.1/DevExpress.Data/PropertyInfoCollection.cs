@@ -1,0 +1,5 @@
+// Stand-in for the control suite's property info collection (absent framework).
+namespace DevExpress.Data {
+    public class PropertyInfoCollection {
+    }
+}

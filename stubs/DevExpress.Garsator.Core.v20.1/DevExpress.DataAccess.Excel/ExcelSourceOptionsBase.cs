@@ -1,0 +1,5 @@
+// Stand-in for the control suite's excel source options base (absent framework).
+namespace DevExpress.DataAccess.Excel {
+    public class ExcelSourceOptionsBase {
+    }
+}

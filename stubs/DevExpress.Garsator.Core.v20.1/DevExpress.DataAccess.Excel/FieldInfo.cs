@@ -1,0 +1,5 @@
+// Stand-in for the control suite's field info (absent framework).
+namespace DevExpress.DataAccess.Excel {
+    public class FieldInfo {
+    }
+}

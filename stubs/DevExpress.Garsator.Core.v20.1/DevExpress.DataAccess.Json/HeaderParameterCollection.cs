@@ -1,0 +1,5 @@
+// Stand-in for the control suite's header parameter collection (absent framework).
+namespace DevExpress.DataAccess.Json {
+    public class HeaderParameterCollection {
+    }
+}

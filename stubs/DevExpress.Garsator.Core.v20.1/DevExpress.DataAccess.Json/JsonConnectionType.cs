@@ -1,0 +1,8 @@
+// Stand-in for the control suite's json connection type enumeration (absent framework).
+namespace DevExpress.DataAccess.Json {
+    public enum JsonConnectionType {
+        CustomString,
+        File,
+        Web,
+    }
+}

@@ -1,0 +1,5 @@
+// Stand-in for the control suite's column data item (absent framework).
+namespace DevExpress.DataAccess.Localization {
+    public struct ColumnDataItem {
+    }
+}

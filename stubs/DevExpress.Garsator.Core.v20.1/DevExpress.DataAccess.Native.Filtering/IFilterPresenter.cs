@@ -1,0 +1,5 @@
+// Stand-in for the control suite's filter presenter contract (absent framework).
+namespace DevExpress.DataAccess.Native.Filtering {
+    public interface IFilterPresenter {
+    }
+}

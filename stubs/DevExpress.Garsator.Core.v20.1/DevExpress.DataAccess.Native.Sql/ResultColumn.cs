@@ -1,0 +1,5 @@
+// Stand-in for the control suite's query result column (absent framework).
+namespace DevExpress.DataAccess.Native.Sql {
+    public class ResultColumn {
+    }
+}

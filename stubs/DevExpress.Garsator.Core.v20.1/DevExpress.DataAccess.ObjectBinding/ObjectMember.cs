@@ -1,0 +1,5 @@
+// Stand-in for the control suite's object member (absent framework).
+namespace DevExpress.DataAccess.ObjectBinding {
+    public class ObjectMember {
+    }
+}

@@ -1,0 +1,5 @@
+// Stand-in for the control suite's sql query (absent framework).
+namespace DevExpress.DataAccess.Sql {
+    public class SqlQuery {
+    }
+}

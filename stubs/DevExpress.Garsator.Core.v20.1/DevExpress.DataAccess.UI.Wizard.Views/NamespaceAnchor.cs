@@ -1,0 +1,4 @@
+// Holds the namespace DevExpress.DataAccess.UI.Wizard.Views that the data-access part imports; the absent framework fills it.
+namespace DevExpress.DataAccess.UI.Wizard.Views {
+    internal static class NamespaceAnchor { }
+}

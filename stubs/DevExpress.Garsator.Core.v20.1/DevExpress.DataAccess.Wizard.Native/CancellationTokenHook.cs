@@ -1,0 +1,5 @@
+// Stand-in for the control suite's cancellation token hook (absent framework).
+namespace DevExpress.DataAccess.Wizard.Native {
+    public class CancellationTokenHook {
+    }
+}

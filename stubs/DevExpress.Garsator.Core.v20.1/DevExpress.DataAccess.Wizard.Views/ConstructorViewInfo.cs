@@ -1,0 +1,5 @@
+// Stand-in for the control suite's constructor view info (absent framework).
+namespace DevExpress.DataAccess.Wizard.Views {
+    public class ConstructorViewInfo {
+    }
+}

@@ -1,0 +1,18 @@
+// Stand-in for the control suite's choose object assembly page view contract (absent framework).
+using DevExpress.DataAccess.UI.Localization;
+using DevExpress.DataAccess.Wizard.Views;
+using DevExpress.Mvvm;
+using DevExpress.Mvvm.DataAnnotations;
+using DevExpress.Mvvm.Native;
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+
+namespace DevExpress.DataAccess.Wizard.Views {
+    public interface IChooseObjectAssemblyPageView {
+        bool ShowAll { get; }
+        void Initialize();
+        void SetData(IEnumerable<AssemblyViewInfo> items, bool showAll);
+    }
+}

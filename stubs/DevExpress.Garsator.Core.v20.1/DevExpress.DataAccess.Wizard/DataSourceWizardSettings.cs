@@ -1,0 +1,5 @@
+// Stand-in for the control suite's data source wizard settings (absent framework).
+namespace DevExpress.DataAccess.Wizard {
+    public class DataSourceWizardSettings {
+    }
+}

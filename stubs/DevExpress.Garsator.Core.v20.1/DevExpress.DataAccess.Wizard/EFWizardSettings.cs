@@ -1,0 +1,5 @@
+// Stand-in for the control suite's EF wizard settings (absent framework).
+namespace DevExpress.DataAccess.Wizard {
+    public class EFWizardSettings {
+    }
+}

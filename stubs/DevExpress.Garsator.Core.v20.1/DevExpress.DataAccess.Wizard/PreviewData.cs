@@ -1,0 +1,5 @@
+// Stand-in for the control suite's preview data (absent framework).
+namespace DevExpress.DataAccess.Wizard {
+    public class PreviewData {
+    }
+}

@@ -1,0 +1,5 @@
+// Stand-in for the control suite's connector point info (absent framework).
+namespace DevExpress.Diagram.Core.Routing {
+    public class ConnectorPointInfo {
+    }
+}

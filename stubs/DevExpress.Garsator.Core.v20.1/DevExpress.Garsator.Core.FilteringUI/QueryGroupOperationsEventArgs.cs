@@ -1,0 +1,7 @@
+// Stand-in for the control suite's query group operations event args (absent framework).
+using System;
+
+namespace DevExpress.Garsator.Core.FilteringUI {
+    public class QueryGroupOperationsEventArgs : EventArgs {
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for the control suite's drag record over event args (absent framework).
+using System;
+
+namespace DevExpress.Garsator.Core {
+    public class DragRecordOverEventArgs : EventArgs {
+    }
+}

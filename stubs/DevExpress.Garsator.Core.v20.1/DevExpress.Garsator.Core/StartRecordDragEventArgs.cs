@@ -1,0 +1,7 @@
+// Stand-in for the control suite's start record drag event args (absent framework).
+using System;
+
+namespace DevExpress.Garsator.Core {
+    public class StartRecordDragEventArgs : EventArgs {
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for the control suite's diagram custom item drag result event args (absent framework).
+using System;
+
+namespace DevExpress.Garsator.Diagram {
+    public class DiagramCustomItemDragResultEventArgs : EventArgs {
+    }
+}

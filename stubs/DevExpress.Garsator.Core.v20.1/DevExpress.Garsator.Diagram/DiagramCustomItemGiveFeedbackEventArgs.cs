@@ -1,0 +1,7 @@
+// Stand-in for the control suite's diagram custom item give feedback event args (absent framework).
+using System;
+
+namespace DevExpress.Garsator.Diagram {
+    public class DiagramCustomItemGiveFeedbackEventArgs : EventArgs {
+    }
+}

@@ -1,0 +1,5 @@
+// Stand-in for the control suite's expression editor container (absent framework).
+namespace DevExpress.Garsator.Editors.ExpressionEditor {
+    public class ExpressionEditorContainer {
+    }
+}

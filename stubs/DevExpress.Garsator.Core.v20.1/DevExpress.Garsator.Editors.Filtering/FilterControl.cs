@@ -1,0 +1,5 @@
+// Stand-in for the control suite's filter control (absent framework).
+namespace DevExpress.Garsator.Editors.Filtering {
+    public class FilterControl {
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for the control suite's expression editor control (absent framework).
+using System.Windows.Controls;
+
+namespace DevExpress.Garsator.ExpressionEditor {
+    public class ExpressionEditorControl : Control {
+    }
+}

@@ -1,0 +1,5 @@
+// Stand-in for the control suite's filters view (absent framework).
+namespace DevExpress.Mvvm.UI.Native {
+    public class FiltersView {
+    }
+}

@@ -1,0 +1,5 @@
+// Stand-in for the control suite's factory registration (absent framework).
+namespace DevExpress.Utils.IoC {
+    public class FactoryRegistration {
+    }
+}

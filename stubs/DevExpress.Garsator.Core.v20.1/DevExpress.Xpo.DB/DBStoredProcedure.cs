@@ -1,0 +1,5 @@
+// Stand-in for the control suite's DB stored procedure (absent framework).
+namespace DevExpress.Xpo.DB {
+    public class DBStoredProcedure {
+    }
+}

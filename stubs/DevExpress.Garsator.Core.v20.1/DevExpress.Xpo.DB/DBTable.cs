@@ -1,0 +1,5 @@
+// Stand-in for the control suite's DB table (absent framework).
+namespace DevExpress.Xpo.DB {
+    public class DBTable {
+    }
+}

@@ -1,0 +1,4 @@
+// Holds the namespace DevExpress.XtraPrinting.Native that the data-access part imports; the absent framework fills it.
+namespace DevExpress.XtraPrinting.Native {
+    internal static class NamespaceAnchor { }
+}

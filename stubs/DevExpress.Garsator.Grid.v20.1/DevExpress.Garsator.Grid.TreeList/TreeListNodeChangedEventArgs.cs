@@ -1,0 +1,7 @@
+// Stand-in for the control suite's tree list node changed event args (absent framework).
+using System;
+
+namespace DevExpress.Garsator.Grid.TreeList {
+    public class TreeListNodeChangedEventArgs : EventArgs {
+    }
+}

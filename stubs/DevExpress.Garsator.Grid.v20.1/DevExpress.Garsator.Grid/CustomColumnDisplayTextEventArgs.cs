@@ -1,0 +1,7 @@
+// Stand-in for the control suite's custom column display text event args (absent framework).
+using System;
+
+namespace DevExpress.Garsator.Grid {
+    public class CustomColumnDisplayTextEventArgs : EventArgs {
+    }
+}
