@@ -8,5 +8,6 @@ namespace DevExpress.Garsator.Diagram {
         public static readonly DependencyProperty ContentTemplateProperty = DependencyProperty.Register("ContentTemplate", typeof(DataTemplate), typeof(DiagramContentItem));
         public static readonly DependencyProperty ContentTemplateSelectorProperty = DependencyProperty.Register("ContentTemplateSelector", typeof(System.Windows.Controls.DataTemplateSelector), typeof(DiagramContentItem));
         protected override DiagramItemController CreateItemController() { return default; }
+        protected virtual DiagramContentItemController CreateContentItemController() { return default; }
     }
 }

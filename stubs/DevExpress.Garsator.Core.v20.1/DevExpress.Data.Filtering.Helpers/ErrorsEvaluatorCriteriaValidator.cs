@@ -1,5 +1,7 @@
 // Stand-in for the control suite's errors evaluator criteria validator (absent framework).
 namespace DevExpress.Data.Filtering.Helpers {
     public class ErrorsEvaluatorCriteriaValidator {
+        public object Count { get; set; }
+        public void Validate(object arg0) { }
     }
 }

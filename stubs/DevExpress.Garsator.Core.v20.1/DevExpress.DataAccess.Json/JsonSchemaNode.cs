@@ -1,5 +1,9 @@
 // Stand-in for the control suite's json schema node (absent framework).
 namespace DevExpress.DataAccess.Json {
     public class JsonSchemaNode {
+        public bool NodeType { get; set; }
+        public object Type { get; set; }
+        public object GetFlatModel() { return default; }
+        public object GetFullName() { return default; }
     }
 }

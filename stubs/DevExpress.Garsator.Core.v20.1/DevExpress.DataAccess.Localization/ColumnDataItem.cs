@@ -1,5 +1,6 @@
 // Stand-in for the control suite's column data item (absent framework).
 namespace DevExpress.DataAccess.Localization {
     public struct ColumnDataItem {
+        public static object Kind { get; set; }
     }
 }

@@ -1,5 +1,7 @@
 // Stand-in for the control suite's query node view model (absent framework).
 namespace DevExpress.DataAccess.Native.DataFederation.QueryBuilder {
     public class QueryNodeViewModel {
+        public void AddTable(object arg0, object arg1) { }
+        public void RemoveTable(object arg0, object arg1) { }
     }
 }

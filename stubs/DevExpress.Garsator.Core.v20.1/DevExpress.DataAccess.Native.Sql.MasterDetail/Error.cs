@@ -1,5 +1,8 @@
 // Stand-in for the control suite's master-detail relation error (absent framework).
 namespace DevExpress.DataAccess.Native.Sql.MasterDetail {
     public class Error {
+        public bool Code { get; set; }
+        public object ColumnName { get; set; }
+        public object QueryName { get; set; }
     }
 }

@@ -1,5 +1,8 @@
 // Stand-in for the control suite's legacy editor settings (absent framework).
 namespace DevExpress.DataAccess.Native.Sql.MasterDetail {
     public class LegacyEditorSettings {
+        public bool Mode { get; set; }
+        public bool Name { get; set; }
+        public static object Default { get; set; }
     }
 }

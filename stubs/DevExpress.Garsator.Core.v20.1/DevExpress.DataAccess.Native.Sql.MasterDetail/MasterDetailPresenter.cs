@@ -1,5 +1,20 @@
 // Stand-in for the control suite's master detail presenter (absent framework).
 namespace DevExpress.DataAccess.Native.Sql.MasterDetail {
     public class MasterDetailPresenter {
+        public event System.EventHandler DataChanged;
+        public bool InvalidRelations { get; set; }
+        public bool ObjectNames { get; set; }
+        public bool Queries { get; set; }
+        public object ValidRelations { get; set; }
+        public object CheckForWarningsRelation(object arg0) { return default; }
+        public void AddCondition(object arg0, object arg1, object arg2, object arg3, object arg4) { }
+        public void AddRelationsBetweenQueries(object arg0, object arg1) { }
+        public void EditInvalidRelations() { }
+        public void EditQuery(object arg0) { }
+        public void EditRelation(object arg0) { }
+        public void RemoveCondition(object arg0, object arg1, object arg2, object arg3, object arg4) { }
+        public void RemoveCondition(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5) { }
+        public void RemoveRelation(object arg0) { }
+        public void UpdateCondition(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6, object arg7) { }
     }
 }

@@ -4,5 +4,8 @@ namespace DevExpress.DataAccess.Native.Sql.QueryBuilder {
         public class ColumnInfo {
             public ColumnInfo(string table, string column) { }
         }
+        public object Columns { get; set; }
+        public object Format { get; set; }
+        public object JoinType { get; set; }
     }
 }

@@ -3,5 +3,6 @@ using System;
 
 namespace DevExpress.DataAccess.Native.Sql.QueryBuilder {
     public class RequestJoinEditorEventArgs : EventArgs {
+        public object JoinEditor { get; set; }
     }
 }

@@ -3,5 +3,7 @@ using System;
 
 namespace DevExpress.DataAccess.Native.Sql.QueryBuilder {
     public class TablesRemovingConfirmationEventArgs : EventArgs {
+        public object Confirmed { get; set; }
+        public object TableNames { get; set; }
     }
 }

@@ -1,5 +1,9 @@
 // Stand-in for the control suite's master detail info (absent framework).
 namespace DevExpress.DataAccess.Sql {
     public class MasterDetailInfo {
+        public bool DetailQueryName { get; set; }
+        public bool KeyColumns { get; set; }
+        public bool MasterQueryName { get; set; }
+        public object Name { get; set; }
     }
 }

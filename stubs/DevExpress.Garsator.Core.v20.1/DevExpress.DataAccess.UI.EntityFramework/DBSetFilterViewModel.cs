@@ -1,5 +1,8 @@
 // Stand-in for the control suite's DB set filter view model (absent framework).
 namespace DevExpress.DataAccess.UI.EntityFramework {
     public class DBSetFilterViewModel {
+        public object Filter { get; set; }
+        public void OnRenameParameter(object arg0, object arg1) { }
+        public object DBSetName { get; set; }
     }
 }

@@ -1,5 +1,12 @@
-// Stand-in for the control suite's db data connection controls helper base (absent framework).
+// Stand-in for the control suite's database connection controls helper base (absent framework).
+using System.Collections;
+using DevExpress.DataAccess.Wizard.Services;
+
 namespace DevExpress.DataAccess.Wizard.Native {
     public class DbDataConnectionControlsHelperBase {
+        protected virtual IExceptionHandler ExceptionHandler { get; }
+        protected virtual IList Databases { get; }
+        protected virtual WaitFormProvider CreateWaitFormProvider(CancellationTokenHook hook) { return default; }
+        protected virtual void ShowError() { }
     }
 }

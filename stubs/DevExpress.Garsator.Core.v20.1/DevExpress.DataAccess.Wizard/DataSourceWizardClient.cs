@@ -1,5 +1,16 @@
 // Stand-in for the control suite's data source wizard client (absent framework).
+using System.Collections.Generic;
+using DevExpress.Data;
+using DevExpress.DataAccess.Excel;
+using DevExpress.DataAccess.Sql;
+using DevExpress.DataAccess.UI.Wizard;
+using DevExpress.DataAccess.Wizard.Model;
+using DevExpress.DataAccess.Wizard.Services;
+using DevExpress.Utils.IoC;
+
 namespace DevExpress.DataAccess.Wizard {
-    public class DataSourceWizardClient<T> {
+    public class DataSourceWizardClient<TModel> where TModel : class, IDataSourceModel {
+        public DataSourceWizardClient(IConnectionStorageService connectionStorage, IParameterService parameterService, ISolutionTypesProvider solutionTypesProvider, IConnectionStringsProvider connectionStringsProvider, IDBSchemaProvider dbSchemaProvider, IDBSchemaProviderEx dbSchemaProviderEx, IDataSourceNameCreationService dataSourceNameCreationService, OperationMode operationMode, SqlWizardOptions sqlWizardOptions, SensitiveInfoSavingBehavior databaseCredentialsSavingBehavior, IDisplayNameProvider displayNameProvider, IExcelSchemaProvider excelSchemaProvider, DataSourceTypes dataSourceTypes, IEnumerable<ProviderLookupItem> dataProviders, ICustomQueryValidator customQueryValidator, IDataDirectoryPatchingService dataDirectoryPatchingService) { }
+        public virtual void RegisterDependencies(IntegrityContainer container) { }
     }
 }

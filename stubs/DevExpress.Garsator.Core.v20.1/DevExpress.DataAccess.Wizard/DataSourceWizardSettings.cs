@@ -1,5 +1,7 @@
 // Stand-in for the control suite's data source wizard settings (absent framework).
 namespace DevExpress.DataAccess.Wizard {
     public class DataSourceWizardSettings {
+        public object SqlWizardSettings { get; set; }
+        public static object EFWizardSettings { get; set; }
     }
 }

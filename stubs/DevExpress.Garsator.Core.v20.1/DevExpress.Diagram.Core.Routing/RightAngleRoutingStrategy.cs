@@ -1,5 +1,10 @@
-// Stand-in for the control suite's right angle routing strategy (absent framework).
+// Stand-in for the diagram core's right-angle routing strategy (absent framework).
+using System.Collections.Generic;
+using System.Windows;
+
 namespace DevExpress.Diagram.Core.Routing {
-    public class RightAngleRoutingStrategy {
+    public class RightAngleRoutingStrategy : DiagramRoutingStrategy {
+        protected virtual IEnumerable<Point> GetValidatedRoute(IDiagramControl diagram, IEnumerable<IDiagramItem> items, ConnectorProxy connectorProxy) { return default; }
+        protected virtual IEnumerable<Point> OnMoveMiddlePoint(ConnectorProxy proxy, int pointIndex, Point point) { return default; }
     }
 }

@@ -19,5 +19,7 @@ namespace DevExpress.Diagram.Core {
         public void OnCollapseContainerButtonPaddingChanged() { }
         public void OnActualIsContainerCollapseButtonVisibleChanged() { }
         public Rect GetActualCollapseButtonBounds() { return default; }
+        internal virtual bool CanDeleteCore() { return default; }
+        internal virtual DevExpress.Diagram.Core.InteractiveLayout.IActualPaddingInfo CalculateActualPadding(Size itemSize, string header) { return default; }
     }
 }

@@ -9,5 +9,8 @@ namespace DevExpress.Diagram.Core {
     public class DiagramController {
         public Rect ActualPageBounds { get; }
         public double ModifyZoomFactor(int delta) { return default; }
+        public DiagramController() { }
+        public DiagramController(IDiagramControl diagram) { }
+        internal virtual System.Collections.Generic.IEnumerable<ResizeMode> GetSelectionResizeModes() { return default; }
     }
 }

@@ -3,5 +3,7 @@ namespace DevExpress.Diagram.Core {
     public enum ResizeMode {
         Default,
         Proportional,
+        None,
+        Stretch,
     }
 }

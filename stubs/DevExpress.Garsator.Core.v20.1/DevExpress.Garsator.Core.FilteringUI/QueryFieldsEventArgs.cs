@@ -3,5 +3,6 @@ using System;
 
 namespace DevExpress.Garsator.Core.FilteringUI {
     public class QueryFieldsEventArgs : EventArgs {
+        public object Fields { get; set; }
     }
 }

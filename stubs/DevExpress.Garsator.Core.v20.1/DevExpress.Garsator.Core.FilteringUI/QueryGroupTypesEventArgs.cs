@@ -3,5 +3,9 @@ using System;
 
 namespace DevExpress.Garsator.Core.FilteringUI {
     public class QueryGroupTypesEventArgs : EventArgs {
+        public object AllowAnd { get; set; }
+        public object AllowNotAnd { get; set; }
+        public object AllowNotOr { get; set; }
+        public object AllowOr { get; set; }
     }
 }

@@ -3,5 +3,8 @@ using System;
 
 namespace DevExpress.Garsator.Core.FilteringUI {
     public class QueryOperandsEventArgs : EventArgs {
+        public object AllowParameterOperand { get; set; }
+        public object AllowPropertyOperand { get; set; }
+        public object AllowValueOperand { get; set; }
     }
 }

@@ -3,5 +3,7 @@ using System;
 
 namespace DevExpress.Garsator.Core {
     public class DragRecordOverEventArgs : EventArgs {
+        public object Effects { get; set; }
+        public object Handled { get; set; }
     }
 }

@@ -32,5 +32,12 @@ namespace DevExpress.Garsator.Diagram {
         internal void AttachToWindow() { }
         internal void DetachFromWindow() { }
         internal Rect GetActualPanZoomBounds() { return default; }
+        protected virtual void OnCustomItemDrag(DiagramCustomItemDragEventArgs e) { }
+        protected virtual void OnCustomItemDragResult(DiagramCustomItemDragResultEventArgs e) { }
+        protected virtual void OnCustomItemGiveFeedback(DiagramCustomItemGiveFeedbackEventArgs e) { }
+        protected virtual void OnShowingEditor(DiagramShowingEditorEventArgs e) { }
+        protected virtual System.Collections.Generic.IEnumerable<DevExpress.Garsator.Bars.IBarManagerControllerAction> CreateContextMenu() { return default; }
+        protected virtual System.Collections.Generic.IEnumerable<DevExpress.Garsator.Bars.IBarManagerControllerAction> CreateContextToolBar() { return default; }
+        protected virtual DiagramController CreateController() { return default; }
     }
 }

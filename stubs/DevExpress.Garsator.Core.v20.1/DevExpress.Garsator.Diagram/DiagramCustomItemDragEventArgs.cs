@@ -3,5 +3,8 @@ using System;
 
 namespace DevExpress.Garsator.Diagram {
     public class DiagramCustomItemDragEventArgs : EventArgs {
+        public bool Items { get; set; }
+        public object Handled { get; set; }
+        public object Result { get; set; }
     }
 }

@@ -3,5 +3,8 @@ using System;
 
 namespace DevExpress.Garsator.Diagram {
     public class DiagramCustomItemDragResultEventArgs : EventArgs {
+        public bool Canceled { get; set; }
+        public bool Items { get; set; }
+        public bool Result { get; set; }
     }
 }

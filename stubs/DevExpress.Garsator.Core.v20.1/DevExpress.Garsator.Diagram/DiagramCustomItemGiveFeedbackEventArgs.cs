@@ -3,5 +3,8 @@ using System;
 
 namespace DevExpress.Garsator.Diagram {
     public class DiagramCustomItemGiveFeedbackEventArgs : EventArgs {
+        public bool Effects { get; set; }
+        public bool Items { get; set; }
+        public object Cursor { get; set; }
     }
 }

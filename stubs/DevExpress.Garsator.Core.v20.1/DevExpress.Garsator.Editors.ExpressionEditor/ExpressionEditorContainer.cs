@@ -1,5 +1,6 @@
 // Stand-in for the control suite's expression editor container (absent framework).
 namespace DevExpress.Garsator.Editors.ExpressionEditor {
     public class ExpressionEditorContainer {
+        protected virtual void InitializeContent() { }
     }
 }

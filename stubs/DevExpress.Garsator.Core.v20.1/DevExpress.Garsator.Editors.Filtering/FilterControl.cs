@@ -1,5 +1,6 @@
 // Stand-in for the control suite's filter control (absent framework).
 namespace DevExpress.Garsator.Editors.Filtering {
     public class FilterControl {
+        public void ApplyFilter() { }
     }
 }

@@ -3,5 +3,7 @@ using System.Windows.Controls;
 
 namespace DevExpress.Garsator.ExpressionEditor {
     public class ExpressionEditorControl : Control {
+        protected virtual bool CanSaveExpression() { return default; }
+        public object SaveCommand { get; set; }
     }
 }

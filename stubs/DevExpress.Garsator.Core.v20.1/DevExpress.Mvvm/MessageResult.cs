@@ -1,4 +1,4 @@
-// Stand-in for the control suite's message result enumeration (absent framework).
+// Stand-in for the control suite's message box result (absent framework).
 namespace DevExpress.Mvvm {
     public enum MessageResult {
         Cancel,

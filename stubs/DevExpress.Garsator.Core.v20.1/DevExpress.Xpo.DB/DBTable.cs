@@ -1,5 +1,7 @@
 // Stand-in for the control suite's DB table (absent framework).
 namespace DevExpress.Xpo.DB {
     public class DBTable {
+        public bool IsView { get; set; }
+        public object Name { get; set; }
     }
 }

@@ -1,5 +1,10 @@
 // Stand-in for the control suite's filter control editor (absent framework).
+using System;
+
 namespace DevExpress.XtraEditors.Filtering {
     public class FilterControlEditor {
+        protected virtual void ResetEditorData(Type columnType, object currentValue) { }
+        protected virtual void ChangeOperandType() { }
+        protected virtual void SetUpEditorData() { }
     }
 }

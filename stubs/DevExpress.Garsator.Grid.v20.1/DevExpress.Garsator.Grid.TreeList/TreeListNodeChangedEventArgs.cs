@@ -3,5 +3,7 @@ using System;
 
 namespace DevExpress.Garsator.Grid.TreeList {
     public class TreeListNodeChangedEventArgs : EventArgs {
+        public bool ChangeType { get; set; }
+        public object Node { get; set; }
     }
 }

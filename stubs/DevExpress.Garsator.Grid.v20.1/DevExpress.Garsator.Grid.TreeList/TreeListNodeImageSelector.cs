@@ -1,5 +1,8 @@
 // Stand-in for the control suite's tree list node image selector (absent framework).
+using System.Windows.Media;
+
 namespace DevExpress.Garsator.Grid.TreeList {
-    public class TreeListNodeImageSelector {
+    public abstract class TreeListNodeImageSelector {
+        public abstract ImageSource Select(TreeListRowData rowData);
     }
 }
