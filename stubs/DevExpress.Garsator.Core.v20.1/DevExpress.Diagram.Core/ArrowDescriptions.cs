@@ -10,5 +10,6 @@ using DevExpress.Diagram.Core.Native;
 namespace DevExpress.Diagram.Core {
     public static class ArrowDescriptions {
         public static ArrowDescription Filled90 { get; }
+        public static object FilledDot { get; set; }
     }
 }

@@ -2,6 +2,7 @@
 using System;
 namespace DevExpress.Diagram.Core {
     public enum ConnectorType {
-        RightAngle
+        RightAngle,
+        Curved,
     }
 }

@@ -10,5 +10,6 @@ namespace DevExpress.Diagram.Core {
         public ICommand StartDragTool { get; }
         public ICommand StartDragToolAlternate { get; }
         public ICommand UseTool { get; }
+        public void RegisterHandlers(object arg0) { }
     }
 }

@@ -12,5 +12,6 @@ namespace DevExpress.Diagram.Core {
         public DiagramController() { }
         public DiagramController(IDiagramControl diagram) { }
         internal virtual System.Collections.Generic.IEnumerable<ResizeMode> GetSelectionResizeModes() { return default; }
+        public object LayersHost { get; set; }
     }
 }

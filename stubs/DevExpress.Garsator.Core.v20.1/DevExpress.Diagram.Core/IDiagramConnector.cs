@@ -12,5 +12,6 @@ namespace DevExpress.Diagram.Core {
         Size GetTextSize(string text);
         Point ActualBeginPoint { get; set; }
         Point ActualEndPoint { get; set; }
+        void UpdateRoute();
     }
 }

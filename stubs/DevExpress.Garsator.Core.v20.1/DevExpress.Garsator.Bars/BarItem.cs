@@ -23,5 +23,6 @@ namespace DevExpress.Garsator.Bars {
         public static readonly DependencyProperty HintProperty;
         public static readonly DependencyProperty KeyGestureProperty;
         public object CommandParameter { get; set; }
+        public static object IsVisibleProperty { get; set; }
     }
 }

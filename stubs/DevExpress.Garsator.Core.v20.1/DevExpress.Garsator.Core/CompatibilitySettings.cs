@@ -2,5 +2,6 @@
 namespace DevExpress.Garsator.Core {
 	public static class CompatibilitySettings {
 		public static bool UseLegacyFilterPanel { get; }
+        public static bool UseLegacyFilterEditor { get; set; }
 	}
 }

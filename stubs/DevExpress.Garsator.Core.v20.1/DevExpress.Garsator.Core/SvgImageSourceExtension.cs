@@ -10,5 +10,7 @@ namespace DevExpress.Garsator.Core {
     public abstract class SvgImageSourceExtension : MarkupExtension {
         public override object ProvideValue(IServiceProvider serviceProvider) { return default; }
         protected virtual Uri CreateSvgUri(IServiceProvider provider) { return default; }
+        public static object Size { get; set; }
+        public static object Uri { get; set; }
     }
 }

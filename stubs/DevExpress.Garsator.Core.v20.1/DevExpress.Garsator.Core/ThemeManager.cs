@@ -12,5 +12,6 @@ namespace DevExpress.Garsator.Core {
         }
         public static void SetThemeName(DependencyObject obj, string value) {
         }
+        public static object TreeWalkerProperty { get; set; }
     }
 }

@@ -39,5 +39,7 @@ namespace DevExpress.Garsator.Diagram {
         protected virtual System.Collections.Generic.IEnumerable<DevExpress.Garsator.Bars.IBarManagerControllerAction> CreateContextMenu() { return default; }
         protected virtual System.Collections.Generic.IEnumerable<DevExpress.Garsator.Bars.IBarManagerControllerAction> CreateContextToolBar() { return default; }
         protected virtual DiagramController CreateController() { return default; }
+        public void ScrollToPoint(object arg0, object arg1, object arg2) { }
+        public void ShowEditor() { }
     }
 }

@@ -4,5 +4,7 @@ using System.Windows;
 using DevExpress.Diagram.Core;
 namespace DevExpress.Garsator.Diagram {
     public class DiagramShowingEditorEventArgs : EventArgs {
+        public object Cancel { get; set; }
+        public object Item { get; set; }
     }
 }

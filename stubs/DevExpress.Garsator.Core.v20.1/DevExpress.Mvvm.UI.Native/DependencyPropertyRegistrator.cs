@@ -69,5 +69,6 @@ namespace DevExpress.Mvvm.UI.Native {
         public DependencyPropertyRegistrator<T> OverrideMetadata(DependencyProperty property, Action<T> changedCallback, Func<T, object, object> coerceCallback) { return default; }
         public DependencyPropertyRegistrator<T> OverrideMetadata(DependencyProperty property, Action<T> changedCallback, Func<T, Style, Style> coerceCallback) { return default; }
         public DependencyPropertyRegistrator<T> FixPropertyValue<TProperty>(DependencyProperty property, TProperty value) { return default; }
+        public void RegisterServiceTemplateProperty(object arg0, object arg1, object arg2) { }
     }
 }

@@ -18,5 +18,6 @@ namespace DevExpress.Garsator.Grid.LookUp {
         }
         public void ClearError() {
         }
+        public bool Text { get; set; }
     }
 }

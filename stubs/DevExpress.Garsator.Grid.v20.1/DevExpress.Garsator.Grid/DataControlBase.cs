@@ -19,5 +19,6 @@ namespace DevExpress.Garsator.Grid {
 		public bool IsGroupRowHandle(int rowHandle) { return default; }
 		public static void SetCurrentView(DependencyObject element, DataViewBase value) { }
 		public event PropertyChangedEventHandler PropertyChanged;
+        public event System.EventHandler ItemsSourceChanged;
 	}
 }

@@ -24,5 +24,6 @@ namespace DevExpress.Garsator.Grid
             texto.SetBinding(TextBlock.TextProperty, binding);
             return texto;
         }
+        public event System.EventHandler Validate;
     }
 }

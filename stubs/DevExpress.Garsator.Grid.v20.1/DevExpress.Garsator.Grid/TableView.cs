@@ -20,5 +20,10 @@ namespace DevExpress.Garsator.Grid
 		public DevExpress.Garsator.Grid.Native.TableViewBehavior TableViewBehavior { get; }
 		public IList<ColumnBase> ViewportVisibleColumns { get; }
 		public RowData NewItemRowData { get; }
+        public event System.EventHandler CellValueChanged;
+        public event System.EventHandler CellValueChanging;
+        public event System.EventHandler ShownEditor;
+        public void CommitEditing() { }
+        public void PostEditor() { }
     }
 }

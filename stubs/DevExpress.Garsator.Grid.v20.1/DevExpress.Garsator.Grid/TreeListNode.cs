@@ -5,5 +5,7 @@ namespace DevExpress.Garsator.Grid {
 		public TreeListNode RootNode { get; }
 		public object Content { get; }
 		public void ExpandAll() { }
+        public bool ParentNode { get; set; }
+        public object IsExpanded { get; set; }
     }
 }

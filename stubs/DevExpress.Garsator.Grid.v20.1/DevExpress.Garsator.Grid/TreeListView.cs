@@ -27,5 +27,11 @@ namespace DevExpress.Garsator.Grid {
 		public ColumnBase GetTreeColumn() { return default; }
 		public bool RequestUIUpdate() { return default; }
 		internal DevExpress.Garsator.Grid.Native.GridRowsEnumerator CreateVisibleRowsEnumerator() { return default; }
+        public event System.EventHandler NodeChanged;
+        public event System.EventHandler ShownEditor;
+        public bool Nodes { get; set; }
+        public object ActiveEditor { get; set; }
+        public void ExpandAllNodes() { }
+        public void ShowEditor() { }
     }
 }

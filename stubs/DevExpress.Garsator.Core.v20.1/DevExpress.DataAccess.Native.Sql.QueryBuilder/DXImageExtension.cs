@@ -1,0 +1,6 @@
+// Stand-in for the control suite's DX image extension (absent framework).
+namespace DevExpress.DataAccess.Native.Sql.QueryBuilder {
+    public class DXImageExtension {
+        public static object Image { get; set; }
+    }
+}

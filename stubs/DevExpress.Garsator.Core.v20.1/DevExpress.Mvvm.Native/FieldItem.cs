@@ -1,0 +1,8 @@
+// Stand-in for the control suite's field item (absent framework).
+namespace DevExpress.Mvvm.Native {
+    public class FieldItem {
+        public System.Collections.Generic.IEnumerable<DevExpress.DataAccess.Native.Sql.QueryBuilder.AvailableItemData.ColumnData> Children { get; set; }
+        public static object Caption { get; set; }
+        public static object FieldName { get; set; }
+    }
+}

@@ -1,0 +1,5 @@
+// Stand-in for the control suite's default message button localizer (absent framework).
+namespace DevExpress.Mvvm {
+    public class DefaultMessageButtonLocalizer {
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for the control suite's point float (absent framework).
+namespace DevExpress.Utils {
+    public class PointFloat {
+        public PointFloat() { }
+        public PointFloat(object arg0, object arg1) { }
+        public double X { get; set; }
+        public double Y { get; set; }
+        public void Offset(object arg0, object arg1) { }
+    }
+}
