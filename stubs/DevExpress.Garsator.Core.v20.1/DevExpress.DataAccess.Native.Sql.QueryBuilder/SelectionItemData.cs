@@ -2,24 +2,20 @@
 using System.Collections.Generic;
 
 namespace DevExpress.DataAccess.Native.Sql.QueryBuilder {
-    public class SelectionItemData {
+    public class SelectionItemData : SelectionItemDataBase {
         public enum FKState {
             None,
         }
         public class List : List<SelectionItemData> {
         }
         public event System.EventHandler PropertyChanged;
-        public bool Parent { get; set; }
-        public object Aggregated { get; set; }
-        public object ForeignKey { get; set; }
-        public object GroupedBy { get; set; }
-        public object Id { get; set; }
-        public object JoinedTo { get; set; }
-        public object Name { get; set; }
-        public object Position { get; set; }
-        public object Selected { get; set; }
-        public object Size { get; set; }
-        public object SortedAsc { get; set; }
-        public object SortedDesc { get; set; }
+        public bool Aggregated { get; set; }
+        public DevExpress.DataAccess.Native.Sql.QueryBuilder.SelectionItemData.FKState ForeignKey { get; set; }
+        public bool GroupedBy { get; set; }
+        public System.ComponentModel.BindingList<DevExpress.DataAccess.Sql.Join> JoinedTo { get; set; }
+        public DevExpress.Utils.PointFloat Position { get; set; }
+        public System.Drawing.SizeF Size { get; set; }
+        public bool SortedAsc { get; set; }
+        public bool SortedDesc { get; set; }
     }
 }

@@ -7,10 +7,10 @@ using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using System.Windows.Markup;
 namespace DevExpress.Garsator.Core {
-    public abstract class SvgImageSourceExtension : MarkupExtension {
+    public class SvgImageSourceExtension : MarkupExtension {
         public override object ProvideValue(IServiceProvider serviceProvider) { return default; }
         protected virtual Uri CreateSvgUri(IServiceProvider provider) { return default; }
-        public static object Size { get; set; }
-        public static object Uri { get; set; }
+        public System.Windows.Size Size { get; set; }
+        public Uri Uri { get; set; }
     }
 }

@@ -1,7 +1,7 @@
 // Stand-in for the control suite's filter column (absent framework).
 namespace DevExpress.Garsator.Editors.Filtering {
     public class FilterColumn {
-        public bool FieldName { get; set; }
+        public string FieldName { get; set; }
         public static object ColumnCaption { get; set; }
     }
 }

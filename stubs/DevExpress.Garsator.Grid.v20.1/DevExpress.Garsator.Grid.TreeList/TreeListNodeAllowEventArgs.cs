@@ -2,7 +2,7 @@
 using System;
 
 namespace DevExpress.Garsator.Grid.TreeList {
-    public class TreeListNodeAllowEventArgs : EventArgs {
+    public class TreeListNodeAllowEventArgs : TreeListNodeEventArgs {
         public object Allow { get; set; }
     }
 }

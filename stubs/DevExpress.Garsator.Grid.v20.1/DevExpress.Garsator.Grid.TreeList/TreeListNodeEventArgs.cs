@@ -3,5 +3,6 @@ using System;
 
 namespace DevExpress.Garsator.Grid.TreeList {
     public class TreeListNodeEventArgs : EventArgs {
+        public object Row { get; set; }
     }
 }

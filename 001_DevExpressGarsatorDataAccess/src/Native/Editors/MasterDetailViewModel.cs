@@ -15,7 +15,7 @@ using DevExpress.Mvvm.POCO;
 using DevExpress.Utils;
 
 namespace DevExpress.Garsator.DataAccess.Native.Editors {
-	public interface IMasterDetailEditorViewModel {
+	public interface IMasterDetailEditorViewModel : IMasterDetailView {
 		void Apply(System.ComponentModel.CancelEventArgs e);
 		void Close();
 		ObservableCollection<RelationGroup> RelationGroups { get; }

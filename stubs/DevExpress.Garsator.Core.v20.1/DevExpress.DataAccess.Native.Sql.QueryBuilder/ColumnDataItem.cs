@@ -1,5 +1,5 @@
 // Stand-in for the control suite's column data item (absent framework).
-namespace DevExpress.DataAccess.Localization {
+namespace DevExpress.DataAccess.Native.Sql.QueryBuilder {
     public struct ColumnDataItem {
         public static object Kind { get; set; }
     }
