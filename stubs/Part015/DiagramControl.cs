@@ -68,5 +68,14 @@ namespace DevExpress.Garsator.Diagram {
         internal Rect GetActualPanZoomBounds() { return default; }
         public static void SetDiagram(DependencyObject element, DiagramControl value) { }
         public static void SetDrawingContext(DependencyObject element, DiagramDrawingContext value) { }
+        protected virtual void OnCustomItemDrag(DiagramCustomItemDragEventArgs e) { }
+        protected virtual void OnCustomItemDragResult(DiagramCustomItemDragResultEventArgs e) { }
+        protected virtual void OnCustomItemGiveFeedback(DiagramCustomItemGiveFeedbackEventArgs e) { }
+        protected virtual void OnShowingEditor(DiagramShowingEditorEventArgs e) { }
+        protected virtual System.Collections.Generic.IEnumerable<DevExpress.Garsator.Bars.IBarManagerControllerAction> CreateContextMenu() { return default; }
+        protected virtual System.Collections.Generic.IEnumerable<DevExpress.Garsator.Bars.IBarManagerControllerAction> CreateContextToolBar() { return default; }
+        protected virtual DiagramController CreateController() { return default; }
+        public void ScrollToPoint(object arg0, object arg1, object arg2) { }
+        public void ShowEditor() { }
     }
 }

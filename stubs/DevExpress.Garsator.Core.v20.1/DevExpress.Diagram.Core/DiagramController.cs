@@ -10,5 +10,9 @@ namespace DevExpress.Diagram.Core {
         public Rect ActualPageBounds { get; }
         public bool CanPrint { get; }
         public double ModifyZoomFactor(int delta) { return default; }
+        public DiagramController() { }
+        public DiagramController(IDiagramControl diagram) { }
+        internal virtual System.Collections.Generic.IEnumerable<ResizeMode> GetSelectionResizeModes() { return default; }
+        public object LayersHost { get; set; }
     }
 }

@@ -27,5 +27,6 @@ namespace DevExpress.Garsator.Bars {
         }
         protected virtual void OnUnloaded(object sender, System.Windows.RoutedEventArgs e) {
         }
+        public static object IsVisibleProperty { get; set; }
     }
 }

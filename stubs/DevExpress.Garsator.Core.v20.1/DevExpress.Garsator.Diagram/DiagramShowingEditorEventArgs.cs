@@ -5,5 +5,7 @@ using DevExpress.Diagram.Core;
 using DevExpress.Diagram.Core.Native;
 namespace DevExpress.Garsator.Diagram {
     public class DiagramShowingEditorEventArgs : EventArgs, IDiagramShowingEditorEventArgs {
+        public object Cancel { get; set; }
+        public object Item { get; set; }
     }
 }

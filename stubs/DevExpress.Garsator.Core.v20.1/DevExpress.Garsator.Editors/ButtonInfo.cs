@@ -1,4 +1,5 @@
 // Stand-in for the control suite's editor button description (absent framework).
+using System.Windows;
 namespace DevExpress.Garsator.Editors {
     public class ButtonInfo : System.Windows.FrameworkContentElement {
         public bool IsDefaultButton { get; set; }

@@ -6,6 +6,7 @@ namespace DevExpress.Garsator.Editors {
     [System.Windows.Markup.ContentProperty("Items")]
     public class ListBoxEdit : BaseEdit {
         public bool AllowItemHighlighting { get; set; }
+        public Style ItemContainerStyle { get; set; }
         public event RoutedEventHandler SelectedIndexChanged;
     public static readonly System.Windows.DependencyProperty ItemsSourceProperty = System.Windows.DependencyProperty.Register("ItemsSource", typeof(object), typeof(ListBoxEdit));
     public object ItemsSource {

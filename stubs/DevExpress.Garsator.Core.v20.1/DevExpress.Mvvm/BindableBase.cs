@@ -11,5 +11,7 @@ namespace DevExpress.Mvvm {
         protected bool SetProperty<T>(Expression<Func<T>> expression, T value, Action changedCallback) {
             return default;
         }
+        protected void RaisePropertyChanged<T>(Expression<Func<T>> expression) { }
+        protected void RaisePropertiesChanged<T1, T2>(Expression<Func<T1>> expression1, Expression<Func<T2>> expression2) { }
     }
 }

@@ -54,7 +54,7 @@ namespace DevExpress.Garsator.Grid {
 		public event System.EventHandler<DevExpress.Garsator.Grid.TreeList.TreeListCellValueChangedEventArgs> CellValueChanged;
 		internal DevExpress.Garsator.Grid.Native.GridRowsEnumerator CreateVisibleRowsEnumerator() { return default; }
 		public object RootValue { get; set; }
-		public event EventHandler<TreeListNodeChangedEventArgs> NodeChanged;
+		public event EventHandler<DevExpress.Garsator.Grid.TreeList.TreeListNodeChangedEventArgs> NodeChanged;
 		public event EventHandler<DragRecordOverEventArgs> DragRecordOver;
 		public event EventHandler<DevExpress.Garsator.Grid.TreeList.TreeListNodeEventArgs> NodeCheckStateChanged;
 		public TreeListNode GetNodeByContent(object content) { return default; }
@@ -120,5 +120,8 @@ namespace DevExpress.Garsator.Grid {
 		internal TreeDerivationMode GetActualTreeDerivationMode() { return default; }
 		internal TreeDerivationMode TreeDerivationModeInternal { get; }
 		internal virtual DevExpress.Garsator.Core.DragDrop.Native.IDataControlModifier CreateDataModifier(DevExpress.Garsator.Core.DragDrop.Native.DragDropTreeDerivationMode mode) { return default; }
+        public event System.EventHandler ShownEditor;
+        public void ExpandAllNodes() { }
+        public void ShowEditor() { }
     }
 }

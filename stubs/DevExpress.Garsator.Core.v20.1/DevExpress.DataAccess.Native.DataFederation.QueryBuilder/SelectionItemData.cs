@@ -1,0 +1,19 @@
+// Stand-in for the control suite's federated query selection item data (absent framework).
+using System.Collections.Generic;
+
+namespace DevExpress.DataAccess.Native.DataFederation.QueryBuilder {
+    public class SelectionItemData : DevExpress.DataAccess.Native.Sql.QueryBuilder.SelectionItemDataBase {
+        public class List : List<SelectionItemData> {
+        }
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        public bool JoinedTo { get; set; }
+        public object Aggregated { get; set; }
+        public object ForeignKey { get; set; }
+        public object GroupedBy { get; set; }
+        public DevExpress.Utils.PointFloat Position { get; set; }
+        public System.Drawing.SizeF Size { get; set; }
+        public object SortedAsc { get; set; }
+        public object SortedDesc { get; set; }
+        public object Source { get; set; }
+    }
+}

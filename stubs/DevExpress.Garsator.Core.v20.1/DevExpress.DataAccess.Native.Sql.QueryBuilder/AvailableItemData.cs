@@ -1,0 +1,11 @@
+// Stand-in for the control suite's query builder available item data (absent framework).
+namespace DevExpress.DataAccess.Native.Sql.QueryBuilder {
+    public class AvailableItemData {
+        public class ColumnData {
+        }
+        public object Children { get; set; }
+        public object Name { get; set; }
+        public object Source { get; set; }
+        public object Type { get; set; }
+    }
+}

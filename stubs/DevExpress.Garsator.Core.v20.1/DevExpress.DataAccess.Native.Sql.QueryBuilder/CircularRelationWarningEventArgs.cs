@@ -1,0 +1,11 @@
+// Stand-in for the control suite's circular relation warning event args (absent framework).
+using System;
+
+namespace DevExpress.DataAccess.Native.Sql.QueryBuilder {
+    public class CircularRelationWarningEventArgs : EventArgs {
+        public object NestedColumnName { get; set; }
+        public object NestedTableName { get; set; }
+        public object ParentColumnName { get; set; }
+        public object ParentTableName { get; set; }
+    }
+}

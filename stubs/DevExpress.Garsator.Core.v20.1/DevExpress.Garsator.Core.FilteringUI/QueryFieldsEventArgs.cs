@@ -1,0 +1,8 @@
+// Stand-in for the control suite's query fields event args (absent framework).
+using System;
+
+namespace DevExpress.Garsator.Core.FilteringUI {
+    public class QueryFieldsEventArgs : EventArgs {
+        public object Fields { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for the control suite's diagram custom item drag result event args (absent framework).
+using System;
+
+namespace DevExpress.Garsator.Diagram {
+    public class DiagramCustomItemDragResultEventArgs : EventArgs {
+        public bool Canceled { get; set; }
+        public bool Items { get; set; }
+        public bool Result { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for the control suite's expression editor control (absent framework).
+using System.Windows.Controls;
+
+namespace DevExpress.Garsator.ExpressionEditor {
+    public class ExpressionEditorControl : Control {
+        protected virtual bool CanSaveExpression() { return default; }
+        public object SaveCommand { get; set; }
+    }
+}

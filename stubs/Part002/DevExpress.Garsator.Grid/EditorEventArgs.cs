@@ -1,0 +1,9 @@
+// Stand-in for the control suite's editor event args (absent framework).
+using System;
+
+namespace DevExpress.Garsator.Grid {
+    public class EditorEventArgs : EventArgs {
+        public bool Column { get; set; }
+        public object Editor { get; set; }
+    }
+}
