@@ -6,3 +6,4 @@
 [assembly: System.Runtime.CompilerServices.InternalsVisibleTo("014_DevExpressGarsatorCodeView")]
 [assembly: System.Runtime.CompilerServices.InternalsVisibleTo("015_DevExpressGarsatorDiagram")]
 [assembly: System.Runtime.CompilerServices.InternalsVisibleTo("013_DevExpressGarsatorGantt")]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("005_DevExpressGarsatorScheduling")]

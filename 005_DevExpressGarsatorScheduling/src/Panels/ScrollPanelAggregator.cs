@@ -8,7 +8,7 @@ namespace DevExpress.Garsator.Scheduling.Panels {
 	/// Grid that merges the scroll state of the IScrollPanel children it hosts into one. It exposes
 	/// that state through its own scroll interfaces, and every member forwards to the manager.
 	/// </summary>
-	public class ScrollPanelAggregator : Grid, IScrollPanelAggregator, IItemsPerPixelScrollPanel {
+	public class ScrollPanelAggregator : System.Windows.Controls.Grid, IScrollPanelAggregator, IItemsPerPixelScrollPanel {
 		static ScrollPanelAggregator() {
 			// Attached flags that are read per child. IsScrollPanel and InvertScroll default to
 			// false, while horizontal and vertical scrolling default to allowed.

@@ -313,7 +313,7 @@ namespace DevExpress.Garsator.Scheduling.Panels {
         /// <summary>
         /// No scrolling to bring elements into view; the rectangle is returned unchanged.
         /// </summary>
-        Rect IScrollInfo.MakeVisible(Visual visual, Rect rectangle) => rectangle;
+        Rect IScrollInfo.MakeVisible(System.Windows.Media.Visual visual, Rect rectangle) => rectangle;
 
         #endregion
         /// <summary>

@@ -26,6 +26,7 @@ namespace DevExpress.Garsator.Scheduling.Panels {
 			public static double GetScaledSize(double size) { return default; }
 			public static Size GetScaledSize(Size size) { return default; }
 			public static double GetStretchedSize(double itemMinSize, double availableSize, int count, int index) { return default; }
+			public static double GetStretchedSize(double itemMinSize, double availableSize, double count, double index) { return default; }
 		}
 	}
 }
