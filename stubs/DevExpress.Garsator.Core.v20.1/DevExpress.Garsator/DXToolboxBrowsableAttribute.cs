@@ -2,6 +2,7 @@
 using System;
 namespace DevExpress.Garsator {
 	public class DXToolboxBrowsableAttribute : Attribute {
+		public DXToolboxBrowsableAttribute() { }
 		public DXToolboxBrowsableAttribute(bool browsable) { }
 	}
 }

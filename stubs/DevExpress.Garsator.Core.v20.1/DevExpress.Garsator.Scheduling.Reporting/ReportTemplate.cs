@@ -1,0 +1,5 @@
+// Stand-in for the scheduler's report template (absent framework).
+namespace DevExpress.Garsator.Scheduling.Reporting {
+	public class ReportTemplate {
+	}
+}

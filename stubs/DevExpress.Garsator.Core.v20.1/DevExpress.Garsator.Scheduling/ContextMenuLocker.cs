@@ -1,0 +1,5 @@
+// Stand-in for the scheduler's context menu lock (absent framework).
+namespace DevExpress.Garsator.Scheduling {
+	public class ContextMenuLocker {
+	}
+}

@@ -1,0 +1,6 @@
+// Stand-in for the scheduler's color saving modes (absent framework).
+namespace DevExpress.Garsator.Scheduling {
+	public enum DXColorSavingType {
+		Auto
+	}
+}

@@ -1,0 +1,7 @@
+// Stand-in for the control suite's observable collection (absent framework).
+using System.Collections.ObjectModel;
+
+namespace DevExpress.Mvvm.Native {
+	public class DXObservableCollection<T> : ObservableCollection<T> {
+	}
+}

@@ -1,0 +1,5 @@
+// Stand-in for the scheduler's time zone host contract (absent framework).
+namespace DevExpress.XtraScheduler.Internal {
+	public interface ITimeZoneHost {
+	}
+}

@@ -1,0 +1,5 @@
+// Stand-in for the scheduler's mapping converter contract (absent framework).
+namespace DevExpress.XtraScheduler {
+	public interface ISchedulerMappingConverter {
+	}
+}

@@ -1,0 +1,6 @@
+// Stand-in for the scheduler's mouse input handler (absent framework).
+namespace DevExpress.Garsator.Scheduling.Internal {
+	public class SchedulerMouseInputHandler {
+		public SchedulerMouseInputHandler(SchedulerControl scheduler) { }
+	}
+}

@@ -1,0 +1,7 @@
+// Stand-in for the scheduler's in-place editor controller (absent framework).
+namespace DevExpress.Garsator.Scheduling {
+	public class InplaceEditorController {
+		public InplaceEditorController(SchedulerControl scheduler) { }
+		public void ShowOnExistingAppointment(AppointmentItem appointment) { }
+	}
+}
