@@ -2,7 +2,7 @@
 using System.Windows.Controls;
 
 namespace DevExpress.Garsator.Scheduling.Panels {
-	public interface IItemsContainerGridPanel {
+	public interface IItemsContainerGridPanel : IItemsScrollPanel, IScrollPanel {
 		Orientation Orientation { get; set; }
 		double ItemMinSize { get; set; }
 		bool AutoSize { get; set; }

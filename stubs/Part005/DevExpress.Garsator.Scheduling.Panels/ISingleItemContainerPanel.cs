@@ -2,7 +2,7 @@
 using System.Windows.Controls;
 
 namespace DevExpress.Garsator.Scheduling.Panels {
-	public interface ISingleItemContainerPanel {
+	public interface ISingleItemContainerPanel : IScrollPanel {
 		Orientation Orientation { get; set; }
 		double CellsCount { get; set; }
 		double CellMinSize { get; set; }
