@@ -1,0 +1,8 @@
+// Stand-in for the scheduler's timeline view modes (absent framework).
+namespace DevExpress.Garsator.Scheduling.Internal {
+	public enum TimelineViewMode {
+		Day,
+		Grouped,
+		TimeScales
+	}
+}

@@ -1,0 +1,14 @@
+using DevExpress.Garsator.Scheduling.Panels;
+using Xunit;
+
+namespace Tests {
+    public class Part005Tests {
+        [Fact]
+        public void ScrollInfoMaxOffsetIsExtentMinusViewportAndNeverBelowZero() {
+            var info = new ScrollInfo { Extent = 500, Viewport = 200 };
+            Assert.Equal(300d, info.MaxOffset);
+            info.Viewport = 800;
+            Assert.Equal(0d, info.MaxOffset);
+        }
+    }
+}
