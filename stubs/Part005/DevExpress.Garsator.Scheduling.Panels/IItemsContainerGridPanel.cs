@@ -1,5 +1,6 @@
 // Stand-in for the scheduler's grid items container panel contract (absent framework).
 using System.Windows.Controls;
+using System.Windows.Media.Animation;
 
 namespace DevExpress.Garsator.Scheduling.Panels {
 	public interface IItemsContainerGridPanel : IItemsScrollPanel, IScrollPanel {
@@ -12,5 +13,7 @@ namespace DevExpress.Garsator.Scheduling.Panels {
 		bool DeferredRendering { get; set; }
 		int DeferredRenderingRange { get; set; }
 		bool IsOpacityAnimationEnabled { get; set; }
+		bool AllowScroll { get; set; }
+		DoubleAnimation OpacityAnimation { get; set; }
 	}
 }
