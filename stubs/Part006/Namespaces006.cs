@@ -1,6 +1,7 @@
 // Stand-in for the absent framework's namespaces that part 006 imports but takes no type from; compiled into part 006's assembly so its using directives resolve.
 namespace DevExpress.Charts.Native { }
 namespace DevExpress.Data.Helpers { }
+namespace DevExpress.Data.Internal { }
 namespace DevExpress.Garsator.Bars.Native { }
 namespace DevExpress.Garsator.Bars.Themes { }
 namespace DevExpress.Garsator.Charts { }
@@ -13,6 +14,7 @@ namespace DevExpress.Garsator.Editors.Internal { }
 namespace DevExpress.Garsator.Editors.Popups { }
 namespace DevExpress.Garsator.Editors.Validation { }
 namespace DevExpress.Garsator.Spreadsheet.Commands { }
+namespace DevExpress.Garsator.Spreadsheet.Controls { }
 namespace DevExpress.Garsator.Spreadsheet.GraphicsDrawing.Themes { }
 namespace DevExpress.Garsator.Spreadsheet.Model { }
 namespace DevExpress.Garsator.Spreadsheet.Native { }
@@ -22,6 +24,7 @@ namespace DevExpress.Office.Export.Rtf { }
 namespace DevExpress.Office.History.Internal { }
 namespace DevExpress.Office.Utils { }
 namespace DevExpress.Printing.Core { }
+namespace DevExpress.Spreadsheet.Forms { }
 namespace DevExpress.Utils.Commands { }
 namespace DevExpress.Utils.CommonDialogs.Internal { }
 namespace DevExpress.Utils.Displaying { }

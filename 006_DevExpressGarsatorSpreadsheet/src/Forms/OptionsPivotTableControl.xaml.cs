@@ -27,7 +27,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
             return string.Format("{0} {1}", value1, value2);
         }
         void tabControl_Loaded(object sender, RoutedEventArgs e) {
-            WidthMeasurer.SetDesiredTabWidth(tabLayoutAndFormatGrid, tabTotalsAndFiltersGrid, tabDisplayGrid, tabPrintingGrid, tabDataGrid);
+            WidthMeasurer.SetDesiredTabWidth(new Grid[] { tabLayoutAndFormatGrid, tabTotalsAndFiltersGrid, tabDisplayGrid, tabPrintingGrid, tabDataGrid });
             // The alt text grid is left out of the measuring and takes the width of the layout
             // grid instead.
             tabAltTextGrid.Width = tabLayoutAndFormatGrid.Width;

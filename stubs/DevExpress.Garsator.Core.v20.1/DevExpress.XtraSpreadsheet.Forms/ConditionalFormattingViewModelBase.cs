@@ -2,5 +2,6 @@
 namespace DevExpress.XtraSpreadsheet.Forms {
     public class ConditionalFormattingViewModelBase : IReferenceEditViewModel {
         public DevExpress.XtraSpreadsheet.ISpreadsheetControl Control { get; set; }
+        public System.Collections.IEnumerable Styles { get; set; }
     }
 }
