@@ -18,5 +18,6 @@ namespace DevExpress.Garsator.Spreadsheet {
         public void BeginInvoke(System.Action action) {
         }
         public DevExpress.XtraSpreadsheet.SpreadsheetControlOptions Options { get; set; }
+        public DevExpress.Spreadsheet.IWorkbook Document { get; set; }
     }
 }

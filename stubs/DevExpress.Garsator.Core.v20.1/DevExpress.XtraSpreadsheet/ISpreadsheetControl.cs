@@ -4,5 +4,6 @@ namespace DevExpress.XtraSpreadsheet {
         DevExpress.XtraSpreadsheet.Internal.InnerSpreadsheetControl InnerControl { get; }
         void Redraw();
         void ShowPivotTableMoreSortOptionsForm(DevExpress.XtraSpreadsheet.Forms.PivotTableMoreSortOptionsViewModel viewModel);
+        DevExpress.Spreadsheet.IWorkbook Document { get; }
     }
 }
