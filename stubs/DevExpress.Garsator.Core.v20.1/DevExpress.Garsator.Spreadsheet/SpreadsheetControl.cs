@@ -19,5 +19,8 @@ namespace DevExpress.Garsator.Spreadsheet {
         }
         public DevExpress.XtraSpreadsheet.SpreadsheetControlOptions Options { get; set; }
         public DevExpress.Spreadsheet.IWorkbook Document { get; set; }
+        public bool IsInnerControlInitialized { get; set; }
+        public void ShowNewEditConditionalFormattingRuleForm(DevExpress.XtraSpreadsheet.Forms.ConditionalFormattingRuleViewModelBase viewModel, System.EventHandler onClosed) {
+        }
     }
 }

@@ -38,5 +38,6 @@ namespace DevExpress.XtraSpreadsheet.Forms {
         public System.Drawing.Color LowPointColor { get; set; }
         public System.Drawing.Color MiddlePointColor { get; set; }
         public System.Drawing.Color HighPointColor { get; set; }
+        public bool IsNewRuleViewModel { get; set; }
     }
 }

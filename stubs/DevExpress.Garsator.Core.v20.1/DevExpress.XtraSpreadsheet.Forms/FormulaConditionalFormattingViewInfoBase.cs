@@ -3,5 +3,7 @@ namespace DevExpress.XtraSpreadsheet.Forms {
     public abstract class FormulaConditionalFormattingViewInfoBase : IConditionalFormattingViewInfo {
         public DevExpress.XtraSpreadsheet.Model.ConditionalFormattingType Type { get; set; }
         public object Format { get; set; }
+        public System.Collections.Generic.List<int> OwnerIndexes { get; set; }
+        public DevExpress.XtraSpreadsheet.Model.CellRange Reference { get; set; }
     }
 }

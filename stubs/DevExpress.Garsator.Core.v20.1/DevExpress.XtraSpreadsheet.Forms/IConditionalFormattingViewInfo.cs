@@ -2,5 +2,7 @@
 namespace DevExpress.XtraSpreadsheet.Forms {
     public interface IConditionalFormattingViewInfo {
         DevExpress.XtraSpreadsheet.Model.ConditionalFormattingType Type { get; }
+        System.Collections.Generic.List<int> OwnerIndexes { get; }
+        DevExpress.XtraSpreadsheet.Model.CellRange Reference { get; }
     }
 }

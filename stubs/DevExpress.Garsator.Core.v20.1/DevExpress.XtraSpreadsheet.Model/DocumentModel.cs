@@ -25,5 +25,8 @@ namespace DevExpress.XtraSpreadsheet.Model {
         public DevExpress.XtraSpreadsheet.Internal.SpreadsheetClipboardWithDelayedRendering Clipboard { get; set; }
         public DevExpress.Office.DocumentLayoutUnit LayoutUnit { get; set; }
         public DevExpress.Office.DocumentModelUnitToLayoutUnitConverter ToDocumentLayoutUnitConverter { get; set; }
+        public int ActiveSheetIndex { get; set; }
+        public System.Collections.Generic.List<Worksheet> Sheets { get; set; }
+        public SheetOrderCollection SheetOrderCollection { get; set; }
     }
 }

@@ -4,5 +4,6 @@ namespace DevExpress.XtraSpreadsheet.Model {
         public WorksheetProperties Properties { get; set; }
         public SheetViewSelection Selection { get; set; }
         public ITableBase TryGetActiveTableBase() { return default; }
+        public string Name { get; set; }
     }
 }

@@ -18,5 +18,6 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
         public int InitialSheetIndex { get; set; }
         public void ForceEditValueChanged() {
         }
+        public bool IsCollapsed { get; set; }
     }
 }
