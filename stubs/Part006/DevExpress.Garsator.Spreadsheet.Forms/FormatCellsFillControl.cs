@@ -4,5 +4,9 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
         public void UnselectPatternStyle() {
         }
         public static System.Windows.Point GetPosition(System.Windows.UIElement element, System.Windows.UIElement relativeTo) { return default; }
+        public void InitializePatternStyleControl() {
+        }
+        public void ConvertFillSolidPatternStyle() {
+        }
     }
 }
