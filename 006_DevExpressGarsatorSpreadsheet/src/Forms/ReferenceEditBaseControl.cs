@@ -166,7 +166,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 			DocumentModel.ReferenceEditMode = (bool)e.NewValue;
 			this.SpreadsheetControl.InnerControl.OnUpdateUI();
 		}
-		protected void SetUpReferenceEditor(ReferenceEdit edit, ReferenceEditPositionType posType, string prefix, bool includeSheetName, bool suppressActiveSheetChanging) {
+		protected void SetUpReferenceEditor(ReferenceEdit edit, ReferenceEditPositionType posType, string prefix, bool includeSheetName = false, bool suppressActiveSheetChanging = false) {
 			SetUpReferenceEditor(edit, posType, prefix, includeSheetName, suppressActiveSheetChanging, ReferenceEditSelectionMode.NonContiguous);
 		}
 		protected void SetUpReferenceEditor(ReferenceEdit edit, ReferenceEditPositionType posType, string prefix, bool includeSheetName, bool suppressActiveSheetChanging, ReferenceEditSelectionMode selectionMode) {

@@ -1,7 +1,6 @@
 // Stand-in for the control suite's inner spreadsheet control (absent framework).
 namespace DevExpress.XtraSpreadsheet.Internal {
-    public class InnerSpreadsheetControl {
-        public DevExpress.XtraSpreadsheet.Model.DocumentModel DocumentModel { get; set; }
+    public class InnerSpreadsheetControl : InnerSpreadsheetDocumentServer {
         public ISpreadsheetControl Owner { get; set; }
         public void OnUpdateUI() {
         }
