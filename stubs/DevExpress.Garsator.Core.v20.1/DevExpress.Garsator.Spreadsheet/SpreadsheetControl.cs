@@ -18,5 +18,9 @@ namespace DevExpress.Garsator.Spreadsheet {
         public void BeginInvoke(System.Action action) {
         }
         public DevExpress.XtraSpreadsheet.SpreadsheetControlOptions Options { get; set; }
+        public DevExpress.Spreadsheet.IWorkbook Document { get; set; }
+        public bool IsInnerControlInitialized { get; set; }
+        public void ShowNewEditConditionalFormattingRuleForm(DevExpress.XtraSpreadsheet.Forms.ConditionalFormattingRuleViewModelBase viewModel, System.EventHandler onClosed) {
+        }
     }
 }
