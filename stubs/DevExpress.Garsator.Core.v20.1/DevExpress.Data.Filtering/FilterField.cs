@@ -1,7 +1,7 @@
 // Stand-in for the control suite's filter field (absent framework).
 namespace DevExpress.Data.Filtering {
     public class FilterField {
-        public static object Caption { get; set; }
-        public static object FieldName { get; set; }
+        public object Caption { get; set; }
+        public object FieldName { get; set; }
     }
 }

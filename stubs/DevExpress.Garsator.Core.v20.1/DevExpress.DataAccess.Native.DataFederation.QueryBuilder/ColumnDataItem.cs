@@ -4,7 +4,10 @@ namespace DevExpress.DataAccess.Native.DataFederation.QueryBuilder {
         public ColumnDataItem(object arg0, object arg1, object arg2) { }
         public ColumnDataItem() { }
         public ColumnDataItem(object arg0, object arg1) { }
-        public static object Kind { get; set; }
+        public enum Kind {
+            AllColumns,
+            RowCount,
+        }
         public bool ColumnKind { get; set; }
         public bool Table { get; set; }
     }

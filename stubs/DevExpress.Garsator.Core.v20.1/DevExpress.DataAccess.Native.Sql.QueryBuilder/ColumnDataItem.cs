@@ -1,6 +1,9 @@
 // Stand-in for the control suite's column data item (absent framework).
 namespace DevExpress.DataAccess.Native.Sql.QueryBuilder {
     public struct ColumnDataItem {
-        public static object Kind { get; set; }
+        public enum Kind {
+            AllColumns,
+            RowCount,
+        }
     }
 }

@@ -1,6 +1,7 @@
 // Stand-in for the control suite's DX image extension (absent framework).
 namespace DevExpress.DataAccess.Native.Sql.QueryBuilder {
     public class DXImageExtension {
-        public static object Image { get; set; }
+        public object Image { get; set; }
+        public void ProvideValue(object arg0) { }
     }
 }

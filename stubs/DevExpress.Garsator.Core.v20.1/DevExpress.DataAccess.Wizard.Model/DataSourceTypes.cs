@@ -1,7 +1,7 @@
 // Stand-in for the control suite's data source types (absent framework).
 namespace DevExpress.DataAccess.Wizard.Model {
     public class DataSourceTypes {
-        public static bool All { get; set; }
+        public static DataSourceTypes All { get; set; }
         public bool Contains(object arg0) { return default; }
     }
 }

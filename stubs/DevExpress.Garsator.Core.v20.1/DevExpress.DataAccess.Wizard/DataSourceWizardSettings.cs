@@ -2,6 +2,6 @@
 namespace DevExpress.DataAccess.Wizard {
     public class DataSourceWizardSettings {
         public object SqlWizardSettings { get; set; }
-        public static object EFWizardSettings { get; set; }
+        public object EFWizardSettings { get; set; }
     }
 }

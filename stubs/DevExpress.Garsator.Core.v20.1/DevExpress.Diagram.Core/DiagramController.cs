@@ -13,5 +13,6 @@ namespace DevExpress.Diagram.Core {
         public DiagramController(IDiagramControl diagram) { }
         internal virtual System.Collections.Generic.IEnumerable<ResizeMode> GetSelectionResizeModes() { return default; }
         public object LayersHost { get; set; }
+        public System.Collections.Generic.IEnumerable<IDiagramItem> SelectedItems { get; }
     }
 }

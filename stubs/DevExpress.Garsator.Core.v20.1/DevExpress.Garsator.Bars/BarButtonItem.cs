@@ -2,6 +2,6 @@
 using System.Windows;
 namespace DevExpress.Garsator.Bars {
     public class BarButtonItem : BarItem {
-        public static object Command { get; set; }
+        public object Command { get; set; }
     }
 }

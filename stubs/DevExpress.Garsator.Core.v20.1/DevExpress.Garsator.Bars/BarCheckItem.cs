@@ -7,6 +7,6 @@ namespace DevExpress.Garsator.Bars {
     public class BarCheckItem : BarItem {
         public bool? IsChecked { get; set; }
         public event EventHandler<ItemClickEventArgs> CheckedChanged;
-        public static object Command { get; set; }
+        public object Command { get; set; }
     }
 }

@@ -41,5 +41,7 @@ namespace DevExpress.Garsator.Diagram {
         protected virtual DiagramController CreateController() { return default; }
         public void ScrollToPoint(object arg0, object arg1, object arg2) { }
         public void ShowEditor() { }
+        public System.Collections.Generic.IList<FrameworkElement> SelectedItems { get; }
+        public FrameworkElement PrimarySelection { get; }
     }
 }

@@ -2,6 +2,6 @@
 namespace DevExpress.Garsator.Editors.Filtering {
     public class FilterColumn {
         public string FieldName { get; set; }
-        public static object ColumnCaption { get; set; }
+        public object ColumnCaption { get; set; }
     }
 }

@@ -2,7 +2,7 @@
 namespace DevExpress.Mvvm.Native {
     public class FieldItem {
         public System.Collections.Generic.IEnumerable<DevExpress.DataAccess.Native.Sql.QueryBuilder.AvailableItemData.ColumnData> Children { get; set; }
-        public static object Caption { get; set; }
-        public static object FieldName { get; set; }
+        public object Caption { get; set; }
+        public object FieldName { get; set; }
     }
 }

@@ -2,7 +2,7 @@
 using System;
 
 namespace DevExpress.XtraEditors.Filtering {
-    public class FilterControlEditor {
+    public class FilterControlEditor : System.Windows.Controls.Control {
         protected virtual void ResetEditorData(Type columnType, object currentValue) { }
         protected virtual void ChangeOperandType() { }
         protected virtual void SetUpEditorData() { }

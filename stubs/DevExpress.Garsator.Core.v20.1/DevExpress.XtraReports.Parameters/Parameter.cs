@@ -3,7 +3,7 @@ namespace DevExpress.XtraReports.Parameters {
     public class Parameter {
         public object MultiValue { get; set; }
         public object Type { get; set; }
-        public static object Name { get; set; }
-        public static object Value { get; set; }
+        public object Name { get; set; }
+        public object Value { get; set; }
     }
 }
