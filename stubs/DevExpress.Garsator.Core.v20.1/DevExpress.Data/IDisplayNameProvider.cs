@@ -1,7 +1,9 @@
 // Stand-in for the control suite's display name provider contract (absent framework).
+using System.Collections.Generic;
+
 namespace DevExpress.Data {
     public interface IDisplayNameProvider {
-        object GetFieldDisplayName(object arg0);
-        object GetFieldDisplayName(object arg0, object arg1);
+        string GetFieldDisplayName(IEnumerable<string> fieldAccessors);
+        string GetFieldDisplayName(string tableName, string fieldName);
     }
 }

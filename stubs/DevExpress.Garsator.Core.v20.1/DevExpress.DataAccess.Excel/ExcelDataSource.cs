@@ -3,7 +3,7 @@ namespace DevExpress.DataAccess.Excel {
     public class ExcelDataSource {
         public bool SourceOptions { get; set; }
         public bool Stream { get; set; }
-        public object FileName { get; set; }
+        public string? FileName { get; set; }
         public object Schema { get; set; }
         public object GetService(object arg0) { return default; }
     }

@@ -3,7 +3,7 @@ namespace DevExpress.DataAccess.Json {
     public class JsonSchemaNode {
         public bool NodeType { get; set; }
         public object Type { get; set; }
-        public object GetFlatModel() { return default; }
+        public DevExpress.DataAccess.Json.JsonSchemaNode[] GetFlatModel() { return default; }
         public object GetFullName() { return default; }
     }
 }

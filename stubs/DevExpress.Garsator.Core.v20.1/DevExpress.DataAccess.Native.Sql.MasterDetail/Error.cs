@@ -2,7 +2,7 @@
 namespace DevExpress.DataAccess.Native.Sql.MasterDetail {
     public class Error {
         public bool Code { get; set; }
-        public object ColumnName { get; set; }
+        public string? ColumnName { get; set; }
         public object QueryName { get; set; }
     }
 }

@@ -3,6 +3,6 @@ namespace DevExpress.DataAccess.Native.Sql.MasterDetail {
     public class LegacyEditorSettings {
         public bool Mode { get; set; }
         public bool Name { get; set; }
-        public static object Default { get; set; }
+        public static DevExpress.DataAccess.Native.Sql.MasterDetail.LegacyEditorSettings Default { get; set; }
     }
 }

@@ -1,6 +1,8 @@
 // Stand-in for the control suite's master detail presenter (absent framework).
 namespace DevExpress.DataAccess.Native.Sql.MasterDetail {
     public class MasterDetailPresenter {
+        public MasterDetailPresenter() { }
+        public MasterDetailPresenter(object arg0, object arg1, object arg2) { }
         public event System.EventHandler DataChanged;
         public bool InvalidRelations { get; set; }
         public bool ObjectNames { get; set; }

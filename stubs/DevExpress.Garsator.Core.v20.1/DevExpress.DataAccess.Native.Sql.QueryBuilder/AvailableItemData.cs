@@ -3,7 +3,7 @@ namespace DevExpress.DataAccess.Native.Sql.QueryBuilder {
     public class AvailableItemData {
         public class ColumnData {
         }
-        public object Children { get; set; }
+        public System.Collections.Generic.IEnumerable<DevExpress.DataAccess.Native.Sql.QueryBuilder.AvailableItemData.ColumnData> Children { get; set; }
         public object Name { get; set; }
         public object Source { get; set; }
         public object Type { get; set; }

@@ -3,9 +3,9 @@ using System;
 
 namespace DevExpress.DataAccess.Native.Sql.QueryBuilder {
     public class CircularRelationWarningEventArgs : EventArgs {
-        public object NestedColumnName { get; set; }
+        public string NestedColumnName { get; set; }
         public object NestedTableName { get; set; }
-        public object ParentColumnName { get; set; }
+        public string ParentColumnName { get; set; }
         public object ParentTableName { get; set; }
     }
 }

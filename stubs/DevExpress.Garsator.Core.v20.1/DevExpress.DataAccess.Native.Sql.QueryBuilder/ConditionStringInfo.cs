@@ -5,7 +5,7 @@ namespace DevExpress.DataAccess.Native.Sql.QueryBuilder {
             public ColumnInfo(string table, string column) { }
         }
         public object Columns { get; set; }
-        public object Format { get; set; }
-        public object JoinType { get; set; }
+        public DevExpress.DataAccess.Localization.DataAccessStringId Format { get; set; }
+        public string JoinType { get; set; }
     }
 }

@@ -4,6 +4,6 @@ using System;
 namespace DevExpress.DataAccess.Native.Sql.QueryBuilder {
     public class TablesRemovingConfirmationEventArgs : EventArgs {
         public object Confirmed { get; set; }
-        public object TableNames { get; set; }
+        public System.Collections.Generic.IEnumerable<string> TableNames { get; set; }
     }
 }

@@ -1,7 +1,10 @@
 // Stand-in for the control suite's prefix name generator (absent framework).
 namespace DevExpress.DataAccess.Native {
     public class PrefixNameGenerator {
-        public object GenerateName(object arg0) { return default; }
+        public PrefixNameGenerator(object arg0, object arg1, object arg2) { }
+        public PrefixNameGenerator() { }
+        public PrefixNameGenerator(object arg0, object arg1) { }
+        public string GenerateName(object arg0) { return default; }
         public object GenerateNameFromStart(object arg0) { return default; }
     }
 }

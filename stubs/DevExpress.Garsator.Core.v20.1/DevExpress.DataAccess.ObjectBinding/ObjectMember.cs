@@ -1,6 +1,6 @@
 // Stand-in for the control suite's object member (absent framework).
 namespace DevExpress.DataAccess.ObjectBinding {
     public class ObjectMember {
-        public object Highlighted { get; set; }
+        public bool Highlighted { get; set; }
     }
 }

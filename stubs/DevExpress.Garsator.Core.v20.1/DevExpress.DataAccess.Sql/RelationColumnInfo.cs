@@ -1,8 +1,10 @@
 // Stand-in for the control suite's relation column info (absent framework).
 namespace DevExpress.DataAccess.Sql {
     public class RelationColumnInfo {
+        public RelationColumnInfo() { }
+        public RelationColumnInfo(object arg0, object arg1, object arg2) { }
         public bool NestedKeyColumn { get; set; }
         public bool ParentKeyColumn { get; set; }
-        public object ConditionOperator { get; set; }
+        public DevExpress.DataAccess.Sql.ConditionType ConditionOperator { get; set; }
     }
 }

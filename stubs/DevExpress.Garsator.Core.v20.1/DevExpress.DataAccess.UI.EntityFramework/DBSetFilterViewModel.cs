@@ -3,6 +3,6 @@ namespace DevExpress.DataAccess.UI.EntityFramework {
     public class DBSetFilterViewModel {
         public object Filter { get; set; }
         public void OnRenameParameter(object arg0, object arg1) { }
-        public object DBSetName { get; set; }
+        public string DBSetName { get; set; }
     }
 }

@@ -1,6 +1,6 @@
 // Stand-in for the control suite's constructor view info (absent framework).
 namespace DevExpress.DataAccess.Wizard.Views {
     public class ConstructorViewInfo {
-        public object Highlighted { get; set; }
+        public bool Highlighted { get; set; }
     }
 }

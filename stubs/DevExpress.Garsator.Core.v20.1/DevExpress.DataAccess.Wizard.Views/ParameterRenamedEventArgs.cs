@@ -3,5 +3,7 @@ using System;
 
 namespace DevExpress.DataAccess.Wizard.Views {
     public class ParameterRenamedEventArgs : EventArgs {
+        public ParameterRenamedEventArgs() { }
+        public ParameterRenamedEventArgs(object arg0, object arg1, object arg2) { }
     }
 }

@@ -30,6 +30,6 @@ namespace DevExpress.Diagram.Core {
         public void UpdateCollapseButtonAdorner() { }
         public void UpdateCollapseButtonAdornerAppearance() { }
         public double GetInplaceEditAdornerMinHeight() { return default; }
-        public object ParentItem { get; set; }
+        public FrameworkElement ParentItem { get; set; }
     }
 }

@@ -13,6 +13,6 @@ namespace DevExpress.Utils {
     public static class Guard {
         public static void ArgumentNotNull(object value, string name) { }
         public static T ArgumentMatchType<T>(object arg0, object arg1) { return default; }
-        public static void ArgumentMatch(object arg0, object arg1, object arg2) { }
+        public static void ArgumentMatch<T>(T value, string name, Func<T, bool> predicate) { }
     }
 }

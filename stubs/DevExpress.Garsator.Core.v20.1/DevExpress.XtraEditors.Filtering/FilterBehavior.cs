@@ -2,8 +2,8 @@
 namespace DevExpress.XtraEditors.Filtering {
     public class FilterBehavior {
         public object Fields { get; set; }
-        public object FilterStringProperty { get; set; }
-        public object FilteringContext { get; set; }
+        public System.Windows.DependencyProperty FilterStringProperty { get; set; }
+        public DevExpress.Garsator.Core.FilteringUI.FilteringUIContext FilteringContext { get; set; }
         public object ItemsSource { get; set; }
     }
 }

@@ -4,6 +4,6 @@ using System;
 namespace DevExpress.Garsator.Grid.TreeList {
     public class TreeListNodeChangedEventArgs : EventArgs {
         public bool ChangeType { get; set; }
-        public object Node { get; set; }
+        public DevExpress.Garsator.Grid.TreeListNode Node { get; set; }
     }
 }
