@@ -4,7 +4,7 @@ namespace DevExpress.DataAccess.Sql {
         public bool KeyColumns { get; set; }
         public object Nested { get; set; }
         public object Parent { get; set; }
-        public object Type { get; set; }
+        public DevExpress.Xpo.DB.JoinType Type { get; set; }
         public static object EqualityComparer { get; set; }
     }
 }

@@ -6,5 +6,6 @@ namespace DevExpress.DataAccess.Sql {
         public object Name { get; set; }
         public object StoreConnectionNameOnly { get; set; }
         public DevExpress.DataAccess.ConnectionParameters.DataConnectionParametersBase CreateDataConnectionParameters() { return default; }
+        public void DropDBSchemaCache() { }
     }
 }

@@ -1,7 +1,7 @@
 // Stand-in for the control suite's sql data source (absent framework).
 namespace DevExpress.DataAccess.Sql {
     public class SqlDataSource {
-        public object Connection { get; set; }
+        public SqlDataConnection Connection { get; set; }
         public object Queries { get; set; }
         public object Relations { get; set; }
         public object ResultSet { get; set; }

@@ -2,7 +2,7 @@
 using System.Windows.Media;
 
 namespace DevExpress.Garsator.Grid.TreeList {
-    public abstract class TreeListNodeImageSelector {
-        public abstract ImageSource Select(TreeListRowData rowData);
+    public class TreeListNodeImageSelector {
+        public virtual ImageSource Select(TreeListRowData rowData) { return default; }
     }
 }

@@ -1,0 +1,8 @@
+// Stand-in for the wait form activator that the part's page factory creates (absent from the part's sources).
+using DevExpress.DataAccess.Wizard.Services;
+
+namespace DevExpress.Garsator.DataAccess.WaitForm {
+    public class WaitFormActivator : IWaitFormActivator {
+        public WaitFormActivator(ISplashScreenAccessor splashScreenAccessor) { }
+    }
+}
