@@ -9,5 +9,6 @@ namespace DevExpress.Garsator.Diagram {
         public static readonly DependencyProperty ContentTemplateSelectorProperty = DependencyProperty.Register("ContentTemplateSelector", typeof(System.Windows.Controls.DataTemplateSelector), typeof(DiagramContentItem));
         protected override DiagramItemController CreateItemController() { return default; }
         protected virtual DiagramContentItemController CreateContentItemController() { return default; }
+        public object Content { get { return GetValue(ContentProperty); } set { SetValue(ContentProperty, value); } }
     }
 }

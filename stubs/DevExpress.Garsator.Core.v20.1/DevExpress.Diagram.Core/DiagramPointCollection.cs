@@ -7,5 +7,7 @@ using System.Windows;
 using DevExpress.Diagram.Core.Native;
 namespace DevExpress.Diagram.Core {
     public class DiagramPointCollection : List<Point> {
+        public DiagramPointCollection() { }
+        public DiagramPointCollection(IEnumerable<Point> points) { }
     }
 }

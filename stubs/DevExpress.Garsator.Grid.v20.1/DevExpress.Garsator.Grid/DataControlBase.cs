@@ -5,6 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 namespace DevExpress.Garsator.Grid {
 	public abstract class DataControlBase : DataGrid, INotifyPropertyChanged {
+        public static readonly int NewItemRowHandle;
 		public static readonly DependencyProperty FilterStringProperty = DependencyProperty.Register("FilterString", typeof(string), typeof(DataControlBase), new PropertyMetadata(null));
 		public static readonly DependencyProperty ShowLoadingPanelProperty = DependencyProperty.Register("ShowLoadingPanel", typeof(bool), typeof(DataControlBase), new PropertyMetadata(false));
 		public string FilterString { get { return (string)GetValue(FilterStringProperty); } set { SetValue(FilterStringProperty, value); } }
