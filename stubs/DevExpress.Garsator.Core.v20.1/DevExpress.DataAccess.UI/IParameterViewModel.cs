@@ -2,7 +2,7 @@
 namespace DevExpress.DataAccess.UI {
     public interface IParameterViewModel {
         string Name { get; }
-        public bool IsExpression { get; set; }
-        public System.Type Type { get; set; }
+        bool IsExpression { get; set; }
+        System.Type Type { get; set; }
     }
 }
