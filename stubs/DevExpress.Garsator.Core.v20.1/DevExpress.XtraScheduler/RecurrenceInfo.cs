@@ -2,8 +2,12 @@
 using System;
 namespace DevExpress.XtraScheduler {
     public class RecurrenceInfo {
-        public RecurrenceRange Range { get; }
-        public DateTime Start { get; }
+        public RecurrenceRange Range { get; set; }
+        public DateTime Start { get; set; }
+        public DateTime End { get; set; }
+        public int OccurrenceCount { get; set; }
+        public int Periodicity { get; set; }
+        public RecurrenceType Type { get; set; }
         public static DateTime CalcRecurrenceEndDate(Appointment pattern) { return default; }
     }
 }

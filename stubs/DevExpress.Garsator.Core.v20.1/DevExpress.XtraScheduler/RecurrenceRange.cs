@@ -2,6 +2,7 @@
 namespace DevExpress.XtraScheduler {
     public enum RecurrenceRange {
         NoEndDate,
-        OccurrenceCount
+        OccurrenceCount,
+        EndByDate
     }
 }
