@@ -1,0 +1,7 @@
+// Stand-in for the report designer's context-menu template lookup (absent framework).
+using System.Windows;
+namespace DevExpress.Garsator.Reports.UserDesigner.Native {
+    public static class ContextMenuTemplateFinder {
+        public static DataTemplate FindByFieldListNode(FieldListNodeBase node) { return default; }
+    }
+}
