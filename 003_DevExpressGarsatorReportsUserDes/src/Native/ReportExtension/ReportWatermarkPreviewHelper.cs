@@ -26,7 +26,7 @@ namespace DevExpress.Garsator.Reports.UserDesigner.Native.ReportExtension {
             var stream = new BrickPageVisualizer(TextMeasurementSystem.Interactive).SaveToStream(page, 0, 0);
             var canvasPanel = (Canvas)XamlReaderHelper.Load(stream);
 
-            var grid = new Grid { Height = (int)report.PageSize.Height, Width = (int)report.PageSize.Width };
+            var grid = new System.Windows.Controls.Grid { Height = (int)report.PageSize.Height, Width = (int)report.PageSize.Width };
             var border = new Border { BorderBrush = Brushes.Gray, Margin = new Thickness(-12, -12, -12, -12), BorderThickness = new Thickness(3) };
             grid.Children.Add(border);
 

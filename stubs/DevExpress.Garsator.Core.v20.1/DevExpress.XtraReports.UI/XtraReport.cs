@@ -1,0 +1,11 @@
+// Stand-in for the report document (absent framework).
+using System.Drawing;
+using System.Drawing.Printing;
+namespace DevExpress.XtraReports.UI {
+    public class XtraReport {
+        public Margins Margins { get; set; }
+        public PaperKind PaperKind { get; set; }
+        public Size PageSize { get; set; }
+        public bool Landscape { get; set; }
+    }
+}
