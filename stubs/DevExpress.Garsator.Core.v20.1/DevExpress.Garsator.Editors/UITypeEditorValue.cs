@@ -1,6 +1,7 @@
 // Stand-in for the control suite's UI type editor value (absent framework).
-namespace DevExpress.Garsator.DataAccess.Native.Wizard.Views {
+namespace DevExpress.Garsator.Editors {
     public class UITypeEditorValue {
         public object Content { get; set; }
+        public object Value { get; set; }
     }
 }

@@ -1,0 +1,8 @@
+// Stand-in for the report designer's diagram item of the whole report (absent framework).
+using System.Collections.Generic;
+namespace DevExpress.Garsator.Reports.UserDesigner.XRDiagram {
+    public abstract class XtraReportDiagramItem : XRObjectDiagramItem {
+        public XRDiagramItemFactory Factory { get; set; }
+        public IList<XRComponentDiagramItemBase> Components { get; set; }
+    }
+}
