@@ -6,6 +6,7 @@ using System.Windows.Data;
 using DevExpress.Diagram.Core;
 using DevExpress.Diagram.Core.Native;
 using DevExpress.Mvvm.Native;
+using DevExpress.Mvvm.UI.Native;
 using DevExpress.Garsator.Diagram;
 using DevExpress.Garsator.Diagram.UI;
 using DevExpress.Garsator.Reports.UserDesigner.Native;

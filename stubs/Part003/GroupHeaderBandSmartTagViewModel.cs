@@ -1,0 +1,7 @@
+// Stand-in for the report designer's smart-tag view model of a band (absent framework).
+using DevExpress.Garsator.Reports.UserDesigner.XRDiagram;
+namespace DevExpress.Garsator.Reports.UserDesigner.SmartTags {
+    public class GroupHeaderBandSmartTagViewModel : SmartTagViewModelBase {
+        public GroupHeaderBandSmartTagViewModel(XtraReportDiagramItem reportModel) { }
+    }
+}
