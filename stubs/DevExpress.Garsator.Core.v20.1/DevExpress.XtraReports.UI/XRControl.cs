@@ -1,0 +1,5 @@
+// Stand-in for the report control (absent framework).
+namespace DevExpress.XtraReports.UI {
+    public class XRControl {
+    }
+}
