@@ -1,7 +1,9 @@
 // Stand-in for the report designer's diagram item of the whole report (absent framework).
 using System.Collections.Generic;
+using DevExpress.XtraReports.UI;
 namespace DevExpress.Garsator.Reports.UserDesigner.XRDiagram {
     public abstract class XtraReportDiagramItem : XRObjectDiagramItem {
+        public new XtraReport XRObject { get; }
         public XRDiagramItemFactory Factory { get; set; }
         public IList<XRComponentDiagramItemBase> Components { get; set; }
     }

@@ -14,6 +14,7 @@ namespace DevExpress.Mvvm.Native {
             return default;
         }
         public static bool ReturnSuccess<TI>(this TI input) where TI : class { return default; }
+        public static TI If<TI>(this TI input, Func<TI, bool> evaluator) where TI : class { return default; }
         public static TR Return<TI, TR>(this TI? input, Func<TI?, TR> evaluator, Func<TR> fallback) where TI : struct { return default; }
     }
 }

@@ -1,4 +1,5 @@
 // Stand-in for the report document (absent framework).
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
 namespace DevExpress.XtraReports.UI {
@@ -7,5 +8,7 @@ namespace DevExpress.XtraReports.UI {
         public PaperKind PaperKind { get; set; }
         public Size PageSize { get; set; }
         public bool Landscape { get; set; }
+        public object ParametersDataSource { get; }
+        public List<CalculatedField> CalculatedFields { get; }
     }
 }
