@@ -5,6 +5,8 @@ namespace DevExpress.Garsator.Reports.UserDesigner.XRDiagram {
     public abstract class XtraReportDiagramItem : XRObjectDiagramItem {
         public new XtraReport XRObject { get; }
         public XRDiagramItemFactory Factory { get; set; }
+        public DataBindingMode DataBindingMode { get; set; }
+        public XRObjectDiagramItem SelectedModel { get; set; }
         public IList<XRComponentDiagramItemBase> Components { get; set; }
     }
 }

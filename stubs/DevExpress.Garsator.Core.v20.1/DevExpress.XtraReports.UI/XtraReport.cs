@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
 namespace DevExpress.XtraReports.UI {
-    public class XtraReport {
+    public class XtraReport : XtraReportBase {
         public Margins Margins { get; set; }
         public PaperKind PaperKind { get; set; }
         public Size PageSize { get; set; }
