@@ -6,7 +6,8 @@ namespace DevExpress.Garsator.Core.Native {
         public static bool IsChildElement(DependencyObject root, DependencyObject element) { return default; }
         public static UIElement GetRoot(DependencyObject element) { return default; }
         public static T FindAmongParents<T>(DependencyObject element, DependencyObject stopSearchNode) where T : DependencyObject { return default; }
-        public static T FindParentObject<T>(this DependencyObject child) where T : class { return default; }
+        public static T FindParentObject<T>(this object child) where T : class { return default; }
+        public static DependencyObject GetParent(DependencyObject element, bool useLogicalTree) { return default; }
         public static FrameworkElement FindElementByName(FrameworkElement root, string name) { return default; }
         public static T FindLayoutOrVisualParentObject<T>(DependencyObject child, bool useLogicalTree) where T : class { return default; }
         public static T FindElementByType<T>(this DependencyObject element) where T : DependencyObject { return default; }

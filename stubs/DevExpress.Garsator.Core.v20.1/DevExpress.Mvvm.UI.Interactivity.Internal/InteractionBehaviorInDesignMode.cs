@@ -6,6 +6,7 @@ using System.Windows.Controls;
 namespace DevExpress.Mvvm.UI.Interactivity.Internal {
     public enum InteractionBehaviorInDesignMode {
         Default,
+        Never,
         Enabled,
         AsInRuntime,
         AsWell,

@@ -8,6 +8,7 @@ using System.Windows.Input;
 using DevExpress.Garsator.Grid.Native;
 namespace DevExpress.Garsator.Grid {
     public class DataViewBase : Control, INotifyPropertyChanged {
+        public static int? GetRowHandle(DependencyObject element) { return default; }
         protected virtual DataViewBehavior CreateViewBehavior() {
             return default;
         }
