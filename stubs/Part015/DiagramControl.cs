@@ -77,8 +77,6 @@ namespace DevExpress.Garsator.Diagram {
         protected virtual DiagramController CreateController() { return default; }
         public void ScrollToPoint(object arg0, object arg1, object arg2) { }
         public void ShowEditor() { }
-        internal void AddAdvancedItem(IDiagramItem item) { }
-        internal void RemoveAdvancedItem(IDiagramItem item) { }
         public System.Collections.Generic.IList<FrameworkElement> SelectedItems { get; }
         public FrameworkElement PrimarySelection { get; }
     }
