@@ -5,6 +5,6 @@ namespace DevExpress.DataAccess.Native {
         public PrefixNameGenerator() { }
         public PrefixNameGenerator(object arg0, object arg1) { }
         public string GenerateName(object arg0) { return default; }
-        public object GenerateNameFromStart(object arg0) { return default; }
+        public string GenerateNameFromStart(System.Predicate<string> arg0) { return default; }
     }
 }

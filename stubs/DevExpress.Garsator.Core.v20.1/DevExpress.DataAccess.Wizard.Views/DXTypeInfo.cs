@@ -1,6 +1,6 @@
 // Stand-in for the control suite's DX type info (absent framework).
 namespace DevExpress.DataAccess.Wizard.Views {
     public class DXTypeInfo {
-        public object ResolveType() { return default; }
+        public System.Type ResolveType() { return default; }
     }
 }

@@ -4,6 +4,6 @@ using System.Windows.Controls;
 namespace DevExpress.Garsator.ExpressionEditor {
     public class ExpressionEditorControl : Control {
         protected virtual bool CanSaveExpression() { return default; }
-        public object SaveCommand { get; set; }
+        public System.Windows.Input.ICommand SaveCommand { get; set; }
     }
 }

@@ -8,6 +8,8 @@ using System.Windows.Input;
 using DevExpress.Garsator.Grid.Native;
 namespace DevExpress.Garsator.Grid {
     public class DataViewBase : Control, INotifyPropertyChanged {
+        public void ScrollIntoView(int rowHandle) {
+        }
         protected virtual DataViewBehavior CreateViewBehavior() {
             return default;
         }

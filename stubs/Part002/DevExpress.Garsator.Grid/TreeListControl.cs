@@ -17,5 +17,9 @@ namespace DevExpress.Garsator.Grid {
         }
         public void EndDataUpdate() {
         }
+        public event System.EventHandler<DevExpress.Garsator.Grid.TreeList.TreeListSelectionChangedEventArgs> SelectionChanged;
+        public int[] GetSelectedRowHandles() {
+            return default;
+        }
     }
 }
