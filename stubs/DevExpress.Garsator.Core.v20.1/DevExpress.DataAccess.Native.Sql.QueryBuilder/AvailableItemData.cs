@@ -2,9 +2,10 @@
 namespace DevExpress.DataAccess.Native.Sql.QueryBuilder {
     public class AvailableItemData {
         public class ColumnData {
+            public string Name { get; set; }
         }
         public System.Collections.Generic.IEnumerable<DevExpress.DataAccess.Native.Sql.QueryBuilder.AvailableItemData.ColumnData> Children { get; set; }
-        public object Name { get; set; }
+        public string Name { get; set; }
         public object Source { get; set; }
         public object Type { get; set; }
     }

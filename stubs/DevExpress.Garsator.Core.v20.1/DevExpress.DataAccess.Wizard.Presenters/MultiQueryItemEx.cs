@@ -1,8 +1,8 @@
 // Stand-in for the control suite's multi query item ex (absent framework).
 namespace DevExpress.DataAccess.Wizard.Presenters {
     public class MultiQueryItemEx {
-        public object Id { get; set; }
-        public object ItemType { get; set; }
+        public int Id { get; set; }
+        public DevExpress.DataAccess.Native.DataFederation.QueryBuilder.QueryItemType ItemType { get; set; }
         public int ParentId { get; set; }
     }
 }

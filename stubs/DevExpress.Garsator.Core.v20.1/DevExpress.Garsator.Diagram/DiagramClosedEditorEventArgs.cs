@@ -4,6 +4,6 @@ using System.Windows;
 using DevExpress.Diagram.Core;
 namespace DevExpress.Garsator.Diagram {
     public class DiagramClosedEditorEventArgs : EventArgs {
-        public object NewValue { get; set; }
+        public string NewValue { get; set; }
     }
 }

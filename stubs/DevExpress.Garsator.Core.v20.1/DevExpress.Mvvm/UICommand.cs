@@ -2,6 +2,7 @@
 namespace DevExpress.Mvvm {
     public class UICommand {
         public object Id { get; set; }
-        public static object GenerateFromMessageButton(object arg0, object arg1) { return default; }
+        public System.Windows.Input.ICommand Command { get; set; }
+        public static System.Collections.Generic.List<UICommand> GenerateFromMessageButton(MessageButton arg0, IMessageButtonLocalizer arg1) { return default; }
     }
 }

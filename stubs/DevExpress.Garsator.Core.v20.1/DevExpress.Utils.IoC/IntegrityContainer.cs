@@ -1,7 +1,7 @@
 // Stand-in for the control suite's integrity container (absent framework).
 namespace DevExpress.Utils.IoC {
     public class IntegrityContainer {
-        public object RegisterType(object arg0, object arg1) { return default; }
+        public TypeRegistration RegisterType(System.Type arg0, System.Type arg1) { return default; }
         public void RegisterInstance(object arg0, object arg1) { }
         public object Resolve(object arg0) { return default; }
         public FactoryRegistration RegisterFactory<T>(System.Func<T> factory) { return default; }

@@ -5,5 +5,6 @@ using System.Reflection;
 namespace DevExpress.Utils.IoC {
     public class TypeRegistration {
         public TypeRegistration(Type type, ConstructorInfo constructor) { }
+        public void AsTransient() { }
     }
 }

@@ -22,6 +22,6 @@ namespace DevExpress.Garsator.Grid {
 		public event PropertyChangedEventHandler PropertyChanged;
 		public static readonly DependencyProperty ActiveViewProperty = DependencyProperty.Register("ActiveView", typeof(DataViewBase), typeof(DataControlBase), new PropertyMetadata(null));
 		public object GetTotalSummaryValue(object item) { return default; }
-        public event System.EventHandler ItemsSourceChanged;
+        public event System.EventHandler<ItemsSourceChangedEventArgs> ItemsSourceChanged;
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for the control suite's tree list node change type (absent framework).
-namespace DevExpress.Garsator.Grid.TreeList {
+namespace DevExpress.Data.TreeList {
 	public enum NodeChangeType {
 		Add,
 		Remove
