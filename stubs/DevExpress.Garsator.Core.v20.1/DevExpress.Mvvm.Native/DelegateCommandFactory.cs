@@ -6,6 +6,7 @@ namespace DevExpress.Mvvm.Native {
     public static class DelegateCommandFactory {
         public static DelegateCommand<T> Create<T>(Action<T> executeMethod, Func<T, bool> canExecuteMethod) { return default; }
         public static ICommand Create(Action executeMethod) { return default; }
+        public static ICommand Create(Action executeMethod, Func<bool> canExecuteMethod) { return default; }
         public static DelegateCommand<T> Create<T>(Action<T> executeMethod) { return default; }
     }
 }
