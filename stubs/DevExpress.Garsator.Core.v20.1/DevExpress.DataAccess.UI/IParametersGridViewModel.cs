@@ -2,7 +2,7 @@
 namespace DevExpress.DataAccess.UI {
     public interface IParametersGridViewModel {
         object ParameterService { get; set; }
-        object GetDisplayName(object arg0);
+        string GetDisplayName(object arg0);
         void OnCreateExternalParameter(object arg0, object arg1);
         void OnExpressionEdit(object arg0, object arg1, object arg2);
     }

@@ -3,7 +3,7 @@ using System;
 
 namespace DevExpress.Garsator.Grid {
     public class CellValueChangedEventArgs : EventArgs {
-        public bool Column { get; set; }
+        public GridColumn Column { get; set; }
         public object OldValue { get; set; }
         public object Row { get; set; }
         public object Value { get; set; }

@@ -3,8 +3,8 @@ using System;
 
 namespace DevExpress.Garsator.Grid {
     public class CustomColumnDisplayTextEventArgs : EventArgs {
-        public bool Column { get; set; }
-        public object DisplayText { get; set; }
+        public GridColumn Column { get; set; }
+        public string DisplayText { get; set; }
         public object Row { get; set; }
     }
 }

@@ -72,6 +72,6 @@ namespace DevExpress.Garsator.Grid
 		public DevExpress.Data.Summary.ISummaryItemOwner GroupSummary { get; }
 		public int GetRowHandleByListIndex(int listIndex) { return default; }
 		public int GetListIndexByRowHandle(int rowHandle) { return default; }
-        public event System.EventHandler CustomColumnDisplayText;
+        public event System.EventHandler<CustomColumnDisplayTextEventArgs> CustomColumnDisplayText;
     }
 }

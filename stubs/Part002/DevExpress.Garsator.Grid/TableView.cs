@@ -21,7 +21,7 @@ namespace DevExpress.Garsator.Grid
 		public IList<ColumnBase> ViewportVisibleColumns { get; }
 		public RowData NewItemRowData { get; }
         public event System.EventHandler CellValueChanged;
-        public event System.EventHandler CellValueChanging;
+        public event System.EventHandler<CellValueChangedEventArgs> CellValueChanging;
         public event System.EventHandler ShownEditor;
         public void CommitEditing() { }
         public void PostEditor() { }
