@@ -8,5 +8,6 @@ namespace DevExpress.DataAccess.Wizard.Native {
         protected virtual IList Databases { get; }
         protected virtual WaitFormProvider CreateWaitFormProvider(CancellationTokenHook hook) { return default; }
         protected virtual void ShowError() { }
+        protected void FillItemsListCore(DevExpress.DataAccess.Native.Sql.GetItemsListDelegate getItems) { }
     }
 }
