@@ -1,7 +1,0 @@
-// Stand-in for the control suite's join editor control (absent framework).
-using System.Windows.Controls;
-
-namespace DevExpress.Mvvm.UI.Interactivity {
-    public class JoinEditorControl : Control {
-    }
-}
