@@ -14,6 +14,6 @@ namespace DevExpress.DataAccess.Native.DataFederation.QueryBuilder {
         public System.Drawing.SizeF Size { get; set; }
         public object SortedAsc { get; set; }
         public object SortedDesc { get; set; }
-        public object Source { get; set; }
+        public DevExpress.DataAccess.DataFederation.Source Source { get; set; }
     }
 }
