@@ -3,6 +3,6 @@ using System;
 
 namespace DevExpress.Garsator.Core {
     public class CompleteRecordDragDropEventArgs : EventArgs {
-        public object Handled { get; set; }
+        public bool Handled { get; set; }
     }
 }

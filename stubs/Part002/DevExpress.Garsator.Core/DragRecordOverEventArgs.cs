@@ -10,6 +10,6 @@ namespace DevExpress.Garsator.Core {
 		public IDataObject Data { get; }
 		public DropPosition DropPosition { get; }
 		public DragDropEffects Effects { get; set; }
-        public object Handled { get; set; }
+        public bool Handled { get; set; }
     }
 }
