@@ -1,7 +1,7 @@
 // Stand-in for the control suite's query builder view model (absent framework).
 namespace DevExpress.DataAccess.Native.Sql.QueryBuilder {
     public class QueryBuilderViewModel {
-        public object Selection { get; set; }
+        public SelectionItemData.List Selection { get; set; }
         public void OnAddRelation(object arg0, object arg1, object arg2, object arg3, object arg4) { }
         public void OnColumnAddToQueryGrid(object arg0, object arg1, object arg2, object arg3) { }
         public void OnColumnChangeGroupBy(object arg0, object arg1) { }
