@@ -52,5 +52,7 @@ namespace DevExpress.Garsator.Grid {
         internal void UpdateRowData(Action<RowData> updateMethod, bool updateInvisibleRows, bool updateFocusedRow) { }
         internal void EnqueueImmediateAction(Action action) { }
         public HeadersData HeadersData { get; }
+        public void ScrollIntoView(int rowHandle) {
+        }
     }
 }
