@@ -7,3 +7,4 @@
 [assembly: System.Runtime.CompilerServices.InternalsVisibleTo("015_DevExpressGarsatorDiagram")]
 [assembly: System.Runtime.CompilerServices.InternalsVisibleTo("013_DevExpressGarsatorGantt")]
 [assembly: System.Runtime.CompilerServices.InternalsVisibleTo("005_DevExpressGarsatorScheduling")]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("003_DevExpressGarsatorReportsUserDes")]

@@ -4,5 +4,6 @@ namespace DevExpress.Garsator.Reports.UserDesigner.XRDiagram {
     public class XRDiagramControl : DiagramControl {
         public XtraReportDiagramItem RootItem { get; }
         public DiagramItem ItemFactory(object component) { return default; }
+        public void Execute(System.Action<DevExpress.Diagram.Core.Native.ITransaction> action) { }
     }
 }

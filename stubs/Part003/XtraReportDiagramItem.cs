@@ -8,5 +8,7 @@ namespace DevExpress.Garsator.Reports.UserDesigner.XRDiagram {
         public DataBindingMode DataBindingMode { get; set; }
         public XRObjectDiagramItem SelectedModel { get; set; }
         public IList<XRComponentDiagramItemBase> Components { get; set; }
+        public DevExpress.Garsator.Reports.UserDesigner.Native.IReportDesignerHost DesignerHost { get; }
+        public XRDiagramControl Diagram { get; }
     }
 }

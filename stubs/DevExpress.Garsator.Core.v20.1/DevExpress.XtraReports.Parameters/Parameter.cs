@@ -8,5 +8,12 @@ namespace DevExpress.XtraReports.Parameters {
         public Type Type { get; set; }
         public string Name { get; set; }
         public object Value { get; set; }
+        public string Description { get; set; }
+        public bool SelectAllValues { get; set; }
+        public bool Visible { get; set; }
+        public bool AllowNull { get; set; }
+        public object Tag { get; set; }
+        public virtual ValueSourceSettings ValueSourceSettings { get; set; }
+        internal virtual object DefaultValue { get { return default; } }
     }
 }

@@ -9,6 +9,7 @@ namespace DevExpress.XtraReports.UI {
         public Size PageSize { get; set; }
         public bool Landscape { get; set; }
         public object ParametersDataSource { get; }
+        public DevExpress.XtraReports.Parameters.ParameterCollection Parameters { get; }
         public List<CalculatedField> CalculatedFields { get; }
     }
 }

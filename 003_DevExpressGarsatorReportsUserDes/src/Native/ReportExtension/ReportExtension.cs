@@ -12,6 +12,7 @@ using DevExpress.DataAccess.Wizard.Services;
 using DevExpress.Garsator.DataAccess.Native;
 using DevExpress.XtraEditors.Filtering;
 using DevExpress.XtraReports.Parameters;
+using DevExpress.Data;
 using DevExpress.XtraPrinting.Drawing;
 using System.Windows.Controls;
 using System.Windows;
