@@ -12,7 +12,7 @@ namespace DevExpress.Garsator.DataAccess.Native {
         /// Returns the first free name counting from 1. With parameter1 and parameter3 taken, the
         /// result is parameter2. Name matching is case-sensitive.
         /// </summary>
-        public static string GetNewName(IEnumerable<IParameter> existingParameters, string baseName = "parameter") {
+        public static string GetNewName(this IEnumerable<IParameter> existingParameters, string baseName = "parameter") {
             var i = 0;
             var newName = baseName + ++i;
             while(existingParameters.Any(x => x.Name == newName))

@@ -5,6 +5,5 @@ namespace DevExpress.XtraReports.Parameters {
     public static class ParameterExtensions {
         public static IEnumerable<T> GetAllParameters<T>(this IEnumerable<T> parameters) { return default; }
         public static IEnumerable<IParameter> ActualParameters(this Parameter parameter) { return default; }
-        public static string GetNewName(this IEnumerable<IParameter> parameters, string baseName) { return default; }
     }
 }
