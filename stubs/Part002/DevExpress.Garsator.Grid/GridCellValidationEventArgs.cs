@@ -3,11 +3,11 @@ using System;
 
 namespace DevExpress.Garsator.Grid {
     public class GridCellValidationEventArgs : EventArgs {
-        public bool Value { get; set; }
-        public object Column { get; set; }
+        public object Value { get; set; }
+        public GridColumn Column { get; set; }
         public object ErrorContent { get; set; }
         public object ErrorType { get; set; }
-        public object IsValid { get; set; }
+        public bool IsValid { get; set; }
         public object Row { get; set; }
     }
 }

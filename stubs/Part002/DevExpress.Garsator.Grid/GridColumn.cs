@@ -24,6 +24,7 @@ namespace DevExpress.Garsator.Grid
             texto.SetBinding(TextBlock.TextProperty, binding);
             return texto;
         }
-        public event System.EventHandler Validate;
+        public DataViewBase View { get; set; }
+        public event System.EventHandler<GridCellValidationEventArgs> Validate;
     }
 }
