@@ -5,7 +5,7 @@ namespace DevExpress.DataAccess.Native.Sql.MasterDetail {
         public MasterDetailPresenter(object arg0, object arg1, object arg2) { }
         public event System.EventHandler DataChanged;
         public bool InvalidRelations { get; set; }
-        public bool ObjectNames { get; set; }
+        public System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<string>> ObjectNames { get; set; }
         public bool Queries { get; set; }
         public object ValidRelations { get; set; }
         public object CheckForWarningsRelation(object arg0) { return default; }

@@ -3,9 +3,9 @@ namespace DevExpress.DataAccess.Sql {
     public class MasterDetailInfo {
         public MasterDetailInfo() { }
         public MasterDetailInfo(object arg0, object arg1, object arg2, object arg3) { }
-        public bool DetailQueryName { get; set; }
+        public string DetailQueryName { get; set; }
         public bool KeyColumns { get; set; }
-        public bool MasterQueryName { get; set; }
-        public object Name { get; set; }
+        public string MasterQueryName { get; set; }
+        public string Name { get; set; }
     }
 }

@@ -3,8 +3,8 @@ namespace DevExpress.DataAccess.Sql {
     public class RelationColumnInfo {
         public RelationColumnInfo() { }
         public RelationColumnInfo(object arg0, object arg1, object arg2) { }
-        public bool NestedKeyColumn { get; set; }
-        public bool ParentKeyColumn { get; set; }
+        public string NestedKeyColumn { get; set; }
+        public string ParentKeyColumn { get; set; }
         public DevExpress.DataAccess.Sql.ConditionType ConditionOperator { get; set; }
     }
 }
