@@ -26,20 +26,20 @@ namespace DevExpress.Garsator.DataAccess.DataSourceWizard {
         /// </summary>
         [BindableProperty(OnPropertyChangedMethodName = nameof(OnChanged))]
         public virtual string Name {
-            get { return field.Name; }
-            set { field.Name = value; }
+            get { return this.field.Name; }
+            set { this.field.Name = value; }
         }
 
         [BindableProperty(OnPropertyChangedMethodName = nameof(OnChanged))]
         public virtual bool Selected {
-            get { return field.Selected; }
-            set { field.Selected = value; }
+            get { return this.field.Selected; }
+            set { this.field.Selected = value; }
         }
 
         [BindableProperty(OnPropertyChangedMethodName = nameof(OnChanged))]
         public virtual Type Type {
-            get { return field.Type; }
-            set { field.Type = value; }
+            get { return this.field.Type; }
+            set { this.field.Type = value; }
         }
 
         protected FieldInfoViewModel(FieldInfo field, Action onChangedAction) {

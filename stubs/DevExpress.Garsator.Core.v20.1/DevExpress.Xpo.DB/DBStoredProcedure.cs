@@ -1,6 +1,6 @@
 // Stand-in for the control suite's DB stored procedure (absent framework).
 namespace DevExpress.Xpo.DB {
     public class DBStoredProcedure {
-        public object Name { get; set; }
+        public string Name { get; set; }
     }
 }

@@ -2,6 +2,6 @@
 namespace DevExpress.Xpo.DB {
     public class DBTable {
         public bool IsView { get; set; }
-        public object Name { get; set; }
+        public string Name { get; set; }
     }
 }
