@@ -1,5 +1,5 @@
 // Stand-in for the control suite's json connection type enumeration (absent framework).
-namespace DevExpress.DataAccess.Json {
+namespace DevExpress.DataAccess.Wizard.Views {
     public enum JsonConnectionType {
         CustomString,
         File,
