@@ -9,6 +9,7 @@ namespace DevExpress.Mvvm {
     public class DelegateCommand : ICommand {
         public DelegateCommand(Action executeMethod, Func<bool> canExecuteMethod, bool? useCommandManager) { }
         public DelegateCommand(Action executeMethod, Func<bool> canExecuteMethod) { }
+        public DelegateCommand(Action executeMethod) { }
         public event EventHandler CanExecuteChanged;
         public bool CanExecute(object parameter) { return default; }
         public void Execute(object parameter) { }

@@ -1,0 +1,6 @@
+// Stand-in for the control suite's json schema node kind (absent framework).
+namespace DevExpress.DataAccess.Json {
+    public enum JsonNodeType {
+        Property
+    }
+}
