@@ -4,7 +4,7 @@ using System.Windows.Controls;
 namespace DevExpress.Garsator.Core.FilteringUI {
 	public class FilterEditorControl : Control {
 		public event EventHandler<QueryParametersEventArgs> QueryParameters;
-        public event System.EventHandler QueryFields;
+        public event System.EventHandler<QueryFieldsEventArgs> QueryFields;
         public event System.EventHandler QueryGroupOperations;
         public event System.EventHandler QueryGroupTypes;
         public event System.EventHandler QueryOperands;

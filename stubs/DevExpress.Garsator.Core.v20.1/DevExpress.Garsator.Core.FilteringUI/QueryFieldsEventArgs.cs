@@ -3,6 +3,6 @@ using System;
 
 namespace DevExpress.Garsator.Core.FilteringUI {
     public class QueryFieldsEventArgs : EventArgs {
-        public object Fields { get; set; }
+        public System.Collections.Generic.IList<DevExpress.Mvvm.Native.FieldItem> Fields { get; set; }
     }
 }

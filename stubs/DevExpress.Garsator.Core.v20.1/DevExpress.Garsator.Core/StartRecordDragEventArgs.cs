@@ -3,7 +3,7 @@ using System;
 
 namespace DevExpress.Garsator.Core {
     public class StartRecordDragEventArgs : EventArgs {
-        public object Data { get; set; }
-        public object Handled { get; set; }
+        public System.Windows.IDataObject Data { get; set; }
+        public bool Handled { get; set; }
     }
 }

@@ -1,8 +1,8 @@
 // Stand-in for the control suite's field item (absent framework).
 namespace DevExpress.Mvvm.Native {
     public class FieldItem {
-        public System.Collections.Generic.IEnumerable<DevExpress.DataAccess.Native.Sql.QueryBuilder.AvailableItemData.ColumnData> Children { get; set; }
-        public object Caption { get; set; }
-        public object FieldName { get; set; }
+        public System.Collections.Generic.IList<FieldItem> Children { get; set; }
+        public string Caption { get; set; }
+        public string FieldName { get; set; }
     }
 }

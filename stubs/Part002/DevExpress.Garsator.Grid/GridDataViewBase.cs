@@ -3,6 +3,6 @@ namespace DevExpress.Garsator.Grid {
     public class GridDataViewBase : DataViewBase {
         public event System.EventHandler<DevExpress.Garsator.Core.CompleteRecordDragDropEventArgs> CompleteRecordDragDrop;
         public event System.EventHandler<DevExpress.Garsator.Core.DragRecordOverEventArgs> DragRecordOver;
-        public event System.EventHandler StartRecordDrag;
+        public event System.EventHandler<DevExpress.Garsator.Core.StartRecordDragEventArgs> StartRecordDrag;
     }
 }
