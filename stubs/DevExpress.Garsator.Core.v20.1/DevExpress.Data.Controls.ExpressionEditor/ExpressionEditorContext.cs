@@ -2,6 +2,6 @@
 using System.Collections;
 namespace DevExpress.Data.Controls.ExpressionEditor {
     public class ExpressionEditorContext {
-        public IList Parameters { get; set; }
+        public System.Collections.Generic.List<DevExpress.DataAccess.Wizard.Services.ParameterInfo> Parameters { get; set; }
     }
 }

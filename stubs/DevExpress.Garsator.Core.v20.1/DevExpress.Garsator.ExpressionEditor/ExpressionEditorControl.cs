@@ -5,5 +5,7 @@ namespace DevExpress.Garsator.ExpressionEditor {
     public class ExpressionEditorControl : Control {
         protected virtual bool CanSaveExpression() { return default; }
         public System.Windows.Input.ICommand SaveCommand { get; set; }
+        public DevExpress.Data.Controls.ExpressionEditor.ExpressionEditorContext Context { get; set; }
+        public AutoCompleteListViewModel AutoCompleteListViewModel { get; set; }
     }
 }
