@@ -2,5 +2,6 @@
 namespace DevExpress.Garsator.Editors.Filtering {
     public class FilterControl {
         public void ApplyFilter() { }
+        public System.Collections.Generic.IEnumerable<FilterColumn> FilterColumns { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace DevExpress.Mvvm.Native {
         public static ICommand Create(Action executeMethod) { return default; }
         public static ICommand Create(Action executeMethod, Func<bool> canExecuteMethod) { return default; }
         public static DelegateCommand<T> Create<T>(Action<T> executeMethod) { return default; }
+        public static DelegateCommand<T> Create<T>(Action<T> executeMethod, bool useCommandManager) { return default; }
     }
 }
