@@ -10,5 +10,7 @@ namespace DevExpress.Garsator.Reports.UserDesigner.XRDiagram {
         public IList<XRComponentDiagramItemBase> Components { get; set; }
         public DevExpress.Garsator.Reports.UserDesigner.Native.IReportDesignerHost DesignerHost { get; }
         public XRDiagramControl Diagram { get; }
+        public DevExpress.DataAccess.Wizard.Services.IConnectionProviderService GetConnectionProvider() { return default; }
+        public void UpdateDataSources() { }
     }
 }

@@ -2,11 +2,16 @@
 namespace DevExpress.DataAccess.Sql {
     public class SqlDataSource {
         public SqlDataConnection Connection { get; set; }
-        public object Queries { get; set; }
+        public SqlQueryCollection Queries { get; set; }
         public object Relations { get; set; }
-        public object ResultSet { get; set; }
+        public ResultSet ResultSet { get; set; }
         public T GetService<T>() { return default; }
         public object LoadDBSchemaAsync(object arg0) { return default; }
         public object RebuildResultSchemaAsync() { return default; }
+        public void SetResultSchemaPart(string queryName, object schemaPart) { }
+        public void RenameResultSchemaPart(string oldName, string newName) { }
+        public void RemoveResultSchemaPart(string queryName) { }
+        public void UpdateRelations(string oldName, string newName) { }
+        public void OptionalReplaceService<T>(object serviceProvider) { }
     }
 }

@@ -2,6 +2,7 @@
 namespace DevExpress.DataAccess.Sql {
     public class SqlQuery {
         public object Meta { get; set; }
-        public object Name { get; set; }
+        public string Name { get; set; }
+        public System.Func<SqlQuery> StoreValue() { return default; }
     }
 }

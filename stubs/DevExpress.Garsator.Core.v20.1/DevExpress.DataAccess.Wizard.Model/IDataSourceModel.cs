@@ -3,5 +3,7 @@ namespace DevExpress.DataAccess.Wizard.Model {
     public interface IDataSourceModel {
         bool StoredProceduresInfo { get; set; }
         object DataConnection { get; set; }
+        DevExpress.DataAccess.Sql.SqlQuery Query { get; set; }
+        object DataSchema { get; set; }
     }
 }

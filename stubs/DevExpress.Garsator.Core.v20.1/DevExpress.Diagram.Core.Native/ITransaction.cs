@@ -7,5 +7,6 @@ using DevExpress.Garsator.Editors;
 using DevExpress.Diagram.Core;
 namespace DevExpress.Diagram.Core.Native {
     public interface ITransaction {
+        void Execute<TState, TInverseState>(TState state, Func<TState, TInverseState> execute, Func<TInverseState, TState> undo);
     }
 }

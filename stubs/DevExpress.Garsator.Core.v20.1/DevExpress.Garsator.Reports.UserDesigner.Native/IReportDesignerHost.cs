@@ -2,5 +2,6 @@
 namespace DevExpress.Garsator.Reports.UserDesigner.Native {
     public interface IReportDesignerHost {
         string CreateValidName(object component);
+        System.ComponentModel.Design.IComponentChangeService ChangeService { get; }
     }
 }

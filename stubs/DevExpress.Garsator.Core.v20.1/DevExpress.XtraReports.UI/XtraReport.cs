@@ -11,5 +11,6 @@ namespace DevExpress.XtraReports.UI {
         public object ParametersDataSource { get; }
         public DevExpress.XtraReports.Parameters.ParameterCollection Parameters { get; }
         public List<CalculatedField> CalculatedFields { get; }
+        public DevExpress.XtraPrinting.PrintingSystemBase PrintingSystem { get; }
     }
 }

@@ -1,5 +1,7 @@
 // Stand-in for the control suite's current window service (absent framework).
-namespace DevExpress.Garsator.Bars {
+using System.Windows;
+namespace DevExpress.Mvvm.UI {
     public class CurrentWindowService {
+        public Window ActualWindow { get; }
     }
 }

@@ -1,7 +1,7 @@
 // Stand-in for the control suite's data source wizard settings (absent framework).
-namespace DevExpress.DataAccess.Wizard {
+namespace DevExpress.DataAccess.UI.Wizard {
     public class DataSourceWizardSettings {
-        public object SqlWizardSettings { get; set; }
+        public DevExpress.DataAccess.Wizard.SqlWizardSettings SqlWizardSettings { get; set; }
         public object EFWizardSettings { get; set; }
     }
 }
