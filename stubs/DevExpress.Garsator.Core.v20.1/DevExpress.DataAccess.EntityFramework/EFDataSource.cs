@@ -1,8 +1,8 @@
 // Stand-in for the control suite's EF data source (absent framework).
 namespace DevExpress.DataAccess.EntityFramework {
     public class EFDataSource {
-        public object Connection { get; set; }
+        public EFConnection Connection { get; set; }
         public object ConnectionParameters { get; set; }
-        public object StoredProcedures { get; set; }
+        public System.Collections.Generic.List<EFStoredProcedureInfo> StoredProcedures { get; set; }
     }
 }

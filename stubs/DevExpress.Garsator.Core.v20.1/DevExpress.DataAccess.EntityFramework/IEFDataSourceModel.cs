@@ -1,7 +1,7 @@
 // Stand-in for the control suite's EF data source model contract (absent framework).
 namespace DevExpress.DataAccess.EntityFramework {
     public interface IEFDataSourceModel {
-        object ModelHelper { get; }
-        object StoredProceduresInfo { get; }
+        object ModelHelper { get; set; }
+        EFStoredProcedureInfo[] StoredProceduresInfo { get; set; }
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for the control suite's empty wait form activator (absent framework).
 namespace DevExpress.DataAccess.Native {
-    public class EmptyWaitFormActivator {
+    public class EmptyWaitFormActivator : DevExpress.DataAccess.Wizard.Services.IWaitFormActivator {
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for the control suite's custom query validator (absent framework).
 namespace DevExpress.DataAccess.Sql {
-    public class CustomQueryValidator {
+    public class CustomQueryValidator : DevExpress.DataAccess.Wizard.Services.ICustomQueryValidator {
     }
 }

@@ -1,12 +1,19 @@
 // Stand-in for the control suite's sql data source (absent framework).
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using System.Threading.Tasks;
+using DevExpress.Data;
+
 namespace DevExpress.DataAccess.Sql {
     public class SqlDataSource {
         public SqlDataConnection Connection { get; set; }
         public object Queries { get; set; }
-        public object Relations { get; set; }
-        public object ResultSet { get; set; }
+        public List<MasterDetailInfo> Relations { get; set; }
+        public ResultSet ResultSet { get; set; }
         public T GetService<T>() { return default; }
-        public object LoadDBSchemaAsync(object arg0) { return default; }
+        public Task LoadDBSchemaAsync(CancellationToken arg0) { return default; }
         public object RebuildResultSchemaAsync() { return default; }
+        public Task<ResultSet> RebuildResultSchemaAsync(Func<IEnumerable<SqlQuery>, bool> confirmQueries, IEnumerable<IParameter> parameters, object queries, CancellationToken cancellationToken) { return default; }
     }
 }

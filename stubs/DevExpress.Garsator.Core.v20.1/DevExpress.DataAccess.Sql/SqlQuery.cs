@@ -2,6 +2,6 @@
 namespace DevExpress.DataAccess.Sql {
     public class SqlQuery {
         public object Meta { get; set; }
-        public object Name { get; set; }
+        public string Name { get; set; }
     }
 }

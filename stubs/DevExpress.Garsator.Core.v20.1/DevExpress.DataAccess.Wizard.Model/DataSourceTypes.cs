@@ -1,9 +1,10 @@
 // Stand-in for the control suite's data source types (absent framework).
+using System.Collections.Generic;
+
 namespace DevExpress.DataAccess.Wizard.Model {
-    public class DataSourceTypes {
+    public class DataSourceTypes : HashSet<DataSourceType> {
         public DataSourceTypes() { }
-        public DataSourceTypes(object arg0) { }
+        public DataSourceTypes(IEnumerable<DataSourceType> arg0) { }
         public static DataSourceTypes All { get; set; }
-        public bool Contains(object arg0) { return default; }
     }
 }

@@ -1,7 +1,9 @@
 // Stand-in for the control suite's data source model contract (absent framework).
+using DevExpress.DataAccess.EntityFramework;
+
 namespace DevExpress.DataAccess.Wizard.Model {
     public interface IDataSourceModel {
-        bool StoredProceduresInfo { get; set; }
-        object DataConnection { get; set; }
+        EFStoredProcedureInfo[] StoredProceduresInfo { get; set; }
+        EFConnection DataConnection { get; set; }
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for the control suite's connection storage service (absent framework).
 namespace DevExpress.DataAccess.Wizard.Services {
-    public class ConnectionStorageService {
+    public class ConnectionStorageService : IConnectionStorageService {
     }
 }

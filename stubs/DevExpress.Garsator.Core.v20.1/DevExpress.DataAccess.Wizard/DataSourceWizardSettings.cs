@@ -1,7 +1,9 @@
 // Stand-in for the control suite's data source wizard settings (absent framework).
+using DevExpress.DataAccess.UI.Wizard;
+
 namespace DevExpress.DataAccess.Wizard {
     public class DataSourceWizardSettings {
-        public object SqlWizardSettings { get; set; }
-        public object EFWizardSettings { get; set; }
+        public SqlWizardSettings SqlWizardSettings { get; set; }
+        public EFWizardSettings EFWizardSettings { get; set; }
     }
 }

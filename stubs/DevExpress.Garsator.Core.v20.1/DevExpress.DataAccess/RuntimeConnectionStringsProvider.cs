@@ -1,5 +1,5 @@
 // Stand-in for the control suite's runtime connection strings provider (absent framework).
 namespace DevExpress.DataAccess {
-    public class RuntimeConnectionStringsProvider {
+    public class RuntimeConnectionStringsProvider : DevExpress.DataAccess.Wizard.Services.IConnectionStringsProvider {
     }
 }

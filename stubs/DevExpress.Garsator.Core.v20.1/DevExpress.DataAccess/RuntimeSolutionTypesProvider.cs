@@ -1,7 +1,11 @@
 // Stand-in for the control suite's runtime solution types provider (absent framework).
+using System;
+using System.Collections.Generic;
+using DevExpress.DataAccess.Wizard.Services;
+
 namespace DevExpress.DataAccess {
-    public class RuntimeSolutionTypesProvider {
+    public class RuntimeSolutionTypesProvider : ISolutionTypesProvider {
         public RuntimeSolutionTypesProvider() { }
-        public RuntimeSolutionTypesProvider(object arg0) { }
+        public RuntimeSolutionTypesProvider(Func<IEnumerable<Type>> getTypes) { }
     }
 }

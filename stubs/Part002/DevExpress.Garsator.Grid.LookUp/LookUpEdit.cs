@@ -18,6 +18,5 @@ namespace DevExpress.Garsator.Grid.LookUp {
         }
         public void ClearError() {
         }
-        public bool Text { get; set; }
     }
 }

@@ -3,7 +3,7 @@ using System;
 
 namespace DevExpress.Garsator.Grid {
     public class EditorEventArgs : EventArgs {
-        public bool Column { get; set; }
+        public GridColumn Column { get; set; }
         public object Editor { get; set; }
     }
 }

@@ -20,9 +20,9 @@ namespace DevExpress.Garsator.Grid
 		public DevExpress.Garsator.Grid.Native.TableViewBehavior TableViewBehavior { get; }
 		public IList<ColumnBase> ViewportVisibleColumns { get; }
 		public RowData NewItemRowData { get; }
-        public event System.EventHandler CellValueChanged;
+        public event System.EventHandler<CellValueChangedEventArgs> CellValueChanged;
         public event System.EventHandler<CellValueChangedEventArgs> CellValueChanging;
-        public event System.EventHandler ShownEditor;
+        public event System.EventHandler<EditorEventArgs> ShownEditor;
         public void CommitEditing() { }
         public void PostEditor() { }
     }

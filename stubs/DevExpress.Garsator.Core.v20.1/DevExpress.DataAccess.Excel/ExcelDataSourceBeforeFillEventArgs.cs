@@ -1,0 +1,7 @@
+// Stand-in for the control suite's spreadsheet source fill arguments (absent framework).
+namespace DevExpress.DataAccess.Excel {
+    public class ExcelDataSourceBeforeFillEventArgs : System.EventArgs {
+        public string FileName { get; set; }
+        public ExcelSourceOptionsBase SourceOptions { get; set; }
+    }
+}
