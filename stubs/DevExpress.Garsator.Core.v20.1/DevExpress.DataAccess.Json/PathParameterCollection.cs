@@ -1,5 +1,5 @@
 // Stand-in for the control suite's path parameter collection (absent framework).
 namespace DevExpress.DataAccess.Json {
-    public class PathParameterCollection {
+    public class PathParameterCollection : System.Collections.Generic.List<PathParameter> {
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for the control suite's query parameter collection (absent framework).
 namespace DevExpress.DataAccess.Json {
-    public class QueryParameterCollection {
+    public class QueryParameterCollection : System.Collections.Generic.List<QueryParameter> {
     }
 }

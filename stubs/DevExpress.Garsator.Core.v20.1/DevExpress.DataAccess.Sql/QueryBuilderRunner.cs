@@ -1,7 +1,14 @@
 // Stand-in for the control suite's query builder runner (absent framework).
+using System;
+using DevExpress.Data;
+using DevExpress.DataAccess.UI.Wizard;
+using DevExpress.DataAccess.Wizard;
+using DevExpress.DataAccess.Wizard.Services;
+using DevExpress.Mvvm;
+
 namespace DevExpress.DataAccess.Sql {
-    public class QueryBuilderRunner {
+    public class QueryBuilderRunner : QueryBuilderRunnerBase {
         public QueryBuilderRunner() { }
-        public QueryBuilderRunner(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6, object arg7, object arg8) { }
+        public QueryBuilderRunner(Action<Action<IDialogService>> queryBuilderDialog, Action<Action<IMessageBoxService>> messageBox, IDBSchemaProviderEx schemaProvider, DBSchema dbSchema, SqlDataConnection connection, IParameterService parameterService, ICustomQueryValidator customQueryValidator, SqlWizardOptions options, IDisplayNameProvider displayNameProvider) { }
     }
 }

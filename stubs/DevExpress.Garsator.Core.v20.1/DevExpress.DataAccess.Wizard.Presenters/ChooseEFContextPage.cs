@@ -1,5 +1,5 @@
 // Stand-in for the control suite's choose EF context page (absent framework).
 namespace DevExpress.DataAccess.Wizard.Presenters {
-    public class ChooseEFContextPage {
+    public class ChooseEFContextPage : DevExpress.DataAccess.Wizard.Views.IChooseEFContextPageView {
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for the control suite's configure query page (absent framework).
 namespace DevExpress.DataAccess.Wizard.Presenters {
-    public class ConfigureQueryPage {
+    public class ConfigureQueryPage : DevExpress.DataAccess.Wizard.Views.IConfigureQueryPageView {
     }
 }

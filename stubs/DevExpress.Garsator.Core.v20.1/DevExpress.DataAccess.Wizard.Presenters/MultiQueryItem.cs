@@ -2,11 +2,11 @@
 namespace DevExpress.DataAccess.Wizard.Presenters {
     public class MultiQueryItem {
         public MultiQueryItem() { }
-        public MultiQueryItem(object arg0, object arg1, object arg2, object arg3, object arg4) { }
-        public bool Actions { get; set; }
-        public bool Id { get; set; }
-        public bool Selected { get; set; }
-        public object Name { get; set; }
+        public MultiQueryItem(string name, bool? selected, int id, int parentId, MultiQueryItemActions actions) { }
+        public MultiQueryItemActions Actions { get; set; }
+        public int Id { get; set; }
+        public bool? Selected { get; set; }
+        public string Name { get; set; }
         public int ParentId { get; set; }
     }
 }

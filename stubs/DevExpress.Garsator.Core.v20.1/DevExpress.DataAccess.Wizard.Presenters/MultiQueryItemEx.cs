@@ -1,8 +1,6 @@
 // Stand-in for the control suite's multi query item ex (absent framework).
 namespace DevExpress.DataAccess.Wizard.Presenters {
-    public class MultiQueryItemEx {
-        public int Id { get; set; }
+    public class MultiQueryItemEx : MultiQueryItem {
         public DevExpress.DataAccess.Native.DataFederation.QueryBuilder.QueryItemType ItemType { get; set; }
-        public int ParentId { get; set; }
     }
 }

@@ -17,6 +17,6 @@ using System.Linq;
 namespace DevExpress.DataAccess.Wizard.Views {
     public interface IChooseFilePageView {
         string FileName { get; set; }
-        bool ShowPasswordForm(string caption, string fileName, out FileInfo fileInfo);
+        bool ShowPasswordForm(string caption, string fileName, out DevExpress.Garsator.DataAccess.FileInfo fileInfo);
     }
 }

@@ -1,5 +1,6 @@
 // Stand-in for the control suite's default message button localizer (absent framework).
 namespace DevExpress.Mvvm {
-    public class DefaultMessageButtonLocalizer {
+    public class DefaultMessageButtonLocalizer : IMessageButtonLocalizer {
+        public string Localize(MessageResult button) { return default; }
     }
 }
