@@ -13,7 +13,6 @@ namespace DevExpress.DataAccess.Sql {
         public ResultSet ResultSet { get; set; }
         public T GetService<T>() { return default; }
         public Task LoadDBSchemaAsync(CancellationToken arg0) { return default; }
-        public object RebuildResultSchemaAsync() { return default; }
         public Task<ResultSet> RebuildResultSchemaAsync(Func<IEnumerable<SqlQuery>, bool> confirmQueries, IEnumerable<IParameter> parameters, object queries, CancellationToken cancellationToken) { return default; }
     }
 }
