@@ -2,6 +2,6 @@
 namespace DevExpress.DataAccess.UI.Wizard {
     public class DataSourceWizardSettings {
         public DevExpress.DataAccess.Wizard.SqlWizardSettings SqlWizardSettings { get; set; }
-        public object EFWizardSettings { get; set; }
+        public EFWizardSettings EFWizardSettings { get; set; }
     }
 }
