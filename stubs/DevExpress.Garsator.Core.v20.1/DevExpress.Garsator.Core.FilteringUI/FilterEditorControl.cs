@@ -5,9 +5,9 @@ namespace DevExpress.Garsator.Core.FilteringUI {
 	public class FilterEditorControl : Control {
 		public event EventHandler<QueryParametersEventArgs> QueryParameters;
         public event System.EventHandler<QueryFieldsEventArgs> QueryFields;
-        public event System.EventHandler QueryGroupOperations;
-        public event System.EventHandler QueryGroupTypes;
-        public event System.EventHandler QueryOperands;
+        public event System.EventHandler<QueryGroupOperationsEventArgs> QueryGroupOperations;
+        public event System.EventHandler<QueryGroupTypesEventArgs> QueryGroupTypes;
+        public event System.EventHandler<QueryOperandsEventArgs> QueryOperands;
         public void ApplyFilter() { }
 	}
 }

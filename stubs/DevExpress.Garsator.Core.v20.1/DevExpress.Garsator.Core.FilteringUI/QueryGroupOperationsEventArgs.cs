@@ -3,8 +3,8 @@ using System;
 
 namespace DevExpress.Garsator.Core.FilteringUI {
     public class QueryGroupOperationsEventArgs : EventArgs {
-        public object AllowAddCondition { get; set; }
-        public object AllowAddCustomExpression { get; set; }
-        public object AllowAddGroup { get; set; }
+        public bool AllowAddCondition { get; set; }
+        public bool AllowAddCustomExpression { get; set; }
+        public bool AllowAddGroup { get; set; }
     }
 }

@@ -3,9 +3,9 @@ using System;
 
 namespace DevExpress.Garsator.Core.FilteringUI {
     public class QueryGroupTypesEventArgs : EventArgs {
-        public object AllowAnd { get; set; }
-        public object AllowNotAnd { get; set; }
-        public object AllowNotOr { get; set; }
-        public object AllowOr { get; set; }
+        public bool AllowAnd { get; set; }
+        public bool AllowNotAnd { get; set; }
+        public bool AllowNotOr { get; set; }
+        public bool AllowOr { get; set; }
     }
 }

@@ -3,8 +3,8 @@ using System;
 
 namespace DevExpress.Garsator.Core.FilteringUI {
     public class QueryOperandsEventArgs : EventArgs {
-        public object AllowParameterOperand { get; set; }
-        public object AllowPropertyOperand { get; set; }
-        public object AllowValueOperand { get; set; }
+        public bool AllowParameterOperand { get; set; }
+        public bool AllowPropertyOperand { get; set; }
+        public bool AllowValueOperand { get; set; }
     }
 }
