@@ -3,7 +3,7 @@ namespace DevExpress.Data.Filtering.Helpers {
     public class ErrorsEvaluatorCriteriaValidator {
         public ErrorsEvaluatorCriteriaValidator() { }
         public ErrorsEvaluatorCriteriaValidator(object arg0) { }
-        public object Count { get; set; }
+        public int Count { get; set; }
         public void Validate(object arg0) { }
     }
 }

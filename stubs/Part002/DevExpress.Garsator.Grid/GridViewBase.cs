@@ -2,7 +2,7 @@
 namespace DevExpress.Garsator.Grid {
 	public abstract class GridViewBase : DataViewBase {
 		public GridControl Grid { get; }
-        public event System.EventHandler CellValueChanged;
+        public event System.EventHandler<CellValueChangedEventArgs> CellValueChanged;
         public void DeleteRow(object arg0) { }
 	}
 }
