@@ -5,5 +5,6 @@ namespace DevExpress.Data {
     public interface IDisplayNameProvider {
         string GetFieldDisplayName(IEnumerable<string> fieldAccessors);
         string GetFieldDisplayName(string tableName, string fieldName);
+        string GetFieldDisplayName(string fieldName);
     }
 }

@@ -1,8 +1,10 @@
 // Stand-in for the control suite's query parameter (absent framework).
 namespace DevExpress.DataAccess.Sql {
-    public class QueryParameter {
+    public class QueryParameter : DevExpress.Data.IParameter {
         public QueryParameter() { }
         public QueryParameter(object arg0, object arg1, object arg2) { }
-        public object Name { get; set; }
+        public string Name { get; set; }
+        public System.Type Type { get; set; }
+        public object Value { get; set; }
     }
 }

@@ -2,6 +2,7 @@
 namespace DevExpress.Garsator.Editors.Filtering {
     public class ClauseNode {
         public FilterControl Owner { get; set; }
+        public DevExpress.Data.Filtering.OperandProperty FirstOperand { get; set; }
         public void ResetAdditionalOperand(DevExpress.Data.Filtering.CriteriaOperator newOperator, int index) { }
     }
 }

@@ -1,8 +1,8 @@
 // Stand-in for the control suite's filters view (absent framework).
 namespace DevExpress.Mvvm.UI.Native {
     public class FiltersView {
-        public bool ExistingParameters { get; set; }
-        public object AdditionalProperties { get; set; }
-        public object Presenter { get; set; }
+        public System.Collections.Generic.IEnumerable<DevExpress.Data.IParameter> ExistingParameters { get; set; }
+        public DevExpress.Data.PropertyInfoCollection AdditionalProperties { get; set; }
+        public DevExpress.DataAccess.Native.Filtering.IFilterPresenter Presenter { get; set; }
     }
 }

@@ -10,7 +10,7 @@ namespace DevExpress.Garsator.Grid
     {
         public string FieldName { get; set; }
         public UnboundColumnType UnboundType { get; set; }
-        public SpinEditSettings EditSettings { get; set; }
+        public BaseEditSettings EditSettings { get; set; }
 
         protected override FrameworkElement GenerateElement(DataGridCell cell, object dataItem)
         {
@@ -18,8 +18,9 @@ namespace DevExpress.Garsator.Grid
                 return base.GenerateElement(cell, dataItem);
 
             Binding binding = new Binding(FieldName);
-            if (EditSettings != null && !string.IsNullOrEmpty(EditSettings.Mask))
-                binding.StringFormat = "{0:" + EditSettings.Mask + "}";
+            SpinEditSettings spinSettings = EditSettings as SpinEditSettings;
+            if (spinSettings != null && !string.IsNullOrEmpty(spinSettings.Mask))
+                binding.StringFormat = "{0:" + spinSettings.Mask + "}";
             TextBlock texto = new TextBlock();
             texto.SetBinding(TextBlock.TextProperty, binding);
             return texto;

@@ -24,6 +24,7 @@ using DevExpress.Utils;
 using DevExpress.Garsator.Editors.Filtering;
 using DevExpress.XtraEditors.Filtering;
 using DevExpress.DataAccess.UI.Localization;
+using Expression = DevExpress.DataAccess.Expression;
 
 namespace DevExpress.Garsator.DataAccess.Native.Editors {
 	/// <summary>

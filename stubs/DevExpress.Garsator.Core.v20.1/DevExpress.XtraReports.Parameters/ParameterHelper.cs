@@ -1,8 +1,8 @@
 // Stand-in for the report's parameter lookup helper (absent framework).
 using System.Collections.Generic;
-using DevExpress.XtraReports.Parameters;
-namespace DevExpress.XtraReports.Native.Parameters {
+namespace DevExpress.XtraReports.Parameters {
     public static class ParameterHelper {
         public static Parameter GetByName(IEnumerable<Parameter> parameters, string name) { return default; }
+        public static object GetDefaultValue(System.Type type) { return default; }
     }
 }
