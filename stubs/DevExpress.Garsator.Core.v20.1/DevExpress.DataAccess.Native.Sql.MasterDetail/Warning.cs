@@ -1,7 +1,7 @@
 // Stand-in for the control suite's master-detail relation warning (absent framework).
 namespace DevExpress.DataAccess.Native.Sql.MasterDetail {
     public class Warning {
-        public bool Code { get; set; }
+        public WarningCode Code { get; set; }
         public object DetailColumnName { get; set; }
         public object DetailColumnType { get; set; }
         public object DetailQueryName { get; set; }

@@ -4,7 +4,7 @@ namespace DevExpress.DataAccess.Sql {
         public MasterDetailInfo() { }
         public MasterDetailInfo(object arg0, object arg1, object arg2, object arg3) { }
         public string DetailQueryName { get; set; }
-        public bool KeyColumns { get; set; }
+        public RelationColumnInfoList KeyColumns { get; set; }
         public string MasterQueryName { get; set; }
         public string Name { get; set; }
     }

@@ -1,7 +1,7 @@
 // Stand-in for the control suite's sql query (absent framework).
 namespace DevExpress.DataAccess.Sql {
     public class SqlQuery {
-        public object Meta { get; set; }
-        public object Name { get; set; }
+        public TableMetaInfo Meta { get; set; }
+        public string Name { get; set; }
     }
 }

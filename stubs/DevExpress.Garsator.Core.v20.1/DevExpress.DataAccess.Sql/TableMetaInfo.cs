@@ -2,7 +2,7 @@
 namespace DevExpress.DataAccess.Sql {
     public class TableMetaInfo {
         public bool IsEmpty { get; set; }
-        public object Pos { get; set; }
-        public object Size { get; set; }
+        public DevExpress.Utils.PointFloat Pos { get; set; }
+        public System.Drawing.SizeF Size { get; set; }
     }
 }

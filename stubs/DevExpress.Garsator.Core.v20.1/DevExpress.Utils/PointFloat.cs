@@ -3,8 +3,8 @@ namespace DevExpress.Utils {
     public class PointFloat {
         public PointFloat() { }
         public PointFloat(object arg0, object arg1) { }
-        public double X { get; set; }
-        public double Y { get; set; }
+        public float X { get; set; }
+        public float Y { get; set; }
         public void Offset(object arg0, object arg1) { }
     }
 }

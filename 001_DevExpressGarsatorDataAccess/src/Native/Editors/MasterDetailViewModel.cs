@@ -20,6 +20,7 @@ namespace DevExpress.Garsator.DataAccess.Native.Editors {
 		void Close();
 		ObservableCollection<RelationGroup> RelationGroups { get; }
 		bool UseLegacyMasterDetailEditor { get; }
+		void Initialize(MasterDetailPresenter presenter);
 	}
 	public class MasterDetailViewModel : ViewModelBase, IMasterDetailEditorViewModel, IMasterDetailView {
 		public static IMasterDetailEditorViewModel Create(IMessageBoxAccessor messageBoxAccessor, bool useLegacyMasterDetailEditor) {
