@@ -8,3 +8,4 @@
 [assembly: System.Runtime.CompilerServices.InternalsVisibleTo("013_DevExpressGarsatorGantt")]
 [assembly: System.Runtime.CompilerServices.InternalsVisibleTo("005_DevExpressGarsatorScheduling")]
 [assembly: System.Runtime.CompilerServices.InternalsVisibleTo("003_DevExpressGarsatorReportsUserDes")]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("DevExpress.Garsator.DataAccess.v20.1")]

@@ -79,5 +79,8 @@ namespace DevExpress.Garsator.Diagram {
         public void ShowEditor() { }
         public System.Collections.Generic.IList<FrameworkElement> SelectedItems { get; }
         public FrameworkElement PrimarySelection { get; }
+        public System.Collections.Generic.IList<DiagramItem> Items { get; }
+        public event EventHandler<DiagramSelectionChangedEventArgs> SelectionChanged;
+        public void ClearSelection() { }
     }
 }

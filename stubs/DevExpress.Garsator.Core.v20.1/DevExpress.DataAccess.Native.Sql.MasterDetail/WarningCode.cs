@@ -2,6 +2,7 @@
 namespace DevExpress.DataAccess.Native.Sql.MasterDetail {
     public enum WarningCode {
         DetailColumnDoesnotExist,
-        IncompatibleColumnTypes
+        IncompatibleColumnTypes,
+        RelationExists
     }
 }

@@ -1,6 +1,6 @@
 // Stand-in for the control suite's connector point info (absent framework).
 namespace DevExpress.Diagram.Core.Routing {
     public class ConnectorPointInfo {
-        public object Item { get; set; }
+        public DevExpress.Diagram.Core.IDiagramItem Item { get; set; }
     }
 }

@@ -1,10 +1,10 @@
 // Stand-in for the control suite's connector proxy (absent framework).
 namespace DevExpress.Diagram.Core.Routing {
     public class ConnectorProxy {
-        public bool Begin { get; set; }
-        public bool End { get; set; }
-        public object Points { get; set; }
-        public object ActualPoint(object arg0) { return default; }
+        public ConnectorPointInfo Begin { get; set; }
+        public ConnectorPointInfo End { get; set; }
+        public System.Collections.Generic.IEnumerable<System.Windows.Point> Points { get; set; }
+        public System.Windows.Point ActualPoint(DevExpress.Diagram.Core.ConnectorPointType pointType) { return default; }
         public object ActualPoints() { return default; }
     }
 }

@@ -10,6 +10,7 @@ namespace DevExpress.Diagram.Core {
         public ICommand StartDragTool { get; }
         public ICommand StartDragToolAlternate { get; }
         public ICommand UseTool { get; }
-        public void RegisterHandlers(object arg0) { }
+        public void RegisterHandlers(Action<DiagramCommands> arg0) { }
+        public void RegisterHandler(ICommand command, Action execute, Func<bool> canExecute) { }
     }
 }

@@ -13,7 +13,8 @@ namespace DevExpress.Diagram.Core {
         public DiagramController() { }
         public DiagramController(IDiagramControl diagram) { }
         internal virtual System.Collections.Generic.IEnumerable<ResizeMode> GetSelectionResizeModes() { return default; }
-        public object LayersHost { get; set; }
+        public ILayersHost LayersHost { get; set; }
+        protected void RegisterRoutingStrategy(ConnectorType connectorType, DevExpress.Diagram.Core.Routing.DiagramRoutingStrategy strategy) { }
         public System.Collections.Generic.IEnumerable<IDiagramItem> SelectedItems { get; }
     }
 }

@@ -7,6 +7,6 @@ namespace DevExpress.Garsator.Bars {
         public object Content { get; set; }
         public System.Windows.DataTemplate ContentTemplate { get; set; }
         public event ItemClickEventHandler ItemClick;
-        public static object Command { get; set; }
+        public object Command { get; set; }
     }
 }

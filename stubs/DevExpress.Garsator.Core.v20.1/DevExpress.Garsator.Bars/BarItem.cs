@@ -5,7 +5,7 @@ using System.Windows.Media;
 using System;
 using System.Windows.Controls.Primitives;
 namespace DevExpress.Garsator.Bars {
-    public class BarItem : FrameworkContentElement, IBarItem {
+    public class BarItem : FrameworkContentElement, IBarItem, IBarManagerControllerAction {
         public static readonly DependencyProperty UseLightweightTemplatesProperty = DependencyProperty.Register("UseLightweightTemplates", typeof(bool), typeof(BarItem));
         protected bool useLightweightTemplatesEntry;
         public object Content { get; set; }

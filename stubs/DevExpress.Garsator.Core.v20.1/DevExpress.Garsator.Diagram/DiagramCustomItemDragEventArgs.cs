@@ -3,8 +3,8 @@ using System;
 
 namespace DevExpress.Garsator.Diagram {
     public class DiagramCustomItemDragEventArgs : EventArgs {
-        public bool Items { get; set; }
-        public object Handled { get; set; }
-        public object Result { get; set; }
+        public System.Collections.Generic.IList<DevExpress.Diagram.Core.IDiagramItem> Items { get; set; }
+        public bool Handled { get; set; }
+        public System.Windows.DragDropEffects Result { get; set; }
     }
 }

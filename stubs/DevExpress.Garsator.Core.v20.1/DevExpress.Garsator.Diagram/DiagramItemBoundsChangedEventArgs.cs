@@ -4,7 +4,7 @@ using System.Windows;
 using DevExpress.Diagram.Core;
 namespace DevExpress.Garsator.Diagram {
     public class DiagramItemBoundsChangedEventArgs : EventArgs {
-        public object NewPosition { get; set; }
-        public object NewSize { get; set; }
+        public System.Windows.Point NewPosition { get; set; }
+        public System.Windows.Size NewSize { get; set; }
     }
 }
