@@ -77,10 +77,12 @@ namespace DevExpress.Garsator.Diagram {
         protected virtual DiagramController CreateController() { return default; }
         public void ScrollToPoint(object arg0, object arg1, object arg2) { }
         public void ShowEditor() { }
-        public System.Collections.Generic.IList<FrameworkElement> SelectedItems { get; }
+        public System.Collections.Generic.IList<DiagramItem> SelectedItems { get; }
         public FrameworkElement PrimarySelection { get; }
         public System.Collections.Generic.IList<DiagramItem> Items { get; }
         public event EventHandler<DiagramSelectionChangedEventArgs> SelectionChanged;
         public void ClearSelection() { }
+        public void UnselectItem(DiagramItem item) { }
+        protected void RegisterRoutingStrategy(ConnectorType connectorType, DevExpress.Diagram.Core.Routing.DiagramRoutingStrategy strategy) { }
     }
 }

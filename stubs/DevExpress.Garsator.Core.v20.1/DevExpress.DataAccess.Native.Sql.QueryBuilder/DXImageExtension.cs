@@ -2,6 +2,6 @@
 namespace DevExpress.DataAccess.Native.Sql.QueryBuilder {
     public class DXImageExtension {
         public object Image { get; set; }
-        public void ProvideValue(object arg0) { }
+        public object ProvideValue(object arg0) { return default; }
     }
 }

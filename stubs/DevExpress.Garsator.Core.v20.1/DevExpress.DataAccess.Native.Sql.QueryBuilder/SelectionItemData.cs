@@ -6,9 +6,10 @@ namespace DevExpress.DataAccess.Native.Sql.QueryBuilder {
         public enum FKState {
             None,
         }
-        public class List : List<SelectionItemData> {
+        public class List : System.ComponentModel.BindingList<SelectionItemData> {
+            public SelectionItemData FindNode(string tableName, string columnName) { return default; }
         }
-        public event System.EventHandler PropertyChanged;
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
         public bool Aggregated { get; set; }
         public DevExpress.DataAccess.Native.Sql.QueryBuilder.SelectionItemData.FKState ForeignKey { get; set; }
         public bool GroupedBy { get; set; }

@@ -15,6 +15,7 @@ namespace DevExpress.Diagram.Core.Native {
         public static DiagramItemStyles Styles(this IDiagramItem item) { return default; }
         public static IDiagramItem ParentItem(this IDiagramItem item) { return default; }
         public static Rect Bounds(this IDiagramItem item) { return default; }
+        public static Point DiagramPosition(this IDiagramItem item) { return default; }
         public static System.Collections.Generic.IEnumerable<IDiagramItem> GetSelfAndChildren(this IDiagramItem item) { return default; }
         public static Rect DiagramBounds(this IDiagramItem item) { return default; }
         public static IDiagramControl GetRootDiagram(this IDiagramItem item) { return default; }

@@ -5,6 +5,6 @@ namespace DevExpress.Diagram.Core.Routing {
         public ConnectorPointInfo End { get; set; }
         public System.Collections.Generic.IEnumerable<System.Windows.Point> Points { get; set; }
         public System.Windows.Point ActualPoint(DevExpress.Diagram.Core.ConnectorPointType pointType) { return default; }
-        public object ActualPoints() { return default; }
+        public ConnectorPoints ActualPoints() { return default; }
     }
 }

@@ -27,6 +27,6 @@ namespace DevExpress.Garsator.Bars {
         }
         protected virtual void OnUnloaded(object sender, System.Windows.RoutedEventArgs e) {
         }
-        public static object IsVisibleProperty { get; set; }
+        public static readonly DependencyProperty IsVisibleProperty = DependencyProperty.Register("IsVisible", typeof(bool), typeof(BarItem));
     }
 }

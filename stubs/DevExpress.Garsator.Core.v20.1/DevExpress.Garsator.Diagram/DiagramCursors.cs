@@ -9,6 +9,6 @@ using DevExpress.Diagram.Core.Native;
 namespace DevExpress.Garsator.Diagram {
     public static class DiagramCursors {
         public static System.Windows.Input.Cursor DefaultCursor { get; }
-        public static object DragRemove { get; set; }
+        public static System.Windows.Input.Cursor DragRemove { get; set; }
     }
 }

@@ -4,7 +4,7 @@ using System;
 namespace DevExpress.Garsator.Diagram {
     public class DiagramCustomItemDragResultEventArgs : EventArgs {
         public bool Canceled { get; set; }
-        public bool Items { get; set; }
-        public bool Result { get; set; }
+        public System.Collections.Generic.IList<DevExpress.Diagram.Core.IDiagramItem> Items { get; set; }
+        public System.Windows.DragDropEffects Result { get; set; }
     }
 }

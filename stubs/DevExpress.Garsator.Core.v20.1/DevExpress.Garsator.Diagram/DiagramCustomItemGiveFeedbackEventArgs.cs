@@ -3,8 +3,8 @@ using System;
 
 namespace DevExpress.Garsator.Diagram {
     public class DiagramCustomItemGiveFeedbackEventArgs : EventArgs {
-        public bool Effects { get; set; }
-        public bool Items { get; set; }
-        public object Cursor { get; set; }
+        public System.Windows.DragDropEffects Effects { get; set; }
+        public System.Collections.Generic.IList<DevExpress.Diagram.Core.IDiagramItem> Items { get; set; }
+        public DragDropCursor Cursor { get; set; }
     }
 }

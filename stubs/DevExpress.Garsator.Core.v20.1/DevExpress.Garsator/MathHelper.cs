@@ -12,6 +12,7 @@ namespace DevExpress.Garsator {
         public static bool IsDragGesture(Point position, Point startPosition, double minDragDistance) { return default; }
         public static Point OffsetPoint(this Point point, Point offset) { return default; }
         public static Point InvertPoint(this Point point) { return default; }
+        public static Point OffsetX(this Point point, double offset) { return default; }
         public static Size CoerceNaNSize(this Size size, Size actualSize) { return default; }
         public static Size CoerceMinSize(this Size size, Size minSize) { return default; }
         public static bool IsNotaRect(this Rect rect) { return default; }
