@@ -3,10 +3,11 @@ using System.Collections.Generic;
 
 namespace DevExpress.DataAccess.Native.DataFederation.QueryBuilder {
     public class SelectionItemData : DevExpress.DataAccess.Native.Sql.QueryBuilder.SelectionItemDataBase {
-        public class List : List<SelectionItemData> {
+        public class List : System.ComponentModel.BindingList<SelectionItemData> {
+            public SelectionItemData FindColumnItem(string tableName, string columnName) { return default; }
         }
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
-        public bool JoinedTo { get; set; }
+        public System.ComponentModel.BindingList<DevExpress.DataAccess.Sql.Join> JoinedTo { get; set; }
         public object Aggregated { get; set; }
         public object ForeignKey { get; set; }
         public object GroupedBy { get; set; }

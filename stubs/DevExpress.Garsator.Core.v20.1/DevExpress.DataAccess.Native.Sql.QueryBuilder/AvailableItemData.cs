@@ -7,6 +7,6 @@ namespace DevExpress.DataAccess.Native.Sql.QueryBuilder {
         public System.Collections.Generic.IEnumerable<DevExpress.DataAccess.Native.Sql.QueryBuilder.AvailableItemData.ColumnData> Children { get; set; }
         public string Name { get; set; }
         public object Source { get; set; }
-        public object Type { get; set; }
+        public DevExpress.DataAccess.Native.DataFederation.QueryBuilder.QueryItemType Type { get; set; }
     }
 }

@@ -4,8 +4,8 @@ using System;
 namespace DevExpress.DataAccess.Native.Sql.QueryBuilder {
     public class CircularRelationWarningEventArgs : EventArgs {
         public string NestedColumnName { get; set; }
-        public object NestedTableName { get; set; }
+        public string NestedTableName { get; set; }
         public string ParentColumnName { get; set; }
-        public object ParentTableName { get; set; }
+        public string ParentTableName { get; set; }
     }
 }

@@ -3,8 +3,8 @@ using System;
 
 namespace DevExpress.DataAccess.Native.Sql.QueryBuilder {
     public class RelationUpdatingConfirmationEventArgs : EventArgs {
-        public object Confirmed { get; set; }
-        public object NestedTableName { get; set; }
-        public object ParentTableName { get; set; }
+        public bool Confirmed { get; set; }
+        public string NestedTableName { get; set; }
+        public string ParentTableName { get; set; }
     }
 }

@@ -19,6 +19,7 @@ using DevExpress.Garsator.DataAccess.Native.Editors;
 using DevExpress.Garsator.DataAccess.Native.QueryBuilder;
 using DevExpress.Garsator.Diagram;
 using SelectionItemData = DevExpress.DataAccess.Native.DataFederation.QueryBuilder.SelectionItemData;
+using QueryBuilderViewModel = DevExpress.DataAccess.Native.DataFederation.QueryBuilder.QueryBuilderViewModel;
 
 namespace DevExpress.Garsator.DataAccess.Native.DataFederation {
     class QueryBuilderControl : Control<QueryBuilderControl>, IQueryBuilderUI {
