@@ -4,7 +4,7 @@ namespace DevExpress.DataAccess.Native {
         public PrefixNameGenerator(object arg0, object arg1, object arg2) { }
         public PrefixNameGenerator() { }
         public PrefixNameGenerator(object arg0, object arg1) { }
-        public string GenerateName(object arg0) { return default; }
+        public string GenerateName(System.Predicate<string> arg0) { return default; }
         public string GenerateNameFromStart(System.Predicate<string> arg0) { return default; }
     }
 }
