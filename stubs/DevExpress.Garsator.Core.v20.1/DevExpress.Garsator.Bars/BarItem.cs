@@ -5,7 +5,7 @@ using System.Windows.Media;
 using System;
 using System.Windows.Controls.Primitives;
 namespace DevExpress.Garsator.Bars {
-    public class BarItem : FrameworkContentElement, IBarItem {
+    public class BarItem : FrameworkContentElement, IBarItem, IBarManagerControllerAction {
         public static readonly DependencyProperty UseLightweightTemplatesProperty = DependencyProperty.Register("UseLightweightTemplates", typeof(bool), typeof(BarItem));
         protected bool useLightweightTemplatesEntry;
         public object Content { get; set; }
@@ -27,6 +27,6 @@ namespace DevExpress.Garsator.Bars {
         }
         protected virtual void OnUnloaded(object sender, System.Windows.RoutedEventArgs e) {
         }
-        public static object IsVisibleProperty { get; set; }
+        public static readonly DependencyProperty IsVisibleProperty = DependencyProperty.Register("IsVisible", typeof(bool), typeof(BarItem));
     }
 }
