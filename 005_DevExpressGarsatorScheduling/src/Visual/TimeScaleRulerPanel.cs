@@ -14,6 +14,7 @@ namespace DevExpress.Garsator.Scheduling.Visual {
     using Point = System.Windows.Point;
     using Size = System.Windows.Size;
     using Rect = System.Windows.Rect;
+    using ViewBase = DevExpress.Garsator.Scheduling.ViewBase;
     using DevExpress.Mvvm;
 
     /// <summary>

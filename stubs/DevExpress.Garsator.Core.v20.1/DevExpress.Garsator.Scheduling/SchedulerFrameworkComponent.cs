@@ -1,0 +1,10 @@
+// Stand-in for the scheduler's framework component base, which the part's sources lack (absent framework).
+using System.Windows;
+
+namespace DevExpress.Garsator.Scheduling {
+	public class SchedulerFrameworkComponent : FrameworkElement {
+		protected object Owner { get; }
+		protected virtual void OnAttached() { }
+		protected virtual void OnDetaching() { }
+	}
+}

@@ -1,0 +1,14 @@
+// Stand-in for the scheduler's view visual data (absent framework).
+using System.Collections.Generic;
+
+namespace DevExpress.Garsator.Scheduling.VisualData {
+	public class ViewVisualData : IViewVisualData {
+		public IEnumerable<AppointmentViewModel> AllAppointments { get; }
+		public void InvalidateDecorations() { }
+		public void InvalidateAppointments() { }
+		public void ClearCells() { }
+		public void ProcessCells() { }
+		public void ProcessCells(AppointmentItem appointment) { }
+		public void SetFirstVisibleResourceIndex() { }
+	}
+}
