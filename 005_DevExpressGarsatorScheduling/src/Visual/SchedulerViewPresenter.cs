@@ -157,7 +157,7 @@ namespace DevExpress.Garsator.Scheduling.Visual {
 			else if(view is TimelineView) {
 				// A timeline in any mode other than Day uses the schedule template; only Day mode
 				// uses the timeline template.
-				if(((TimelineView)view).ViewMode != TimelineViewMode.Day)
+				if(((TimelineView)view).ViewMode != Internal.TimelineViewMode.Day)
 					return GetScheduleView(groupType);
 				return GetTimelineView(groupType);
 			}

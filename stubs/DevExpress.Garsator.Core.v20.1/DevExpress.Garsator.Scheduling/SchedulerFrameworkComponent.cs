@@ -4,6 +4,7 @@ using System.Windows;
 namespace DevExpress.Garsator.Scheduling {
 	public class SchedulerFrameworkComponent : FrameworkElement {
 		protected object Owner { get; }
+		public event DependencyPropertyChangedEventHandler DependencyPropertyChanged;
 		protected virtual void OnAttached() { }
 		protected virtual void OnDetaching() { }
 	}

@@ -17,5 +17,14 @@ namespace DevExpress.Mvvm {
 		public DateTime End { get; }
         public bool IsValid { get { return default; } }
         public DateTimeRange Union(DateTimeRange range) { return default; }
+        public bool IsEmpty { get { return default; } }
+        public TimeSpan Duration { get { return default; } }
+        public bool Contains(DateTime date, bool includeEnd) { return default; }
+        public bool IntersectsWith(DateTimeRange range, bool includeBounds) { return default; }
+        public DateTimeRange Intersect(DateTimeRange range, bool includeBounds) { return default; }
+        public static bool operator ==(DateTimeRange left, DateTimeRange right) { return default; }
+        public static bool operator !=(DateTimeRange left, DateTimeRange right) { return default; }
+        public override bool Equals(object obj) { return default; }
+        public override int GetHashCode() { return default; }
     }
 }

@@ -15,5 +15,8 @@ namespace DevExpress.Mvvm {
         public TimeSpan Duration() { return default; }
         public TimeSpan Min { get; }
         public TimeSpan Max { get; }
+        public static readonly TimeSpanRange Zero;
+        public static readonly TimeSpanRange Day;
+        public bool IsValid { get { return default; } }
     }
 }

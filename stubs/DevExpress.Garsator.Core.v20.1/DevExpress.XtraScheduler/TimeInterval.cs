@@ -6,8 +6,11 @@ namespace DevExpress.XtraScheduler {
         }
         public TimeInterval(DateTime start, TimeSpan duration) {
         }
-        public DateTime Start { get; }
+        public DateTime Start { get; set; }
         public DateTime End { get; set; }
         public TimeSpan Duration { get; }
+        public static readonly TimeInterval Empty;
+        public TimeInterval Clone() { return default; }
+        public bool IntersectsWithExcludingBoundsEx(TimeInterval interval) { return default; }
     }
 }

@@ -1,5 +1,13 @@
 // Stand-in for the scheduler's time interval collection (absent framework).
+using System;
+using System.Collections.ObjectModel;
+
 namespace DevExpress.XtraScheduler {
-	public class TimeIntervalCollection {
+	public class TimeIntervalCollection : Collection<TimeInterval> {
+		public DateTime Start { get; }
+		public DateTime End { get; }
+		public TimeSpan Duration { get; }
+		public TimeInterval Interval { get; }
+		public void TransformTo(TimeIntervalCollection target) { }
 	}
 }

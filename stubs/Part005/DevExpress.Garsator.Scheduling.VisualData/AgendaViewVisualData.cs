@@ -2,6 +2,5 @@
 namespace DevExpress.Garsator.Scheduling.VisualData {
 	public class AgendaViewVisualData : ListViewVisualDataBase {
 		public AgendaViewVisualData(AgendaView view) { }
-		public void InvalidateAppointments() { }
 	}
 }

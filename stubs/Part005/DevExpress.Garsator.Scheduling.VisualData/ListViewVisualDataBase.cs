@@ -6,5 +6,7 @@ namespace DevExpress.Garsator.Scheduling.VisualData {
 		public IEnumerable<AppointmentViewModel> AllAppointments { get; }
 		public void InvalidateDecorations() { }
 		public void MakeAppointmentVisible(AppointmentItem appointment) { }
+		public void InvalidateAppointments() { }
+		public void UpdateAppointments() { }
 	}
 }

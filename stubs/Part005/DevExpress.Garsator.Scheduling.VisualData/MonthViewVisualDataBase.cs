@@ -2,5 +2,6 @@
 namespace DevExpress.Garsator.Scheduling.VisualData {
 	public class MonthViewVisualDataBase : ViewVisualData {
 		public bool ShouldScrollToStart { get; set; }
+		public void UpdateScrollIntervals(double value) { }
 	}
 }

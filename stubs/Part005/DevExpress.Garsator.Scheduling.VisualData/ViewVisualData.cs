@@ -4,6 +4,7 @@ using System.Collections.Generic;
 namespace DevExpress.Garsator.Scheduling.VisualData {
 	public class ViewVisualData : IViewVisualData {
 		public IEnumerable<AppointmentViewModel> AllAppointments { get; }
+		public int ResourcesCount { get; }
 		public void InvalidateDecorations() { }
 		public void InvalidateAppointments() { }
 		public void ClearCells() { }

@@ -3,5 +3,7 @@ namespace DevExpress.Garsator.Scheduling {
 	public class ActionQueue {
 		public ActionQueue(SchedulerControl scheduler) { }
 		public void EnqueueChangeActions(SchedulerChangeActions actions) { }
+		public void Immediate(System.Action action) { }
+		public void Batch(System.Action action) { }
 	}
 }

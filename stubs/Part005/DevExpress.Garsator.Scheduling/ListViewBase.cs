@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using DevExpress.Mvvm;
+using DevExpress.Garsator.Scheduling.VisualData;
 
 namespace DevExpress.Garsator.Scheduling {
 	public abstract class ListViewBase : ViewBase {
@@ -18,5 +19,9 @@ namespace DevExpress.Garsator.Scheduling {
 		internal abstract IEnumerable<AppointmentItem> GetLayoutAppointments(DateTimeRange interval);
 		internal abstract IEnumerable<DateTimeRange> GetIntervals();
 		internal void UnSubscribeSelection() { }
+		internal new ListViewVisualDataBase VisualData {
+			get { return (ListViewVisualDataBase)base.VisualData; }
+			set { base.VisualData = value; }
+		}
 	}
 }

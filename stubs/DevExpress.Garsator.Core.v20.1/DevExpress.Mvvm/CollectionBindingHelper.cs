@@ -1,0 +1,9 @@
+// Stand-in for the MVVM helpers' collection binding helper (absent framework).
+using System;
+using System.Collections.Generic;
+
+namespace DevExpress.Mvvm {
+	public static class CollectionBindingHelper {
+		public static IDisposable BindOneWay<TTarget, TSource>(IList<TTarget> target, Func<TSource, TTarget> itemConverter, IEnumerable<TSource> source, bool useStrongReferences = false, bool reverse = false) { return default; }
+	}
+}
