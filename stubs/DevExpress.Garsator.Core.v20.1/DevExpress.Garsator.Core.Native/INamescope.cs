@@ -1,6 +1,6 @@
 // Stand-in for the control suite's render template name scope (absent framework).
 namespace DevExpress.Garsator.Core.Native {
 	public interface INamescope {
-		object GetElement(string name);
+		FrameworkRenderElementContext GetElement(string name);
 	}
 }

@@ -10,5 +10,7 @@ namespace DevExpress.Garsator.Scheduling.VisualData {
 		public ICommand GoDownCommand { get; }
 		public bool IsFirstDayOfMonth { get; }
 		public bool IsFirstDayOfYear { get; }
+		public DateTime Date { get; }
+		public bool IsToday { get; }
 	}
 }

@@ -1,5 +1,6 @@
 // Stand-in for the scheduler's cell view model, which the part's sources lack (absent framework).
 namespace DevExpress.Garsator.Scheduling.VisualData {
 	public class CellViewModel {
+		public ResourceItem Resource { get; }
 	}
 }
