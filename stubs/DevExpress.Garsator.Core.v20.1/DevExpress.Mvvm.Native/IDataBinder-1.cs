@@ -4,6 +4,8 @@ using System;
 namespace DevExpress.Mvvm.Native {
 	public interface IDataBinder<T> : IDisposable {
 		IDataBinder<T> BindOneWay(string targetProperty, string[] sourcePath, Action<T, object> onChanged = null, object fallbackValue = null, bool a = false, bool b = false);
+		IDataBinder<T> BindOneWay(string targetProperty, string sourcePath, Action<T, object> onChanged = null, object fallbackValue = null);
+		IDataBinder<T> BindOneWay(string sourcePath, Action<T, object> onChanged, object fallbackValue = null);
 		void SuppressTargetUpdates();
 		void RestoreTargetUpdates();
 		void UpdateSource();

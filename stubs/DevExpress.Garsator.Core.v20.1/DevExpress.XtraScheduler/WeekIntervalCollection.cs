@@ -4,5 +4,6 @@ using System;
 namespace DevExpress.XtraScheduler {
 	public class WeekIntervalCollection : TimeIntervalCollection {
 		public DayOfWeek FirstDayOfWeek { get; set; }
+		public DateTime RoundToStart(TimeInterval interval) { return default; }
 	}
 }

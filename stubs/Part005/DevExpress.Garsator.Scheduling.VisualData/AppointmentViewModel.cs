@@ -7,7 +7,7 @@ namespace DevExpress.Garsator.Scheduling.VisualData {
 		public AppointmentLabelItem Label { get; }
 		public AppointmentStatusItem Status { get; }
 		public ResourceItem Resource { get; }
-		public bool IsEditing { get; }
+		public bool IsEditing { get; set; }
 		public double StatusSize { get; }
 		public double StatusOffset { get; }
 		public DragDropEffects DragDropEffects { get; }

@@ -1,4 +1,6 @@
 // Stand-in for the scheduler's deferred action queue (absent framework).
+using DevExpress.Garsator.Scheduling.Internal;
+
 namespace DevExpress.Garsator.Scheduling {
 	public class ActionQueue {
 		public ActionQueue(SchedulerControl scheduler) { }

@@ -1,7 +1,7 @@
 // Stand-in for the scheduler's deferred change actions (absent framework).
 using System;
 
-namespace DevExpress.Garsator.Scheduling {
+namespace DevExpress.Garsator.Scheduling.Internal {
 	[Flags]
 	public enum SchedulerChangeActions {
 		ActiveViewChanged = 1,
