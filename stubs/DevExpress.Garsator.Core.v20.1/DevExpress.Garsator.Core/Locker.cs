@@ -3,7 +3,7 @@ using System;
 namespace DevExpress.Garsator.Core {
     public class Locker {
         public bool IsLocked { get; private set; }
-        public void Lock() { }
+        public IDisposable Lock() { return default; }
         public void Unlock() { }
         public void Reset() { }
         public void DoLockedAction(Action action) { }

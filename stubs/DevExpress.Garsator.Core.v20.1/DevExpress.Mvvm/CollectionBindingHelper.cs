@@ -1,5 +1,6 @@
-// Stand-in for the MVVM helpers' collection binding helper (absent framework).
+// Stand-in for the control suite's collection binding helper (absent framework).
 using System;
+using System.Collections;
 using System.Collections.Generic;
 
 namespace DevExpress.Mvvm {

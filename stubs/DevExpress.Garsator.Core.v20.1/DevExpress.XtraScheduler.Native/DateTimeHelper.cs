@@ -6,6 +6,6 @@ namespace DevExpress.XtraScheduler.Native {
         public static DateTime Min(DateTime value1, DateTime value2) { return default; }
         public static DateTime Floor(DateTime value, TimeSpan interval) { return default; }
         public static DateTime Floor(DateTime value, TimeSpan interval, DateTime start) { return default; }
-        public static DateTime Ceil(DateTime value, TimeSpan interval, DateTime start) { return default; }
+        public static DateTime Ceil(DateTime value, TimeSpan interval, TimeSpan offset) { return default; }
     }
 }

@@ -4,10 +4,10 @@ using System.Collections.ObjectModel;
 
 namespace DevExpress.XtraScheduler {
 	public class TimeIntervalCollection : Collection<TimeInterval> {
+		public TimeInterval Interval { get; }
 		public DateTime Start { get; }
 		public DateTime End { get; }
 		public TimeSpan Duration { get; }
-		public TimeInterval Interval { get; }
 		public void TransformTo(TimeIntervalCollection target) { }
 	}
 }

@@ -4,9 +4,9 @@ using System.Collections.Generic;
 using DevExpress.Mvvm;
 
 namespace DevExpress.Garsator.Scheduling.Internal {
-	public static class LimitIntervalHelper {
+	static class LimitIntervalHelper {
 		public static DateTime CoerceStart(ViewBase view, DateTime start) { return default; }
-		public static DateTimeRange CoerceSelectedInterval(SchedulerViewBase view, DateTimeRange selectedInterval) { return default; }
+		public static DateTimeRange CoerceSelectedInterval(ViewBase view, DateTimeRange interval) { return default; }
 		public static void CoerceTimelineStart(SchedulerViewBase view, DateTime start, out DateTimeRange range) { range = default; }
 		public static DateTimeRange CreateDayViewBasedTodayRange(DateTimeRange selectedInterval, TimeSpan duration, DateTime start) { return default; }
 		public static DateTimeRange CreateShiftedSelectedInterval(SchedulerViewBase view, DateTime start) { return default; }

@@ -1,6 +1,0 @@
-// Stand-in for the scheduler's string localizer (absent framework).
-namespace DevExpress.Garsator.Scheduling {
-	public class SchedulerLocalizer {
-		public static string GetString(SchedulerStringId id) { return default; }
-	}
-}
