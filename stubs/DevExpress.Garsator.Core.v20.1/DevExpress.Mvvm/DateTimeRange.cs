@@ -22,8 +22,8 @@ namespace DevExpress.Mvvm {
         public bool Contains(DateTime date, bool includeEnd) { return default; }
         public bool IntersectsWith(DateTimeRange range, bool includeBounds) { return default; }
         public DateTimeRange Intersect(DateTimeRange range, bool includeBounds) { return default; }
-        public static bool operator ==(DateTimeRange left, DateTimeRange right) { return default; }
-        public static bool operator !=(DateTimeRange left, DateTimeRange right) { return default; }
+        public static bool operator ==(DateTimeRange range1, DateTimeRange range2) { return default; }
+        public static bool operator !=(DateTimeRange range1, DateTimeRange range2) { return default; }
         public override bool Equals(object obj) { return default; }
         public override int GetHashCode() { return default; }
     }

@@ -11,7 +11,7 @@ namespace DevExpress.XtraScheduler {
         public TimeSpan Duration { get; }
         public static readonly TimeInterval Empty;
         public TimeInterval Clone() { return default; }
-        public TimeInterval Clone(bool allowValidateDuration) { return default; }
+        public TimeInterval Clone(bool value) { return default; }
         public TimeSpan InnerDuration { get; }
         public bool IntersectsWithExcludingBoundsEx(TimeInterval interval) { return default; }
     }
