@@ -5,5 +5,6 @@ namespace DevExpress.Garsator.Scheduling.VisualData {
 	public class DayGroupViewModel {
 		public IEnumerable DateHeaders { get; }
 		public IEnumerable ResourceHeaders { get; }
+		public ViewDecorationInfo DecorationInfo { get; }
 	}
 }

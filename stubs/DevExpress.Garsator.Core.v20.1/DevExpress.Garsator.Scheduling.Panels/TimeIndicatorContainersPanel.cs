@@ -1,0 +1,7 @@
+// Stand-in for the scheduler's time indicator containers panel, which the part's sources lack (absent framework).
+using System.Windows.Controls;
+
+namespace DevExpress.Garsator.Scheduling.Panels {
+	public class TimeIndicatorContainersPanel : Panel {
+	}
+}
