@@ -193,7 +193,7 @@ namespace DevExpress.Garsator.Scheduling.Internal {
 			// are ignored here.
 			if (e.Property == Scheduling.SchedulerViewBase.GroupSeparatorSizeProperty ||
 				e.Property == Scheduling.SchedulerViewBase.ResourcesPerPageProperty ||
-				e.Property == Scheduling.OneMonthView.MonthCountProperty)
+				e.Property == Scheduling.Internal.OneMonthView.MonthCountProperty)
 				UpdateCellHeight();
 		}
 		/// <summary>

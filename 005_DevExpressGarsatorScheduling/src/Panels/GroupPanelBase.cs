@@ -15,8 +15,8 @@ namespace DevExpress.Garsator.Scheduling.Panels
     /// </summary>
     public abstract class GroupPanelBase : ControlIScrollPanel {
         public static readonly DependencyProperty ViewProperty;
-        public ViewBase View {
-            get => (ViewBase)GetValue(ViewProperty);
+        public Scheduling.ViewBase View {
+            get => (Scheduling.ViewBase)GetValue(ViewProperty);
             set => SetValue(ViewProperty, value);
         }
         public static readonly DependencyProperty ItemVerticalBorderThicknessProperty;

@@ -151,7 +151,7 @@ namespace DevExpress.Garsator.Scheduling.Panels
 			// Each change callback copies the new value to every existing child;
 			// InitChildProperties covers children created afterwards, so a new setting needs both
 			// places or children will diverge.
-			DependencyPropertyRegistrator<MonthGroupsPanel>.New().Register((Expression<Func<MonthGroupsPanel, double>> x) => x.MonthGroupCellContainersPerPage, out MonthGroupCellContainersPerPageProperty, DefaultValues.MonthGroupPanel.CellContainersPerPage, delegate(MonthGroupsPanel x, double oldValue, double newValue)
+			DependencyPropertyRegistrator<MonthGroupsPanel>.New().Register((MonthGroupsPanel x) => x.MonthGroupCellContainersPerPage, out MonthGroupCellContainersPerPageProperty, DefaultValues.MonthGroupPanel.CellContainersPerPage, delegate(MonthGroupsPanel x, double oldValue, double newValue)
 			{
 				x.UpdateChildProperties(delegate(MonthGroupPanel child)
 				{
@@ -160,43 +160,43 @@ namespace DevExpress.Garsator.Scheduling.Panels
 				// The viewport depends on the per-page container count, so it is recomputed here;
 				// the other settings leave it untouched.
 				x.UpdateAppointmentsViewport();
-			}, null).Register((Expression<Func<MonthGroupsPanel, double>> x) => x.MonthGroupCellsCount, out MonthGroupCellsCountProperty, DefaultValues.MonthGroupPanel.CellsCount, delegate(MonthGroupsPanel x, double oldValue, double newValue)
+			}, null).Register((MonthGroupsPanel x) => x.MonthGroupCellsCount, out MonthGroupCellsCountProperty, DefaultValues.MonthGroupPanel.CellsCount, delegate(MonthGroupsPanel x, double oldValue, double newValue)
 			{
 				x.UpdateChildProperties(delegate(MonthGroupPanel child)
 				{
 					child.CellsCount = newValue;
 				});
-			}, null).RegisterReadOnly((Expression<Func<MonthGroupsPanel, double>> x) => x.AppointmentsViewport, out MonthGroupsPanel.AppointmentsViewportPropertyKey, out MonthGroupsPanel.AppointmentsViewportProperty, 0.0, null).Register((Expression<Func<MonthGroupsPanel, Style>> x) => x.MonthGroupAppointmentsContainerStyle, out MonthGroupAppointmentsContainerStyleProperty, null, delegate(MonthGroupsPanel x, Style oldValue, Style newValue)
+			}, null).RegisterReadOnly((MonthGroupsPanel x) => x.AppointmentsViewport, out MonthGroupsPanel.AppointmentsViewportPropertyKey, out MonthGroupsPanel.AppointmentsViewportProperty, 0.0, null).Register((MonthGroupsPanel x) => x.MonthGroupAppointmentsContainerStyle, out MonthGroupAppointmentsContainerStyleProperty, null, delegate(MonthGroupsPanel x, Style oldValue, Style newValue)
 			{
 				x.UpdateChildProperties(delegate(MonthGroupPanel child)
 				{
 					child.AppointmentsContainerStyle = newValue;
 				});
-			}, null).Register((Expression<Func<MonthGroupsPanel, Style>> x) => x.MonthGroupDragAppointmentsContainerStyle, out MonthGroupDragAppointmentsContainerStyleProperty, null, delegate(MonthGroupsPanel x, Style oldValue, Style newValue)
+			}, null).Register((MonthGroupsPanel x) => x.MonthGroupDragAppointmentsContainerStyle, out MonthGroupDragAppointmentsContainerStyleProperty, null, delegate(MonthGroupsPanel x, Style oldValue, Style newValue)
 			{
 				x.UpdateChildProperties(delegate(MonthGroupPanel child)
 				{
 					child.DragAppointmentsContainerStyle = newValue;
 				});
-			}, null).Register((Expression<Func<MonthGroupsPanel, bool>> x) => x.MonthGroupAppointmentsDeferredRendering, out MonthGroupAppointmentsDeferredRenderingProperty, DefaultValues.MonthGroupPanel.AppointmentsDeferredRendering, delegate(MonthGroupsPanel x, bool oldValue, bool newValue)
+			}, null).Register((MonthGroupsPanel x) => x.MonthGroupAppointmentsDeferredRendering, out MonthGroupAppointmentsDeferredRenderingProperty, DefaultValues.MonthGroupPanel.AppointmentsDeferredRendering, delegate(MonthGroupsPanel x, bool oldValue, bool newValue)
 			{
 				x.UpdateChildProperties(delegate(MonthGroupPanel child)
 				{
 					child.AppointmentsDeferredRendering = newValue;
 				});
-			}, null).Register((Expression<Func<MonthGroupsPanel, int>> x) => x.MonthGroupAppointmentsDeferredRenderingRange, out MonthGroupAppointmentsDeferredRenderingRangeProperty, DefaultValues.MonthGroupPanel.AppointmentsDeferredRenderingRange, delegate(MonthGroupsPanel x, int oldValue, int newValue)
+			}, null).Register((MonthGroupsPanel x) => x.MonthGroupAppointmentsDeferredRenderingRange, out MonthGroupAppointmentsDeferredRenderingRangeProperty, DefaultValues.MonthGroupPanel.AppointmentsDeferredRenderingRange, delegate(MonthGroupsPanel x, int oldValue, int newValue)
 			{
 				x.UpdateChildProperties(delegate(MonthGroupPanel child)
 				{
 					child.AppointmentsDeferredRenderingRange = newValue;
 				});
-			}, null).Register((Expression<Func<MonthGroupsPanel, bool>> x) => x.MonthGroupIsAppointmentsOpacityAnimationEnabled, out MonthGroupIsAppointmentsOpacityAnimationEnabledProperty, DefaultValues.MonthGroupPanel.IsAppointmentsOpacityAnimationEnabled, delegate(MonthGroupsPanel x, bool oldValue, bool newValue)
+			}, null).Register((MonthGroupsPanel x) => x.MonthGroupIsAppointmentsOpacityAnimationEnabled, out MonthGroupIsAppointmentsOpacityAnimationEnabledProperty, DefaultValues.MonthGroupPanel.IsAppointmentsOpacityAnimationEnabled, delegate(MonthGroupsPanel x, bool oldValue, bool newValue)
 			{
 				x.UpdateChildProperties(delegate(MonthGroupPanel child)
 				{
 					child.IsAppointmentsOpacityAnimationEnabled = newValue;
 				});
-			}, null).Register((Expression<Func<MonthGroupsPanel, DoubleAnimation>> x) => x.MonthGroupAppointmentsOpacityAnimation, out MonthGroupAppointmentsOpacityAnimationProperty, null, delegate(MonthGroupsPanel x, DoubleAnimation oldValue, DoubleAnimation newValue)
+			}, null).Register((MonthGroupsPanel x) => x.MonthGroupAppointmentsOpacityAnimation, out MonthGroupAppointmentsOpacityAnimationProperty, null, delegate(MonthGroupsPanel x, DoubleAnimation oldValue, DoubleAnimation newValue)
 			{
 				x.UpdateChildProperties(delegate(MonthGroupPanel child)
 				{

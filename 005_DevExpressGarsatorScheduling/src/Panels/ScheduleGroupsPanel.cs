@@ -124,37 +124,37 @@ namespace DevExpress.Garsator.Scheduling.Panels
 			// Every registered property is forwarded to all current children on change;
 			// InitChildProperties must set the same list for new children, or they will start with
 			// default values.
-			DependencyPropertyRegistrator<ScheduleGroupsPanel>.New().OverrideDefaultStyleKey().Register((Expression<Func<ScheduleGroupsPanel, ViewBase>> x) => x.View, out ScheduleGroupsPanel.ViewProperty, null, delegate(ScheduleGroupsPanel x, ViewBase oldValue, ViewBase newValue)
+			DependencyPropertyRegistrator<ScheduleGroupsPanel>.New().OverrideDefaultStyleKey().Register((ScheduleGroupsPanel x) => x.View, out ScheduleGroupsPanel.ViewProperty, null, delegate(ScheduleGroupsPanel x, ViewBase oldValue, ViewBase newValue)
 			{
 				x.UpdateChildProperties(delegate(ScheduleGroupContainer child)
 				{
 					child.View = newValue;
 				});
-			}, null).Register((Expression<Func<ScheduleGroupsPanel, TimelineViewVisualDataBase>> x) => x.VisualData, out VisualDataProperty, null, delegate(ScheduleGroupsPanel x, TimelineViewVisualDataBase oldValue, TimelineViewVisualDataBase newValue)
+			}, null).Register((ScheduleGroupsPanel x) => x.VisualData, out VisualDataProperty, null, delegate(ScheduleGroupsPanel x, TimelineViewVisualDataBase oldValue, TimelineViewVisualDataBase newValue)
 			{
 				x.UpdateChildProperties(delegate(ScheduleGroupContainer child)
 				{
 					child.VisualData = newValue;
 				});
-			}, null).Register((Expression<Func<ScheduleGroupsPanel, Style>> x) => x.ItemContainerAppointmentsContainerStyle, out ScheduleGroupsPanel.ItemContainerAppointmentsContainerStyleProperty, null, delegate(ScheduleGroupsPanel x, Style oldValue, Style newValue)
+			}, null).Register((ScheduleGroupsPanel x) => x.ItemContainerAppointmentsContainerStyle, out ScheduleGroupsPanel.ItemContainerAppointmentsContainerStyleProperty, null, delegate(ScheduleGroupsPanel x, Style oldValue, Style newValue)
 			{
 				x.UpdateChildProperties(delegate(ScheduleGroupContainer child)
 				{
 					child.AppointmentsContainerStyle = newValue;
 				});
-			}, null).Register((Expression<Func<ScheduleGroupsPanel, Style>> x) => x.ItemContainerDragAppointmentsContainerStyle, out ScheduleGroupsPanel.ItemContainerDragAppointmentsContainerStyleProperty, null, delegate(ScheduleGroupsPanel x, Style oldValue, Style newValue)
+			}, null).Register((ScheduleGroupsPanel x) => x.ItemContainerDragAppointmentsContainerStyle, out ScheduleGroupsPanel.ItemContainerDragAppointmentsContainerStyleProperty, null, delegate(ScheduleGroupsPanel x, Style oldValue, Style newValue)
 			{
 				x.UpdateChildProperties(delegate(ScheduleGroupContainer child)
 				{
 					child.DragAppointmentsContainerStyle = newValue;
 				});
-			}, null).Register((Expression<Func<ScheduleGroupsPanel, double>> x) => x.ItemContainerVerticalBorderThickness, out ScheduleGroupsPanel.ItemContainerVerticalBorderThicknessProperty, 1.0, delegate(ScheduleGroupsPanel d, double oldValue, double newValue)
+			}, null).Register((ScheduleGroupsPanel x) => x.ItemContainerVerticalBorderThickness, out ScheduleGroupsPanel.ItemContainerVerticalBorderThicknessProperty, 1.0, delegate(ScheduleGroupsPanel d, double oldValue, double newValue)
 			{
 				d.UpdateChildProperties(delegate(ScheduleGroupContainer x)
 				{
 					x.ItemVerticalBorderThickness = newValue;
 				});
-			}, null).Register((Expression<Func<ScheduleGroupsPanel, double>> x) => x.ItemContainerHorizontalBorderThickness, out ScheduleGroupsPanel.ItemContainerHorizontalBorderThicknessProperty, 1.0, delegate(ScheduleGroupsPanel d, double oldValue, double newValue)
+			}, null).Register((ScheduleGroupsPanel x) => x.ItemContainerHorizontalBorderThickness, out ScheduleGroupsPanel.ItemContainerHorizontalBorderThicknessProperty, 1.0, delegate(ScheduleGroupsPanel d, double oldValue, double newValue)
 			{
 				d.UpdateChildProperties(delegate(ScheduleGroupContainer x)
 				{

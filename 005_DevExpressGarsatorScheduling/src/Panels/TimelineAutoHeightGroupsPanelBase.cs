@@ -102,37 +102,37 @@ namespace DevExpress.Garsator.Scheduling.Panels
 		{
 			// Change callbacks push values to existing children only; children made later receive
 			// them in InitChildProperties, so the two lists must stay in step.
-			DependencyPropertyRegistrator<TimelineAutoHeightGroupsPanelBase>.New().OverrideDefaultStyleKey().Register((Expression<Func<TimelineAutoHeightGroupsPanelBase, ViewBase>> x) => x.View, out TimelineAutoHeightGroupsPanelBase.ViewProperty, null, delegate(TimelineAutoHeightGroupsPanelBase x, ViewBase oldValue, ViewBase newValue)
+			DependencyPropertyRegistrator<TimelineAutoHeightGroupsPanelBase>.New().OverrideDefaultStyleKey().Register((TimelineAutoHeightGroupsPanelBase x) => x.View, out TimelineAutoHeightGroupsPanelBase.ViewProperty, null, delegate(TimelineAutoHeightGroupsPanelBase x, ViewBase oldValue, ViewBase newValue)
 			{
 				x.UpdateChildProperties(delegate(TimelineAutoHeightGroupPanelBase child)
 				{
 					child.View = newValue;
 				});
-			}, null).Register((Expression<Func<TimelineAutoHeightGroupsPanelBase, TimelineViewVisualDataBase>> x) => x.VisualData, out TimelineAutoHeightGroupsPanelBase.VisualDataProperty, null, delegate(TimelineAutoHeightGroupsPanelBase x, TimelineViewVisualDataBase oldValue, TimelineViewVisualDataBase newValue)
+			}, null).Register((TimelineAutoHeightGroupsPanelBase x) => x.VisualData, out TimelineAutoHeightGroupsPanelBase.VisualDataProperty, null, delegate(TimelineAutoHeightGroupsPanelBase x, TimelineViewVisualDataBase oldValue, TimelineViewVisualDataBase newValue)
 			{
 				x.UpdateChildProperties(delegate(TimelineAutoHeightGroupPanelBase child)
 				{
 					child.VisualData = newValue;
 				});
-			}, null).Register((Expression<Func<TimelineAutoHeightGroupsPanelBase, Style>> x) => x.ItemContainerAppointmentsContainerStyle, out TimelineAutoHeightGroupsPanelBase.ItemContainerAppointmentsContainerStyleProperty, null, delegate(TimelineAutoHeightGroupsPanelBase x, Style oldValue, Style newValue)
+			}, null).Register((TimelineAutoHeightGroupsPanelBase x) => x.ItemContainerAppointmentsContainerStyle, out TimelineAutoHeightGroupsPanelBase.ItemContainerAppointmentsContainerStyleProperty, null, delegate(TimelineAutoHeightGroupsPanelBase x, Style oldValue, Style newValue)
 			{
 				x.UpdateChildProperties(delegate(TimelineAutoHeightGroupPanelBase child)
 				{
 					child.AppointmentsContainerStyle = newValue;
 				});
-			}, null).Register((Expression<Func<TimelineAutoHeightGroupsPanelBase, Style>> x) => x.ItemContainerDragAppointmentsContainerStyle, out TimelineAutoHeightGroupsPanelBase.ItemContainerDragAppointmentsContainerStyleProperty, null, delegate(TimelineAutoHeightGroupsPanelBase x, Style oldValue, Style newValue)
+			}, null).Register((TimelineAutoHeightGroupsPanelBase x) => x.ItemContainerDragAppointmentsContainerStyle, out TimelineAutoHeightGroupsPanelBase.ItemContainerDragAppointmentsContainerStyleProperty, null, delegate(TimelineAutoHeightGroupsPanelBase x, Style oldValue, Style newValue)
 			{
 				x.UpdateChildProperties(delegate(TimelineAutoHeightGroupPanelBase child)
 				{
 					child.DragAppointmentsContainerStyle = newValue;
 				});
-			}, null).Register((Expression<Func<TimelineAutoHeightGroupsPanelBase, double>> x) => x.ItemContainerVerticalBorderThickness, out TimelineAutoHeightGroupsPanelBase.ItemContainerVerticalBorderThicknessProperty, 1.0, delegate(TimelineAutoHeightGroupsPanelBase d, double oldValue, double newValue)
+			}, null).Register((TimelineAutoHeightGroupsPanelBase x) => x.ItemContainerVerticalBorderThickness, out TimelineAutoHeightGroupsPanelBase.ItemContainerVerticalBorderThicknessProperty, 1.0, delegate(TimelineAutoHeightGroupsPanelBase d, double oldValue, double newValue)
 			{
 				d.UpdateChildProperties(delegate(TimelineAutoHeightGroupPanelBase x)
 				{
 					x.ItemVerticalBorderThickness = newValue;
 				});
-			}, null).Register((Expression<Func<TimelineAutoHeightGroupsPanelBase, double>> x) => x.ItemContainerHorizontalBorderThickness, out TimelineAutoHeightGroupsPanelBase.ItemContainerHorizontalBorderThicknessProperty, 1.0, delegate(TimelineAutoHeightGroupsPanelBase d, double oldValue, double newValue)
+			}, null).Register((TimelineAutoHeightGroupsPanelBase x) => x.ItemContainerHorizontalBorderThickness, out TimelineAutoHeightGroupsPanelBase.ItemContainerHorizontalBorderThicknessProperty, 1.0, delegate(TimelineAutoHeightGroupsPanelBase d, double oldValue, double newValue)
 			{
 				d.UpdateChildProperties(delegate(TimelineAutoHeightGroupPanelBase x)
 				{

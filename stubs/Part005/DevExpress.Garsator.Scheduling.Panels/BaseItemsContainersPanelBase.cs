@@ -8,6 +8,7 @@ using System.Windows;
 namespace DevExpress.Garsator.Scheduling.Panels {
 	public abstract class BaseItemsContainersPanelBase<TChild> : ItemsScrollPanel<TChild> where TChild : FrameworkElement {
 		protected BaseItemsContainersPanelBase(Func<object, IList> getItemsSource, Expression<Func<object, IList>> itemsSourcePropertyName) { }
+		protected ScrollPanelAggregatorManager aggregator;
 		public double ScrollOffset { get; set; }
 		protected override void OnItemsSourceCollectionChanged(object sender, NotifyCollectionChangedEventArgs e) { }
 		protected override void InvalidateMeasureInternal() { }

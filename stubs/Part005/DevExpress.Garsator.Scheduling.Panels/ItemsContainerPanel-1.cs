@@ -11,6 +11,7 @@ namespace DevExpress.Garsator.Scheduling.Panels {
 		public double GroupSeparatorSize { get; set; }
 		public DataTemplate GroupSeparatorTemplate { get; set; }
 		protected void RecreateChildren() { }
+		protected Rect CorrectRect(Rect rect) { return default; }
 		protected bool NeedSeparatorAfterChild(int index) { return default; }
 		protected internal virtual double GetDesiredItemMinSize(TChild child) { return default; }
 	}

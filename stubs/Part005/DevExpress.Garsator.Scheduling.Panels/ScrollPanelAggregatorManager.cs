@@ -8,6 +8,10 @@ namespace DevExpress.Garsator.Scheduling.Panels {
 		public void AddScrollPanel(IScrollPanel scrollPanel) { }
 		public void RemoveScrollPanel(IScrollPanel scrollPanel) { }
 		public void Refresh() { }
+		public ScrollInfo HScrollInfo { get; }
+		public ScrollInfo VScrollInfo { get; }
+		public event EventHandler RequireInvalidateScrollViewer;
+		public void SetParentScrollPanel(IScrollPanel parent) { }
 		ScrollInfo IScrollPanel.PrivateHScrollInfo { get { return default; } }
 		ScrollInfo IScrollPanel.PrivateVScrollInfo { get { return default; } }
 		ScrollInfo IScrollPanel.HScrollInfo { get { return default; } }
