@@ -17,5 +17,7 @@ namespace DevExpress.Mvvm {
 		public DateTime End { get; }
         public bool IsValid { get { return default; } }
         public DateTimeRange Union(DateTimeRange range) { return default; }
+        public bool IsEmpty { get { return default; } }
+        public DateTimeRange Intersect(DateTimeRange range, bool includeBounds) { return default; }
     }
 }

@@ -3,5 +3,6 @@ namespace DevExpress.Garsator.Scheduling {
 	public class ActionQueue {
 		public ActionQueue(SchedulerControl scheduler) { }
 		public void EnqueueChangeActions(SchedulerChangeActions actions) { }
+		public void Batch(System.Action action) { }
 	}
 }
