@@ -4,5 +4,6 @@ using System.Collections;
 namespace DevExpress.Garsator.Scheduling.VisualData {
 	public class TimelineCellContainerViewModelBase {
 		public IList Cells { get; }
+		public double CellWidth { get; }
 	}
 }

@@ -4,7 +4,32 @@ using System.Windows.Media;
 
 namespace DevExpress.Garsator.Scheduling.Common {
 	public interface IBrushProvider {
-		Brush GetLightCellDarkBorderBrush(ResourceItem resource, FrameworkElement element);
+		Brush GetDarkCellBackground(ResourceItem resource, FrameworkElement element);
+		Brush GetLightCellBackground(ResourceItem resource, FrameworkElement element);
 		Brush GetDarkCellDarkBorderBrush(ResourceItem resource, FrameworkElement element);
+		Brush GetLightCellDarkBorderBrush(ResourceItem resource, FrameworkElement element);
+		Brush GetDarkCellLightBorderBrush(ResourceItem resource, FrameworkElement element);
+		Brush GetLightCellLightBorderBrush(ResourceItem resource, FrameworkElement element);
+		Brush GetCellSelectionBrush(ResourceItem resource, FrameworkElement element);
+		Brush GetCellTodayHighlightBrush(ResourceItem resource, FrameworkElement element);
+		Brush GetCellForegroundBrush(ResourceItem resource, FrameworkElement element);
+		Brush GetHeaderForeground(ResourceItem resource, FrameworkElement element);
+		Brush GetHeaderTodayForeground(ResourceItem resource, FrameworkElement element);
+		Brush GetHeaderBackground(ResourceItem resource, FrameworkElement element);
+		Brush GetHeaderTodayBackground(ResourceItem resource, FrameworkElement element);
+		Brush GetHeaderBorderBrush(ResourceItem resource, FrameworkElement element);
+		Brush GetHeaderTodayBorderBrush(ResourceItem resource, FrameworkElement element);
+		Brush GetNavigationButtonNormalForeground(ResourceItem resource, FrameworkElement element);
+		Brush GetNavigationButtonNormalBackground(ResourceItem resource, FrameworkElement element);
+		Brush GetNavigationButtonNormalBorderBrush(ResourceItem resource, FrameworkElement element);
+		Brush GetNavigationButtonHoverForeground(ResourceItem resource, FrameworkElement element);
+		Brush GetNavigationButtonHoverBackground(ResourceItem resource, FrameworkElement element);
+		Brush GetNavigationButtonHoverBorderBrush(ResourceItem resource, FrameworkElement element);
+		Brush GetNavigationButtonPressedForeground(ResourceItem resource, FrameworkElement element);
+		Brush GetNavigationButtonPressedBackground(ResourceItem resource, FrameworkElement element);
+		Brush GetNavigationButtonPressedBorderBrush(ResourceItem resource, FrameworkElement element);
+		Brush GetNavigationButtonDisabledBackground(ResourceItem resource, FrameworkElement element);
+		Brush GetNavigationButtonDisabledBorderBrush(ResourceItem resource, FrameworkElement element);
+		Brush GetLabelBrush(AppointmentItem appointment, AppointmentLabelItem label, ResourceItem resource, FrameworkElement element);
 	}
 }
