@@ -10,5 +10,6 @@ namespace DevExpress.XtraScheduler {
         public DateTime End { get; set; }
         public TimeSpan Duration { get; }
         public TimeSpan InnerDuration { get; }
+        public bool IntersectsWithExcludingBoundsEx(TimeInterval interval) { return default; }
     }
 }
