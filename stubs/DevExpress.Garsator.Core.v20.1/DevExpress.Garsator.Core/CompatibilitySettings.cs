@@ -3,5 +3,6 @@ namespace DevExpress.Garsator.Core {
 	public static class CompatibilitySettings {
 		public static bool UseLegacyFilterPanel { get; }
         public static bool UseLegacyFilterEditor { get; set; }
+		public static bool ConvertOccurrenceToNormalWhenDragBetweenResources { get; set; }
 	}
 }

@@ -4,6 +4,7 @@ namespace DevExpress.XtraScheduler {
         Pattern,
         Occurrence,
         ChangedOccurrence,
-        DeletedOccurrence
+        DeletedOccurrence,
+        Normal
     }
 }

@@ -5,5 +5,6 @@ namespace DevExpress.Garsator.Scheduling {
 	public class AppointmentItemCollection : SchedulerBoundCollectionBase<AppointmentItem> {
 		public AppointmentItemCollection(SchedulerControl scheduler) : base(scheduler) { }
 		public PatternController<AppointmentItem> PatternController { get; }
+		public AppointmentItem CreateAppointment(object sourceObject) { return default; }
 	}
 }

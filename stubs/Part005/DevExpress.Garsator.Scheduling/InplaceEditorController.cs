@@ -2,6 +2,9 @@
 namespace DevExpress.Garsator.Scheduling {
 	public class InplaceEditorController {
 		public InplaceEditorController(SchedulerControl scheduler) { }
+		public AppointmentInplaceEditorViewModel InplaceEditorViewModel { get; }
 		public void ShowOnExistingAppointment(AppointmentItem appointment) { }
+		public void CommitIfOpened() { }
+		public void Close() { }
 	}
 }

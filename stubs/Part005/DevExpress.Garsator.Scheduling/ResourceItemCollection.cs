@@ -2,5 +2,6 @@
 namespace DevExpress.Garsator.Scheduling {
 	public class ResourceItemCollection : SchedulerBoundCollectionBase<ResourceItem> {
 		public ResourceItemCollection(SchedulerControl scheduler) : base(scheduler) { }
+		public ResourceItem GetById(object id) { return default; }
 	}
 }
