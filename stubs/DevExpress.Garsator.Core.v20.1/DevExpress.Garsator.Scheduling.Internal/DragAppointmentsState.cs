@@ -7,6 +7,7 @@ namespace DevExpress.Garsator.Scheduling.Internal {
 		HideDrag,
 		ContextMenu,
 		Drop,
-		Cancel
+		Cancel,
+		Complete
 	}
 }

@@ -4,6 +4,7 @@ using System;
 namespace DevExpress.Garsator.Scheduling.VisualData {
 	public class TimeRulerCellViewModel {
 		public DateTime Time { get; }
+		public TimeSpan TimeScale { get; }
 		public TimeRuler TimeRuler { get; }
 		public bool IsHourBoundary { get; }
 		public bool IsTimeDesignatorBoundary { get; }

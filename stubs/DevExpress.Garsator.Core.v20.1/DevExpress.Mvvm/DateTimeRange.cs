@@ -20,6 +20,7 @@ namespace DevExpress.Mvvm {
 		public TimeSpan Duration { get { return default; } }
 		public bool IsEmpty { get { return default; } }
 		public bool IntersectsWith(DateTimeRange range) { return default; }
+		public DateTimeRange Intersect(DateTimeRange range, bool includeBounds) { return default; }
 		public bool IntersectsWith(DateTimeRange range, bool includeBounds) { return default; }
 		public static bool operator ==(DateTimeRange range1, DateTimeRange range2) { return default; }
 		public static bool operator !=(DateTimeRange range1, DateTimeRange range2) { return default; }

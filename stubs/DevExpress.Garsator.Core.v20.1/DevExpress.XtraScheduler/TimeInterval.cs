@@ -9,5 +9,6 @@ namespace DevExpress.XtraScheduler {
         public DateTime Start { get; }
         public DateTime End { get; set; }
         public TimeSpan Duration { get; }
+        public bool IntersectsWithExcludingBoundsEx(TimeInterval interval) { return default; }
     }
 }

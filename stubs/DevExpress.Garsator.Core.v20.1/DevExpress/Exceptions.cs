@@ -5,5 +5,7 @@ namespace DevExpress {
         }
         public static void ThrowArgumentNullException(string argumentName) {
         }
+        public static void ThrowArgumentException(string argumentName, object argumentValue) {
+        }
     }
 }

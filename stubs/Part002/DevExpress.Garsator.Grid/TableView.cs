@@ -25,5 +25,7 @@ namespace DevExpress.Garsator.Grid
         public event System.EventHandler ShownEditor;
         public void CommitEditing() { }
         public void PostEditor() { }
+		public TableViewHitInfo CalcHitInfo(System.Windows.Point hitPoint) { return default; }
+		public System.Windows.FrameworkElement GetRowElementByRowHandle(int rowHandle) { return default; }
     }
 }

@@ -17,7 +17,7 @@ namespace DevExpress.Garsator.Scheduling.Input {
 		public ISchedulerHitInfo CurrentLayoutHitInfo { get; }
 		public AppointmentItem CurrentHitAppointment { get; }
 		public Point CurrentMousePosition { get; }
-		public DragEventArgs CurrentDragOverEventArgs { get; }
+		public DragEventArgs CurrentDragOverEventArgs { get; set; }
 		public ViewType? ActiveViewType { get; }
 		public SchedulerGroupType GroupType { get; }
 		public ResourceItemCollection ResourceItems { get; }
