@@ -6,6 +6,7 @@ using System.Windows.Input;
 using System.Windows.Threading;
 using DevExpress.Mvvm;
 using DevExpress.Garsator.Scheduling.Internal;
+using DevExpress.Garsator.Scheduling.VisualData;
 using DevExpress.XtraScheduler;
 
 namespace DevExpress.Garsator.Scheduling.Input {

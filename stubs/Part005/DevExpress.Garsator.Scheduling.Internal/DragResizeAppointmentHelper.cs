@@ -1,6 +1,7 @@
 // Stand-in for the scheduler's drag and resize helper (absent framework).
 using System.Windows;
 using DevExpress.Mvvm;
+using DevExpress.Garsator.Scheduling.VisualData;
 using DevExpress.XtraScheduler;
 
 namespace DevExpress.Garsator.Scheduling.Internal {

@@ -1,9 +1,25 @@
 // Stand-in for the scheduler's appointment view model, which the part's sources lack (absent framework).
+using System.Collections.Generic;
+using System.Windows;
 using DevExpress.Mvvm;
 
 namespace DevExpress.Garsator.Scheduling.VisualData {
 	public class AppointmentViewModel {
 		public AppointmentItem Appointment { get; }
+		public ResourceItem Resource { get; }
+		public IEnumerable<ResourceItem> Resources { get; }
+		public AppointmentLabelItem Label { get; }
+		public AppointmentStatusItem Status { get; }
+		public bool HasStartBorder { get; }
+		public bool HasEndBorder { get; }
+		public DateTimeRange VisibleInterval { get; }
+		public bool ShowReminderImage { get; }
+		public bool ShowRecurrenceImage { get; }
+		public bool ShowChangedRecurrenceImage { get; }
+		public double StatusSize { get; }
+		public double StatusOffset { get; }
+		public DragDropEffects DragDropEffects { get; }
+		public AppointmentInplaceEditorViewModel EditorViewModel { get; }
 		public DateTimeRange SelectableInterval { get; }
 		public bool IsSelected { get; set; }
 		public int FirstCellIndex { get; set; }
