@@ -4,5 +4,6 @@ namespace DevExpress.Garsator.Core {
 		public static bool UseLegacyFilterPanel { get; }
         public static bool UseLegacyFilterEditor { get; set; }
 		public static bool UseLegacySchedulerCellDecoration { get; }
-	}
+		public static bool ConvertOccurrenceToNormalWhenDragBetweenResources { get; set; }
+    }
 }

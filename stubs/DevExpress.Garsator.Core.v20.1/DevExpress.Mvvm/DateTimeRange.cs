@@ -26,5 +26,6 @@ namespace DevExpress.Mvvm {
         public static bool operator !=(DateTimeRange range1, DateTimeRange range2) { return default; }
         public override bool Equals(object obj) { return default; }
         public override int GetHashCode() { return default; }
+		public bool IntersectsWith(DateTimeRange range) { return default; }
     }
 }

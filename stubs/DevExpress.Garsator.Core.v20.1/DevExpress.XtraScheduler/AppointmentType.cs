@@ -5,6 +5,7 @@ namespace DevExpress.XtraScheduler {
         Pattern,
         Occurrence,
         ChangedOccurrence,
-        DeletedOccurrence
+        DeletedOccurrence,
+        Normal
     }
 }

@@ -2,6 +2,7 @@
 using System;
 using System.Collections.ObjectModel;
 
+using System.Collections.Generic;
 namespace DevExpress.XtraScheduler {
 	public class TimeIntervalCollection : Collection<TimeInterval> {
 		public TimeInterval Interval { get; }
@@ -9,5 +10,5 @@ namespace DevExpress.XtraScheduler {
 		public DateTime End { get; }
 		public TimeSpan Duration { get; }
 		public void TransformTo(TimeIntervalCollection target) { }
-	}
+    }
 }

@@ -15,5 +15,7 @@ namespace DevExpress.Garsator.Scheduling.Internal {
 		public static bool CheckValidDays(DateTimeRange limitInterval, IEnumerable<DateTime> days) { return default; }
 		public static IList<DateTime> CoerceDays(DateTimeRange limitInterval, DateTime start, IEnumerable<DateTime> days) { return default; }
 		public static IList<DateTime> CoerceDaysOnShift(DateTimeRange limitInterval, IEnumerable<DateTime> days, IList<DateTime> newDays) { return default; }
-	}
+		public static IList<DateTime> CoerceDaysOnShift(DateTimeRange limitInterval, IEnumerable<DateTime> days, IEnumerable<DateTime> newDays) { return default; }
+		public static DateTimeRange CreateShiftedSelectedInterval(ViewBase view, DateTime start) { return default; }
+    }
 }

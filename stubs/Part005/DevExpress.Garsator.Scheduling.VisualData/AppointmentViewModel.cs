@@ -2,6 +2,7 @@
 using System.Windows;
 using DevExpress.Mvvm;
 
+using System.Collections.Generic;
 namespace DevExpress.Garsator.Scheduling.VisualData {
 	public class AppointmentViewModel {
 		public AppointmentItem Appointment { get; }
@@ -20,5 +21,13 @@ namespace DevExpress.Garsator.Scheduling.VisualData {
 		public double StatusSize { get; }
 		public double StatusOffset { get; }
 		public DragDropEffects DragDropEffects { get; }
-	}
+		public IEnumerable<ResourceItem> Resources { get; }
+		public bool HasStartBorder { get; }
+		public bool HasEndBorder { get; }
+		public DateTimeRange VisibleInterval { get; }
+		public bool ShowReminderImage { get; }
+		public bool ShowRecurrenceImage { get; }
+		public bool ShowChangedRecurrenceImage { get; }
+		public AppointmentInplaceEditorViewModel EditorViewModel { get; }
+    }
 }

@@ -5,5 +5,6 @@ namespace DevExpress.Garsator.Scheduling {
 	public class ResourceItemCollection : SchedulerBoundCollectionBase<ResourceItem> {
 		public ResourceItemCollection(SchedulerControl scheduler) : base(scheduler) { }
 		public ObservableCollection<ResourceItem> VisibleResources { get; }
-	}
+		public ResourceItem GetById(object id) { return default; }
+    }
 }
