@@ -1,5 +1,5 @@
 // Stand-in for the control suite's checked combo box style settings (absent framework).
 namespace DevExpress.Garsator.Editors.Internal {
-	public class CheckedComboBoxStyleSettings {
+	public class CheckedComboBoxStyleSettings : DevExpress.Garsator.Editors.BaseEditStyleSettings {
 	}
 }

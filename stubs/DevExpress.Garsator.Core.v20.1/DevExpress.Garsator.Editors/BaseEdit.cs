@@ -7,6 +7,7 @@ namespace DevExpress.Garsator.Editors {
 		public object EditValue { get { return GetValue(EditValueProperty); } set { SetValue(EditValueProperty, value); } }
 		public static DependencyObject GetOwnerEdit(DependencyObject d) { return default; }
 		public bool IsReadOnly { get; }
+		protected virtual BaseEditStyleSettings CreateStyleSettings() { return default; }
     public static readonly System.Windows.DependencyProperty ShowBorderProperty = System.Windows.DependencyProperty.Register("ShowBorder", typeof(bool), typeof(BaseEdit));
     public bool ShowBorder {
         get { return (bool)GetValue(ShowBorderProperty); }

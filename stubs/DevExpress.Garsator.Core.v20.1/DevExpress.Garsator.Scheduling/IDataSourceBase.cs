@@ -1,0 +1,5 @@
+// Stand-in for the scheduler's data source contract (absent framework).
+namespace DevExpress.Garsator.Scheduling {
+	public interface IDataSourceBase {
+	}
+}

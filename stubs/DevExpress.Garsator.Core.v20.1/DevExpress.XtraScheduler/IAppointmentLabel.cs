@@ -1,0 +1,5 @@
+// Stand-in for the scheduler engine's appointment label contract (absent framework).
+namespace DevExpress.XtraScheduler {
+	public interface IAppointmentLabel {
+	}
+}
