@@ -5,6 +5,7 @@ using System.Linq.Expressions;
 namespace DevExpress.Mvvm {
     public class BindableBase : INotifyPropertyChanged {
         public event PropertyChangedEventHandler PropertyChanged;
+        public static string GetPropertyName<T>(Expression<Func<T>> expression) { return default; }
         protected T GetProperty<T>(Expression<Func<T>> expression) { return default; }
         protected bool SetProperty<T>(Expression<Func<T>> expression, T value) { return default; }
         protected void RaisePropertyChanged(string propertyName) { }

@@ -16,6 +16,9 @@ namespace DevExpress.Mvvm {
 		public DateTime Start { get; }
 		public DateTime End { get; }
         public bool IsValid { get { return default; } }
+        public TimeSpan Duration { get { return default; } }
+        public bool IsEmpty { get { return default; } }
+        public bool IntersectsWith(DateTimeRange range, bool includeBounds) { return default; }
         public DateTimeRange Union(DateTimeRange range) { return default; }
     }
 }
