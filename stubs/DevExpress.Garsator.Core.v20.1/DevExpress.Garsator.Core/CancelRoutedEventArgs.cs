@@ -12,5 +12,7 @@ using DevExpress.Diagram.Core.Native;
 namespace DevExpress.Garsator.Core {
     public class CancelRoutedEventArgs : RoutedEventArgs {
         public CancelRoutedEventArgs(RoutedEvent routedEvent, object source) { }
+        public CancelRoutedEventArgs(RoutedEvent routedEvent) { }
+        public bool Cancel { get; set; }
     }
 }

@@ -2,5 +2,6 @@
 namespace DevExpress.Garsator.Grid.TreeList {
     public class TreeListViewHitInfo {
         public int RowHandle { get; }
+        public TreeListViewHitTest HitTest { get; }
     }
 }

@@ -48,6 +48,7 @@ namespace DevExpress.Garsator.Grid {
 		public void ShowEditor(bool selectAll) { }
 		public void CloseEditor() { }
 		public DevExpress.Garsator.Grid.TreeList.TreeListViewHitInfo CalcHitInfo(Point point) { return default; }
+		public DevExpress.Garsator.Grid.TreeList.TreeListViewHitInfo CalcHitInfo(DependencyObject d) { return default; }
 		public TreeListNode GetNodeByRowHandle(int rowHandle) { return default; }
 		public event System.EventHandler<DevExpress.Garsator.Grid.TreeList.TreeListNodeEventArgs> NodeExpanded;
 		public event System.EventHandler<DevExpress.Garsator.Grid.TreeList.TreeListEditorEventArgs> HiddenEditor;
@@ -56,6 +57,11 @@ namespace DevExpress.Garsator.Grid {
 		public object RootValue { get; set; }
 		public event EventHandler<DevExpress.Garsator.Grid.TreeList.TreeListNodeChangedEventArgs> NodeChanged;
 		public event EventHandler<DragRecordOverEventArgs> DragRecordOver;
+		public event EventHandler<TreeListUnboundColumnDataEventArgs> CustomUnboundColumnData;
+		public TreeListViewCommands Commands { get; }
+		public Control SearchControl { get; }
+		public bool ActualShowSearchPanel { get; }
+		public ShowSearchPanelMode ShowSearchPanelMode { get; set; }
 		public event EventHandler<DevExpress.Garsator.Grid.TreeList.TreeListNodeEventArgs> NodeCheckStateChanged;
 		public TreeListNode GetNodeByContent(object content) { return default; }
 		protected internal virtual void ChildrenPropertyUpdate() { }

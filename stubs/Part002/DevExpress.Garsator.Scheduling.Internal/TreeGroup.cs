@@ -4,6 +4,8 @@ using DevExpress.Garsator.Grid;
 
 namespace DevExpress.Garsator.Scheduling.Internal {
 	public class TreeGroup : TreeListNode, ITreeGroup, ITreeNode {
+		public object Id { get; set; }
+		public string Caption { get; set; }
 		public static TreeGroup CreateBound(object group, string[] idPath, string[] parentIdPath, string[] checkBoxPath, string[] captionPath) { return default; }
 		public static TreeGroup CreateStandalone(object id) { return default; }
 	}

@@ -4,6 +4,7 @@ using DevExpress.Garsator.Grid;
 
 namespace DevExpress.Garsator.Scheduling.Internal {
 	public class TreeItem : TreeListNode, ITreeItem, ITreeNode {
+		public string Caption { get; set; }
 		public static TreeItem CreateBound(object item, string[] groupIdPath, string[] checkBoxPath, string[] captionPath) { return default; }
 	}
 }
