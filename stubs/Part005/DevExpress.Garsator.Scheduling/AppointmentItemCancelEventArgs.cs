@@ -4,5 +4,6 @@ using System.Windows;
 namespace DevExpress.Garsator.Scheduling {
 	public class AppointmentItemCancelEventArgs : RoutedEventArgs {
 		public AppointmentItemCancelEventArgs(object arg0) { }
+		public bool Cancel { get; set; }
 	}
 }

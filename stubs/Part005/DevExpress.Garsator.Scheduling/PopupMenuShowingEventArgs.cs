@@ -4,5 +4,6 @@ using System.Windows;
 namespace DevExpress.Garsator.Scheduling {
 	public class PopupMenuShowingEventArgs : RoutedEventArgs {
 		public PopupMenuShowingEventArgs(object arg0, object arg1) { }
+		public bool Cancel { get; set; }
 	}
 }
