@@ -2,6 +2,6 @@
 using System.Windows.Controls;
 namespace DevExpress.Garsator.Bars {
     public class BarManager : ContentControl {
-        public static void SetDXContextMenu(System.Windows.UIElement element, BarPopupBase value) { }
+        public static void SetDXContextMenu(System.Windows.UIElement element, IPopupControl value) { }
     }
 }

@@ -5,5 +5,7 @@ namespace DevExpress.Garsator.Core.Native {
         public PostponedAction(Func<bool> postpone) { }
         public void PerformPostpone(Action action) { }
         public void Perform() { }
+        public void PerformForce() { }
+        public void PerformForce(object value) { }
     }
 }

@@ -4,5 +4,13 @@ using System.Dynamic;
 namespace DevExpress.Garsator.Scheduling {
 	public class ExpandoDictionaryObject : DynamicObject {
 		public ExpandoDictionaryObject(object owner) { }
+		public PropertyTracker Tracker { get; }
+		public System.Collections.Generic.IEnumerable<string> Properties { get; }
+		public void Clear() { }
+		public class PropertyTracker {
+			public bool IsActive { get; }
+			public System.Collections.Generic.IEnumerable<string> Changes { get; }
+			public void Start() { }
+		}
 	}
 }

@@ -12,6 +12,7 @@ namespace DevExpress.Garsator {
     public class Mapping {
         public string FieldName { get; set; }
         public IValueConverter ActualConverter { get; set; }
+        public IValueConverter Converter { get; set; }
         public void Freeze() { }
     }
 }

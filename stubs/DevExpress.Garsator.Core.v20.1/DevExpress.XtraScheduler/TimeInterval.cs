@@ -9,5 +9,10 @@ namespace DevExpress.XtraScheduler {
         public DateTime Start { get; }
         public DateTime End { get; set; }
         public TimeSpan Duration { get; }
+        public DateTime InnerStart { get; set; }
+        public TimeSpan InnerDuration { get; }
+        public bool AllDay { get; set; }
+        public bool AllowValidateDuration { get; set; }
+        public TimeInterval Clone(bool value) { return default; }
     }
 }
