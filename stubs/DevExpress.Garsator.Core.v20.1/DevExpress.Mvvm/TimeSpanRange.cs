@@ -15,5 +15,11 @@ namespace DevExpress.Mvvm {
         public TimeSpan Duration() { return default; }
         public TimeSpan Min { get; }
         public TimeSpan Max { get; }
+        public static readonly TimeSpanRange Zero;
+        public bool IsZero { get { return default; } }
+        public TimeSpanRange Intersect(TimeSpanRange range) { return default; }
+        public TimeSpanRange Intersect(TimeSpanRange range, bool value) { return default; }
+        public static bool operator ==(TimeSpanRange range1, TimeSpanRange range2) { return default; }
+        public static bool operator !=(TimeSpanRange range1, TimeSpanRange range2) { return default; }
     }
 }

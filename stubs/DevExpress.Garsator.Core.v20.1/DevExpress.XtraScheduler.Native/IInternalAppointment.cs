@@ -2,5 +2,6 @@
 namespace DevExpress.XtraScheduler.Native {
     public interface IInternalAppointment {
         TimeInterval GetInterval();
+        object RecurrenceInfoId { get; }
     }
 }

@@ -5,6 +5,7 @@ namespace DevExpress.XtraScheduler {
         public AppointmentType Type { get; }
         public bool AllDay { get; }
         public bool IsBase { get; }
+        public bool IsException { get; }
         public Appointment RecurrencePattern { get; }
         public RecurrenceInfo RecurrenceInfo { get; }
         public DateTime Start { get; }

@@ -1,0 +1,13 @@
+// Stand-in for the scheduler's time scale base (absent framework).
+using System;
+using System.Windows;
+using DevExpress.Mvvm;
+
+namespace DevExpress.Garsator.Scheduling {
+	public abstract class TimeScaleBase : DependencyObject, ITimeScale {
+		public bool ShowHeaders { get; set; }
+		public bool IsEnabled { get; set; }
+		internal SchedulerControl Scheduler { get; set; }
+		public virtual DateTimeRange GetTimeRange(DateTime date, out bool workTime) { workTime = default; return default; }
+	}
+}

@@ -1,0 +1,5 @@
+// Stand-in for the scheduler's week time scale (absent framework).
+namespace DevExpress.Garsator.Scheduling {
+	public class TimeScaleWeek : TimeScaleBase {
+	}
+}
