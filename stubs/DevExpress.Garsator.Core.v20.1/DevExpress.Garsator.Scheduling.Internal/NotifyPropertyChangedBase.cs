@@ -8,5 +8,9 @@ namespace DevExpress.Garsator.Scheduling.Internal {
 		protected bool SetProperty<T>(ref T storage, T value, string propertyName) { return default; }
 		protected bool SetProperty<T>(ref T storage, T value, string propertyName, Action changedCallback) { return default; }
 		protected void RaisePropertyChanged(string propertyName) { }
+		protected void RaisePropertyChanged(string propertyName, object value) { }
+		protected bool SetProperty<T>(ref T storage, T value, System.Linq.Expressions.Expression<Func<T>> expression) { return default; }
+		protected bool SetProperty<T>(ref T storage, T value, System.Linq.Expressions.Expression<Func<T>> expression, Action changedCallback) { return default; }
+		protected bool SetProperty<T>(ref T storage, T value, System.Linq.Expressions.Expression<Func<T>> expression, Action changedCallback, Action<T> oldValueCallback) { return default; }
 	}
 }

@@ -1,7 +1,12 @@
 // Stand-in for the scheduler's recurrence settings (absent framework).
 using System;
 namespace DevExpress.XtraScheduler {
-    public class RecurrenceInfo {
+    public class RecurrenceInfo : IRecurrenceInfo {
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        public object Id { get; }
+        public TimeSpan Duration { get; set; }
+        public void Assign(IRecurrenceInfo recurrenceInfo) { }
+        public void Assign(IRecurrenceInfo recurrenceInfo, bool value) { }
         public RecurrenceRange Range { get; set; }
         public DateTime Start { get; set; }
         public DateTime End { get; set; }
