@@ -1,5 +1,5 @@
 // Stand-in for the scheduler's report template (absent framework).
-namespace DevExpress.Garsator.Scheduling.Reporting {
+namespace DevExpress.Garsator.Scheduling {
 	public class ReportTemplate {
 	}
 }

@@ -1,0 +1,6 @@
+// Stand-in for the scheduler's change action flags helper (absent framework).
+namespace DevExpress.Garsator.Scheduling.Internal {
+	public static class SchedulerChangeActionsHelper {
+		public static bool Contains(SchedulerChangeActions actions, SchedulerChangeActions value) { return default; }
+	}
+}
