@@ -3,6 +3,8 @@ using System.Windows;
 
 namespace DevExpress.Garsator.Scheduling {
 	public class SchedulerFreezableComponent : Freezable {
+		protected DevExpress.Garsator.Scheduling.Internal.ISchedulerComponentOwner Owner { get; }
+		protected bool IsAttached { get; }
 		protected virtual void OnAttached() { }
 		protected virtual void OnDetaching() { }
 		protected override Freezable CreateInstanceCore() { return default; }

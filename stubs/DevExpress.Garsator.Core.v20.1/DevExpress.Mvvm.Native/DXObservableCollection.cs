@@ -1,7 +1,14 @@
 // Stand-in for the control suite's observable collection (absent framework).
+using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 
 namespace DevExpress.Mvvm.Native {
 	public class DXObservableCollection<T> : ObservableCollection<T> {
+		public DXObservableCollection() { }
+		public DXObservableCollection(int capacity) { }
+		public event EventHandler BeforeClear;
+		public void AddRange(IEnumerable<T> items) { }
+		public void RemoveRange(int index, int count) { }
 	}
 }
