@@ -8,6 +8,7 @@ namespace DevExpress.Garsator.Scheduling {
 		public ICommand RollbackCommand { get; }
 		public ICommand CloseCommand { get; }
 		public bool IsActive { get; }
+		public string Subject { get; set; }
 		public event ValueChangedEventHandler<bool> IsActiveChanged;
 	}
 }
