@@ -17,6 +17,8 @@ namespace DevExpress.Mvvm {
 		public DateTime End { get; }
         public bool IsValid { get { return default; } }
         public TimeSpan Duration { get { return default; } }
+        public static bool operator ==(DateTimeRange range1, DateTimeRange range2) { return default; }
+        public static bool operator !=(DateTimeRange range1, DateTimeRange range2) { return default; }
         public bool IsEmpty { get { return default; } }
         public bool IntersectsWith(DateTimeRange range, bool includeBounds) { return default; }
         public DateTimeRange Union(DateTimeRange range) { return default; }

@@ -6,7 +6,7 @@ namespace DevExpress.XtraScheduler {
         }
         public TimeInterval(DateTime start, TimeSpan duration) {
         }
-        public DateTime Start { get; }
+        public DateTime Start { get; set; }
         public DateTime End { get; set; }
         public TimeSpan Duration { get; }
         public DateTime InnerStart { get; set; }
