@@ -8,5 +8,6 @@ namespace DevExpress.Garsator.Bars {
         public static readonly DependencyProperty DXContextMenuPlacementTargetProperty = DependencyProperty.RegisterAttached("DXContextMenuPlacementTarget", typeof(UIElement), typeof(BarManager));
         public static void SetDXContextMenuPlacement(DependencyObject element, PlacementMode value) { }
         public static void SetDXContextMenuPlacementTarget(DependencyObject element, UIElement value) { }
+        public static void SetDXContextMenu(System.Windows.UIElement element, IPopupControl value) { }
     }
 }

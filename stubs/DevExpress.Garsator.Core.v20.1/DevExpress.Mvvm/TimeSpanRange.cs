@@ -18,5 +18,10 @@ namespace DevExpress.Mvvm {
         public static readonly TimeSpanRange Zero;
         public static readonly TimeSpanRange Day;
         public bool IsValid { get { return default; } }
+        public bool IsZero { get { return default; } }
+        public TimeSpanRange Intersect(TimeSpanRange range) { return default; }
+        public TimeSpanRange Intersect(TimeSpanRange range, bool value) { return default; }
+        public static bool operator ==(TimeSpanRange range1, TimeSpanRange range2) { return default; }
+        public static bool operator !=(TimeSpanRange range1, TimeSpanRange range2) { return default; }
     }
 }

@@ -11,5 +11,9 @@ namespace DevExpress.XtraScheduler {
 		WeekOfMonth WeekOfMonth { get; }
 		int DayNumber { get; }
 		int Month { get; }
-	}
+		event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+		object Id { get; }
+		System.TimeSpan Duration { get; set; }
+		void Assign(IRecurrenceInfo recurrenceInfo);
+    }
 }

@@ -14,5 +14,8 @@ namespace DevExpress.XtraScheduler {
         public TimeInterval Clone(bool value) { return default; }
         public TimeSpan InnerDuration { get; }
         public bool IntersectsWithExcludingBoundsEx(TimeInterval interval) { return default; }
+        public DateTime InnerStart { get; set; }
+        public bool AllDay { get; set; }
+        public bool AllowValidateDuration { get; set; }
     }
 }

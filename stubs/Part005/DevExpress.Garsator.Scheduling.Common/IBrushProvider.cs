@@ -31,5 +31,23 @@ namespace DevExpress.Garsator.Scheduling.Common {
 		Brush GetNavigationButtonDisabledBackground(ResourceItem resource, FrameworkElement element);
 		Brush GetNavigationButtonDisabledBorderBrush(ResourceItem resource, FrameworkElement element);
 		Brush GetLabelBrush(AppointmentItem appointment, AppointmentLabelItem label, ResourceItem resource, FrameworkElement element);
-	}
+		Brush GetNavigationButtonNormalForeground(object resource, DependencyObject element);
+		Brush GetNavigationButtonNormalBackground(object resource, DependencyObject element);
+		Brush GetNavigationButtonNormalBorderBrush(object resource, DependencyObject element);
+		Brush GetNavigationButtonHoverForeground(object resource, DependencyObject element);
+		Brush GetNavigationButtonHoverBackground(object resource, DependencyObject element);
+		Brush GetNavigationButtonHoverBorderBrush(object resource, DependencyObject element);
+		Brush GetNavigationButtonPressedForeground(object resource, DependencyObject element);
+		Brush GetNavigationButtonPressedBackground(object resource, DependencyObject element);
+		Brush GetNavigationButtonPressedBorderBrush(object resource, DependencyObject element);
+		Brush GetNavigationButtonDisabledBackground(object resource, DependencyObject element);
+		Brush GetNavigationButtonDisabledBorderBrush(object resource, DependencyObject element);
+		Brush GetHeaderTodayForeground(object resource, DependencyObject element);
+		Brush GetHeaderForeground(object resource, DependencyObject element);
+		Brush GetHeaderTodayBackground(object resource, DependencyObject element);
+		Brush GetHeaderBackground(object resource, DependencyObject element);
+		Brush GetHeaderTodayBorderBrush(object resource, DependencyObject element);
+		Brush GetHeaderBorderBrush(object resource, DependencyObject element);
+		Brush GetCellForegroundBrush(object resource, DependencyObject element);
+    }
 }

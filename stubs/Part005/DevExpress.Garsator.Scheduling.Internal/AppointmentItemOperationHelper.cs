@@ -15,5 +15,6 @@ namespace DevExpress.Garsator.Scheduling.Internal {
 		public static List<IList<AppointmentItem>> CalcConflicts(SchedulerControl scheduler, IEnumerable<AppointmentItem> appointments, IEnumerable<AppointmentItem> editedAppointments, bool value) { return default; }
 		public static IEnumerable<IList<AppointmentItem>> GetActualConflicts(IList<AppointmentItem> appointments, IList<AppointmentItem> canceledAppointments, IList<IList<AppointmentItem>> conflictedAppointments) { return default; }
 		public static void FilterActualAppointments(IList<AppointmentItem> source, IList<AppointmentItem> edit, IList<AppointmentItem> canceledAppointments) { }
-	}
+		public static bool CanResizeAppointment(AppointmentControl control, AppointmentItem appointment) { return default; }
+    }
 }

@@ -5,5 +5,7 @@ namespace DevExpress.Garsator.Scheduling.VisualData {
 	public class CellViewModel {
 		public DateTimeRange Interval { get; }
 		public ResourceItem Resource { get; }
-	}
+		public bool IsSelected { get; set; }
+		public AppointmentInplaceEditorViewModel EditorViewModel { get; set; }
+    }
 }

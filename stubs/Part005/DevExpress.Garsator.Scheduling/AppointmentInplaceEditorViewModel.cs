@@ -10,5 +10,6 @@ namespace DevExpress.Garsator.Scheduling {
 		public bool IsActive { get; }
 		public AppointmentItem Appointment { get; }
 		public event ValueChangedEventHandler<bool> IsActiveChanged;
-	}
+		public string Subject { get; set; }
+    }
 }

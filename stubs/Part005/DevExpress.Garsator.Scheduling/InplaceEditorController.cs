@@ -1,4 +1,5 @@
 // Stand-in for the scheduler's in-place editor controller (absent framework).
+using DevExpress.Garsator.Scheduling.VisualData;
 namespace DevExpress.Garsator.Scheduling {
 	public class InplaceEditorController {
 		public InplaceEditorController(SchedulerControl scheduler) { }
@@ -6,5 +7,7 @@ namespace DevExpress.Garsator.Scheduling {
 		public void ShowOnExistingAppointment(AppointmentItem appointment) { }
 		public void CommitIfOpened() { }
 		public void Close() { }
-	}
+		public void ShowOnCell(CellViewModel cell) { }
+		public void ShowOnNewAppointment() { }
+    }
 }

@@ -5,5 +5,8 @@ namespace DevExpress.Garsator.Scheduling {
 	public class TimeRegionItemCollection : SchedulerBoundCollectionBase<TimeRegionItem> {
 		public TimeRegionItemCollection(SchedulerControl scheduler) : base(scheduler) { }
 		public PatternController<TimeRegionItem> PatternController { get; }
-	}
+		public DateTimeSavingMode DateTimeSavingMode { get; }
+		public bool ResourceSharing { get; }
+		public void UpdateResourceSharingAndDateTimeSavingMode() { }
+    }
 }
