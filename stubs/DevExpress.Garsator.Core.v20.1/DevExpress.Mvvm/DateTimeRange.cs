@@ -1,13 +1,6 @@
 // Stand-in for the control suite's date-time range (absent framework).
 using System;
 
-using System.Collections;
-using System.Collections.Generic;
-using System.Collections.ObjectModel;
-using System.ComponentModel;
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Media;
 namespace DevExpress.Mvvm {
 	public struct DateTimeRange {
 		public static readonly DateTimeRange Empty;
@@ -22,13 +15,8 @@ namespace DevExpress.Mvvm {
         public bool IsEmpty { get { return default; } }
         public bool IntersectsWith(DateTimeRange range, bool includeBounds) { return default; }
         public DateTimeRange Union(DateTimeRange range) { return default; }
-        public bool IsEmpty { get { return default; } }
-        public TimeSpan Duration { get { return default; } }
         public bool Contains(DateTime date, bool includeEnd) { return default; }
-        public bool IntersectsWith(DateTimeRange range, bool includeBounds) { return default; }
         public DateTimeRange Intersect(DateTimeRange range, bool includeBounds) { return default; }
-        public static bool operator ==(DateTimeRange range1, DateTimeRange range2) { return default; }
-        public static bool operator !=(DateTimeRange range1, DateTimeRange range2) { return default; }
         public override bool Equals(object obj) { return default; }
         public override int GetHashCode() { return default; }
 		public bool IntersectsWith(DateTimeRange range) { return default; }

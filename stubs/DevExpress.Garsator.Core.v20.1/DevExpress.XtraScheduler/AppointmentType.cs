@@ -5,7 +5,6 @@ namespace DevExpress.XtraScheduler {
         Pattern,
         Occurrence,
         ChangedOccurrence,
-        DeletedOccurrence,
-        Normal
+        DeletedOccurrence
     }
 }

@@ -13,6 +13,10 @@ namespace DevExpress.XtraScheduler {
         public int OccurrenceCount { get; set; }
         public int Periodicity { get; set; }
         public RecurrenceType Type { get; set; }
+        public WeekDays WeekDays { get; set; }
+        public WeekOfMonth WeekOfMonth { get; set; }
+        public int DayNumber { get; set; }
+        public int Month { get; set; }
         public static DateTime CalcRecurrenceEndDate(Appointment pattern) { return default; }
     }
 }
