@@ -223,7 +223,7 @@ namespace DevExpress.Garsator.Scheduling {
         protected internal DragDropEffects DoDragDrop(IDataObject data, DragDropEffects allowedEffects) {
             ActionQueue.ForceRunAllQueuedActions();
             try {
-                return DragDrop.DoDragDrop(schedulerRoot, data, allowedEffects);
+                return System.Windows.DragDrop.DoDragDrop(schedulerRoot, data, allowedEffects);
             }
             catch {
                 return DragDropEffects.None;

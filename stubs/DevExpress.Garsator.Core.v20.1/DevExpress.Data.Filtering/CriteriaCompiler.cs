@@ -3,5 +3,6 @@ using System;
 namespace DevExpress.Data.Filtering {
     public static class CriteriaCompiler {
         public static Func<object, bool> ToUntypedPredicate(CriteriaOperator criteria, CriteriaCompilerDescriptor descriptor) { return default; }
+        public static Func<T, bool> ToPredicate<T>(this CriteriaOperator criteria, CriteriaCompilerDescriptor descriptor) { return default; }
     }
 }

@@ -5,5 +5,6 @@ namespace DevExpress.Garsator.Core {
         public static bool UseLegacyFilterEditor { get; set; }
 		public static bool UseLegacySchedulerCellDecoration { get; }
 		public static bool ConvertOccurrenceToNormalWhenDragBetweenResources { get; set; }
+		public static SchedulerAppearanceStyle SchedulerAppearanceStyle { get; set; }
     }
 }

@@ -11,5 +11,6 @@ namespace DevExpress.Garsator.Core {
         public void DoLockedActionIfNotLocked(Action action) { }
         public event EventHandler Unlocked;
         public TResult DoIfNotLocked<TResult>(Func<TResult> action, Func<TResult> lockedAction) { return default; }
+        public static implicit operator bool(Locker locker) { return default; }
     }
 }

@@ -6,5 +6,6 @@ namespace DevExpress.Mvvm {
     public class ViewModelBase : BindableBase {
         protected void RaiseCanExecuteChanged(Expression<Action> commandMethodExpression) { }
         protected T GetService<T>() where T : class { return default; }
+        public static bool IsInDesignMode { get; }
     }
 }

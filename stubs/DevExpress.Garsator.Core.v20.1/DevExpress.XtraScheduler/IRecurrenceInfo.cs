@@ -3,10 +3,10 @@ using System;
 
 namespace DevExpress.XtraScheduler {
 	public interface IRecurrenceInfo {
-		RecurrenceType Type { get; }
-		RecurrenceRange Range { get; }
-		DateTime Start { get; }
-		int Periodicity { get; }
+		RecurrenceType Type { get; set; }
+		RecurrenceRange Range { get; set; }
+		DateTime Start { get; set; }
+		int Periodicity { get; set; }
 		WeekDays WeekDays { get; }
 		WeekOfMonth WeekOfMonth { get; }
 		int DayNumber { get; }

@@ -8,5 +8,6 @@ namespace DevExpress.Garsator.Scheduling.Internal {
 		ITimeScale GetMainTimeScale();
 		DateTimeRange GetNextTimeRange(DateTime date);
 		DateTimeRange GetPrevTimeRange(DateTime date);
+		DateTime Start { get; }
 	}
 }

@@ -13,5 +13,6 @@ namespace DevExpress.Garsator.Scheduling.Internal {
 		public DateTimeRange GetPrevTimeRange(DateTime date) { return default; }
 		public bool GetIsTimeScaleVisible(ITimeScale timeScale) { return default; }
 		public void UpdateTimeSpanPerPixelIfNeeded(double width) { }
+		public DateTime Start { get; }
 	}
 }

@@ -1,5 +1,6 @@
 // Stand-in for the scheduler's view visual data (absent framework).
 using System.Collections.Generic;
+using DevExpress.Garsator.Scheduling.Internal;
 
 namespace DevExpress.Garsator.Scheduling.VisualData {
 	public class ViewVisualData : IViewVisualData {
@@ -11,5 +12,10 @@ namespace DevExpress.Garsator.Scheduling.VisualData {
 		public void ProcessCells() { }
 		public void ProcessCells(AppointmentItem appointment) { }
 		public void SetFirstVisibleResourceIndex() { }
+		public IEnumerable<ICellContainerViewModel> TryGetSelectedContainers() { return default; }
+		public void CreateCells(SchedulerChangeActions actions) { }
+		public void UpdateCellSelection(SchedulerChangeActions actions) { }
+		public void UpdateButtons(SchedulerChangeActions actions) { }
+		public void UpdateCurrentTime() { }
 	}
 }

@@ -13,5 +13,6 @@ namespace DevExpress.Garsator.Scheduling {
 		public void UpdateResourceSharingAndDateTimeSavingMode() { }
 		public AppointmentItem CopyAppointment(AppointmentItem item) { return default; }
 		public void RestorePropertiesOfException(AppointmentItem item, bool value) { }
+		public TreeController<AppointmentItem> TreeController { get; }
     }
 }

@@ -1,4 +1,5 @@
 // Stand-in for the scheduler's time region collection (absent framework).
+using System.Collections.Generic;
 using DevExpress.Garsator.Scheduling.Internal;
 
 namespace DevExpress.Garsator.Scheduling {
@@ -8,5 +9,7 @@ namespace DevExpress.Garsator.Scheduling {
 		public DateTimeSavingMode DateTimeSavingMode { get; }
 		public bool ResourceSharing { get; }
 		public void UpdateResourceSharingAndDateTimeSavingMode() { }
+		public TreeController<TimeRegionItem> TreeController { get; }
+		public void SortItems(List<TimeRegionItem> items) { }
     }
 }

@@ -1,0 +1,6 @@
+// Stand-in for the control suite's scheduler appearance style switch values (absent framework).
+namespace DevExpress.Garsator.Core {
+	public enum SchedulerAppearanceStyle {
+		Classic
+	}
+}
