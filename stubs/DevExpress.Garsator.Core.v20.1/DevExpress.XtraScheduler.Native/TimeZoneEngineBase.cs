@@ -3,5 +3,6 @@ using System;
 namespace DevExpress.XtraScheduler.Native {
 	public class TimeZoneEngineBase {
 		public static DateTime ConvertTime(DateTime dateTime, TimeZoneInfo sourceTimeZone, TimeZoneInfo destinationTimeZone) { return default; }
+		public static TimeZoneInfo FindSystemTimeZoneById(string id) { return default; }
 	}
 }
