@@ -8,5 +8,6 @@ namespace DevExpress.Garsator.Scheduling.Internal {
 		public abstract ITreeGroup CreateTreeGroup(object group, object id);
 		public abstract ITreeItem CreateTreeItem(object item);
 		protected void BindCore(object itemsSource, object groupsSource, object rootValue) { }
+		public object CreateTreeGroupSourceObject() { return default; }
 	}
 }

@@ -6,5 +6,7 @@ namespace DevExpress.Garsator.Scheduling.VisualData {
 		public IEnumerable DateHeaders { get; }
 		public IEnumerable ResourceHeaders { get; }
 		public ViewDecorationInfo DecorationInfo { get; }
+		public IEnumerable CellContainers { get; }
+		public IEnumerable AllDayCellContainers { get; }
 	}
 }

@@ -4,5 +4,6 @@ namespace DevExpress.Garsator.Scheduling {
 		public ContextMenuType[] AllowedContextMenuTypes { get; set; }
 		public void Lock() { }
 		public void Unlock() { }
+		public bool CheckLockMenu(ContextMenuType menuType) { return default; }
 	}
 }

@@ -11,6 +11,6 @@ using DevExpress.Diagram.Core;
 using DevExpress.Diagram.Core.Native;
 namespace DevExpress.Mvvm.UI.Interactivity {
     public static class Interaction {
-        public static IEnumerable GetBehaviors(DependencyObject obj) { return default; }
+        public static IList GetBehaviors(DependencyObject obj) { return default; }
     }
 }

@@ -44,6 +44,7 @@ namespace DevExpress.Mvvm.UI.Native {
         public DependencyPropertyRegistrator<T> FixPropertyValue<TProperty>(DependencyProperty property, TProperty value) { return default; }
         public DependencyPropertyRegistrator<T> Attributes(params object[] attributes) { return default; }
         public DependencyPropertyRegistrator<T> RegisterAttached<TOwner, TProperty>(Expression<Func<TOwner, TProperty>> getMethodName, out DependencyProperty propertyField, TProperty defaultValue, FrameworkPropertyMetadataOptions frameworkOptions) { propertyField = default; return default; }
+        public DependencyPropertyRegistrator<T> RegisterAttached<TOwner, TProperty>(Expression<Func<TOwner, TProperty>> getMethodName, out DependencyProperty propertyField, TProperty defaultValue, Action<TOwner> onChanged, FrameworkPropertyMetadataOptions frameworkOptions) { propertyField = default; return default; }
     }
     public static class DependencyPropertyRegistratorExtensions {
         public static DependencyPropertyRegistrator<T> Register<T, TProperty>(this DependencyPropertyRegistrator<T> registrator, Expression<Func<T, TProperty>> property, out DependencyProperty propertyField, TProperty defaultValue = default, Action<T, TProperty, TProperty> propertyChangedHandler = null) where T : DependencyObject { propertyField = default; return default; }

@@ -20,5 +20,6 @@ namespace DevExpress.Mvvm {
         public override bool Equals(object obj) { return default; }
         public override int GetHashCode() { return default; }
 		public bool IntersectsWith(DateTimeRange range) { return default; }
+		public string ToString(IFormatProvider provider) { return default; }
     }
 }

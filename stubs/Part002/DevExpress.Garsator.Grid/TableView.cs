@@ -27,5 +27,6 @@ namespace DevExpress.Garsator.Grid
         public void PostEditor() { }
 		public TableViewHitInfo CalcHitInfo(System.Windows.Point hitPoint) { return default; }
 		public System.Windows.FrameworkElement GetRowElementByRowHandle(int rowHandle) { return default; }
+		public DevExpress.Garsator.Editors.BaseEdit ActiveEditor { get; }
     }
 }

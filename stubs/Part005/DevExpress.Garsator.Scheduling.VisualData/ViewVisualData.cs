@@ -11,5 +11,6 @@ namespace DevExpress.Garsator.Scheduling.VisualData {
 		public void ProcessCells() { }
 		public void ProcessCells(AppointmentItem appointment) { }
 		public void SetFirstVisibleResourceIndex() { }
+		public IEnumerable<ICellContainerViewModel> TryGetSelectedContainers() { return default; }
 	}
 }
