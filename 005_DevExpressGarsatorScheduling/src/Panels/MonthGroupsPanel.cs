@@ -13,7 +13,7 @@ namespace DevExpress.Garsator.Scheduling.Panels
 	/// Lays out MonthGroupPanel children and pushes its MonthGroup-prefixed settings down to each
 	/// of them, both when a child is created and whenever a setting changes later.
 	/// </summary>
-	public class MonthGroupsPanel : GroupsPanelBase<MonthGroupPanel>
+	public partial class MonthGroupsPanel : GroupsPanelBase<MonthGroupPanel>
 	{
 		public static readonly DependencyProperty MonthGroupCellContainersPerPageProperty;
 

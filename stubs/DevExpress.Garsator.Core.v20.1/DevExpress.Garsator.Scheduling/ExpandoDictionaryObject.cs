@@ -2,7 +2,7 @@
 using System.Dynamic;
 
 namespace DevExpress.Garsator.Scheduling {
-	public class ExpandoDictionaryObject : DynamicObject {
+	public class ExpandoDictionaryObject : DynamicObject, System.Collections.Generic.IEnumerable<System.Collections.Generic.KeyValuePair<string, object>> {
 		public ExpandoDictionaryObject() { }
 		public ExpandoDictionaryObject(object owner) { }
 		public object this[string name] { get { return default; } set { } }
@@ -15,5 +15,7 @@ namespace DevExpress.Garsator.Scheduling {
 			public void Start() { }
 			public void Stop() { }
 		}
+		public System.Collections.Generic.IEnumerator<System.Collections.Generic.KeyValuePair<string, object>> GetEnumerator() { return default; }
+		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return default; }
 	}
 }

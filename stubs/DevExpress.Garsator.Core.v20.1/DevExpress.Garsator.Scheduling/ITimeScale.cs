@@ -6,5 +6,8 @@ namespace DevExpress.Garsator.Scheduling {
 		bool ShowHeaders { get; }
 		bool IsEnabled { get; }
 		DateTimeRange GetTimeRange(System.DateTime date, out bool workTime);
+		event System.EventHandler<DevExpress.Garsator.Core.ValueChangedEventArgs<bool>> IsEnabledChanged;
+		event System.EventHandler<DevExpress.Garsator.Core.ValueChangedEventArgs<bool>> ShowHeadersChanged;
+		System.Collections.Generic.IEnumerable<string> GetDisplayTexts(DateTimeRange range);
 	}
 }

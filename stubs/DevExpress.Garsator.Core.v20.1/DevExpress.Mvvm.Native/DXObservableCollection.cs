@@ -10,5 +10,6 @@ namespace DevExpress.Mvvm.Native {
 		public DXObservableCollection(int capacity) { }
 		public event EventHandler BeforeClear;
 		public void RemoveRange(int index, int count) { }
+		public DXObservableCollection(DisplayMode mode) { }
     }
 }

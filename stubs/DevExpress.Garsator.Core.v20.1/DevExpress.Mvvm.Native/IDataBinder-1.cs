@@ -9,5 +9,6 @@ namespace DevExpress.Mvvm.Native {
 		void SuppressTargetUpdates();
 		void RestoreTargetUpdates();
 		void UpdateSource();
+		void UpdateSource(string property);
 	}
 }

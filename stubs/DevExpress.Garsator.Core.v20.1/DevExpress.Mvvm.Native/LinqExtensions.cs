@@ -10,5 +10,6 @@ namespace DevExpress.Mvvm.Native {
         public static IEnumerable<T> Unfold<T>(this T start, Func<T, T> next, Func<T, bool> stop) { return default; }
         public static bool IsSingle<T>(this IEnumerable<T> source) { return default; }
         public static IEnumerable<T> Flatten<T>(this IEnumerable<T> source, Func<T, IEnumerable<T>> getItems) { return default; }
+        public static void ForEach<T>(this IEnumerable<T> source, Action<T> action, bool a) { }
     }
 }

@@ -6,5 +6,6 @@ namespace DevExpress.XtraScheduler.Native {
         public static TimeZoneInfo Local { get; }
         public DateTime ToOperationTime(DateTime dateTime, string timeZoneId) { return default; }
         public TimeInterval FromOperationTime(TimeInterval interval, string timeZoneId) { return default; }
+        public DateTime FromOperationTime(DateTime dateTime, string timeZoneId) { return default; }
     }
 }

@@ -1,6 +1,6 @@
-// Stand-in for the gantt view's time span helpers (absent framework).
+// Stand-in for the control suite's time span helpers (absent framework).
 using System;
-namespace DevExpress.Garsator.Gantt.Native {
+namespace DevExpress.Garsator {
     public static class TimeSpanExtensions {
         public static readonly TimeSpan OneDay;
         public static TimeSpan GreaterThanZero(this TimeSpan value) { return default; }

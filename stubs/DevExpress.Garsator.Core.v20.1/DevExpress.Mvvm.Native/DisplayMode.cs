@@ -1,0 +1,6 @@
+// Stand-in for the observable collection's change notification mode (absent framework).
+namespace DevExpress.Mvvm.Native {
+	public enum DisplayMode {
+		Immediate
+	}
+}
