@@ -3,7 +3,7 @@ using System;
 namespace DevExpress.Garsator.Core {
     public class Locker {
         public bool IsLocked { get; private set; }
-        public void Lock() { }
+        public IDisposable Lock() { return default; }
         public void Unlock() { }
         public void Reset() { }
         public void DoLockedAction(Action action) { }
@@ -11,5 +11,6 @@ namespace DevExpress.Garsator.Core {
         public void DoLockedActionIfNotLocked(Action action) { }
         public event EventHandler Unlocked;
         public TResult DoIfNotLocked<TResult>(Func<TResult> action, Func<TResult> lockedAction) { return default; }
+        public static implicit operator bool(Locker locker) { return default; }
     }
 }

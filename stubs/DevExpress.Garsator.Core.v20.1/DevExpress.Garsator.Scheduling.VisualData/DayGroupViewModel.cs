@@ -5,5 +5,8 @@ namespace DevExpress.Garsator.Scheduling.VisualData {
 	public class DayGroupViewModel {
 		public IEnumerable DateHeaders { get; }
 		public IEnumerable ResourceHeaders { get; }
+		public ViewDecorationInfo DecorationInfo { get; }
+		public IEnumerable CellContainers { get; }
+		public IEnumerable AllDayCellContainers { get; }
 	}
 }

@@ -15,5 +15,13 @@ namespace DevExpress.Mvvm {
         public TimeSpan Duration() { return default; }
         public TimeSpan Min { get; }
         public TimeSpan Max { get; }
+        public static readonly TimeSpanRange Zero;
+        public static readonly TimeSpanRange Day;
+        public bool IsValid { get { return default; } }
+        public bool IsZero { get { return default; } }
+        public TimeSpanRange Intersect(TimeSpanRange range) { return default; }
+        public TimeSpanRange Intersect(TimeSpanRange range, bool value) { return default; }
+        public static bool operator ==(TimeSpanRange range1, TimeSpanRange range2) { return default; }
+        public static bool operator !=(TimeSpanRange range1, TimeSpanRange range2) { return default; }
     }
 }

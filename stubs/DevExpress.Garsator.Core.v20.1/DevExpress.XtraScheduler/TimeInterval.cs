@@ -6,8 +6,16 @@ namespace DevExpress.XtraScheduler {
         }
         public TimeInterval(DateTime start, TimeSpan duration) {
         }
-        public DateTime Start { get; }
+        public DateTime Start { get; set; }
         public DateTime End { get; set; }
         public TimeSpan Duration { get; }
+        public static readonly TimeInterval Empty;
+        public TimeInterval Clone() { return default; }
+        public TimeInterval Clone(bool value) { return default; }
+        public TimeSpan InnerDuration { get; }
+        public bool IntersectsWithExcludingBoundsEx(TimeInterval interval) { return default; }
+        public DateTime InnerStart { get; set; }
+        public bool AllDay { get; set; }
+        public bool AllowValidateDuration { get; set; }
     }
 }

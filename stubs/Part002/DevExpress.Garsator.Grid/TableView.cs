@@ -25,5 +25,8 @@ namespace DevExpress.Garsator.Grid
         public event System.EventHandler<EditorEventArgs> ShownEditor;
         public void CommitEditing() { }
         public void PostEditor() { }
+		public TableViewHitInfo CalcHitInfo(System.Windows.Point hitPoint) { return default; }
+		public System.Windows.FrameworkElement GetRowElementByRowHandle(int rowHandle) { return default; }
+		public DevExpress.Garsator.Editors.BaseEdit ActiveEditor { get; }
     }
 }
