@@ -16,7 +16,7 @@ namespace DevExpress.Garsator.Scheduling.Panels {
 	/// Base for panels that draw a grid of decoration cells behind appointments, scrolling
 	/// vertically by whole rows.
 	/// </summary>
-	public abstract class DecorationScrollPanelBase : ItemsScrollPanel<FrameworkElement>, INotifyDependencyPropertyChanged {
+	public abstract partial class DecorationScrollPanelBase : ItemsScrollPanel<FrameworkElement>, INotifyDependencyPropertyChanged {
 		public static readonly DependencyProperty ColumnsProperty;
 		public static readonly DependencyProperty RowsProperty;
 		public static readonly DependencyProperty ItemMinSizeProperty;

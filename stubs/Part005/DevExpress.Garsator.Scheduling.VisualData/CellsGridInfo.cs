@@ -4,6 +4,7 @@ namespace DevExpress.Garsator.Scheduling.VisualData {
 		public int Rows { get; }
 		public int Columns { get; }
 		public double GetRowOffset(double row) { return default; }
+		public double GetColumnOffset(double column) { return default; }
 		public bool IsPositionValid(CellPositionInfo position) { return default; }
 	}
 }
