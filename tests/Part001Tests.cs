@@ -1,4 +1,7 @@
 using System.Collections.Generic;
+using DevExpress.DataAccess.ObjectBinding;
+using DevExpress.DataAccess.Wizard.Views;
+using DevExpress.Garsator.DataAccess.DataSourceWizard;
 using DevExpress.Garsator.DataAccess.DataSourceWizard.Native;
 using Xunit;
 
@@ -16,6 +19,15 @@ namespace Tests {
             applier.Destroy();
             applier.Apply();
             Assert.Equal(new[] { "a", "b" }, applied);
+        }
+
+        [Fact]
+        public void ObjectMemberPageNarrowsToHighlightedMembersOnlyWhenTheyAreAProperSubset() {
+            var highlighted = new ObjectMember { Highlighted = true };
+            var page = new ChooseObjectMemberPage();
+            ((IChooseObjectMemberPageView)page).Initialize(new[] { new ObjectMember(), highlighted, new ObjectMember() }, false, false);
+            Assert.True(page.CanShowOnlyHighlighted);
+            Assert.Equal(new[] { highlighted }, page.AvailableItems);
         }
     }
 }

@@ -1,3 +1,4 @@
+using DevExpress.Garsator.Scheduling;
 using DevExpress.Garsator.Scheduling.Panels;
 using Xunit;
 
@@ -9,6 +10,12 @@ namespace Tests {
             Assert.Equal(300d, info.MaxOffset);
             info.Viewport = 800;
             Assert.Equal(0d, info.MaxOffset);
+        }
+
+        [Fact]
+        public void ReminderWithoutAppointmentNeverAlerts() {
+            var reminder = new ReminderItem();
+            Assert.False(reminder.CanAlert(reminder.AlertTime.AddDays(1), 60000));
         }
     }
 }
