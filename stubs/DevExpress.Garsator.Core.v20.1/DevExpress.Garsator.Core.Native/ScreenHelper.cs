@@ -2,6 +2,6 @@
 namespace DevExpress.Garsator.Core.Native {
 	public static class ScreenHelper {
 		public static double DpiThicknessCorrection { get; }
-		public static double ScaleX { get; }
+		public static double ScaleX { get; } = 1;
 	}
 }

@@ -1,4 +1,4 @@
-// Stand-in for the control suite's data grid (absent framework), built on WPF's DataGrid (through DataControlBase); a click in a row selects it, and GetCellValue reads a row's field.
+// Stand-in for the control suite's data grid (absent framework), built on WPF's DataGrid (through DataControlBase); its selection follows the current item of its rows, so the first row is focused as soon as rows are set, a click in a row selects it, and GetCellValue reads a row's field.
 using System.Collections;
 using System.ComponentModel;
 using System.Data;
@@ -17,6 +17,7 @@ namespace DevExpress.Garsator.Grid
         public GridControl()
         {
             base.AutoGenerateColumns = false;
+            IsSynchronizedWithCurrentItem = true;
             AddHandler(PreviewMouseLeftButtonDownEvent, new MouseButtonEventHandler(SelecionaLinhaClicada), true);
         }
 
