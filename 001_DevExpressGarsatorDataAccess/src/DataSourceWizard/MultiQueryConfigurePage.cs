@@ -200,6 +200,8 @@ namespace DevExpress.Garsator.DataAccess.DataSourceWizard {
         /// rows refreshed, and new items are inserted at their source position.
         /// </summary>
         void UpdateItemsSource() {
+            foreach(MultiQueryItem removedItem in Items.Where(x => !string.IsNullOrEmpty(x.Name) && !innerItems.Contains(x)).ToArray())
+                Items.RemoveExisting(removedItem);
             innerItems.ForEach(x => {
                 if(Items.Contains(x))
                     Items.Update(x, innerItems);
