@@ -56,9 +56,9 @@ namespace DevExpress.Garsator.DataAccess.DataSourceWizard.Native {
                 availableDataSources.Remove(DataSourceType.Json);
             }
             ISolutionTypesProvider solutionTypesProvider = GetSolutionTypesProvider();
-            // The client gets DataSourceTypes.All and a new CustomQueryValidator, not
-            // availableDataSources or validator from above.
-            var client = new DataSourceWizardUIClient<TModel>(connectionStorageService, parameterService, solutionTypesProvider, connectionStringProvider, null, null, null, OperationMode.Both, settings, null, new ExcelSchemaProvider(), DataSourceTypes.All, new CustomQueryValidator(), null)
+            // The client gets availableDataSources and a new CustomQueryValidator, not
+            // validator from above.
+            var client = new DataSourceWizardUIClient<TModel>(connectionStorageService, parameterService, solutionTypesProvider, connectionStringProvider, null, null, null, OperationMode.Both, settings, null, new ExcelSchemaProvider(), availableDataSources, new CustomQueryValidator(), null)
             {
                 Options = options,
                 EFOptions = efOptions,
