@@ -112,7 +112,7 @@ namespace DevExpress.Garsator.DataAccess.DataSourceWizard {
 						// Evaluation or conversion failures are swallowed. The value then falls
 						// back to the default for the expression's result type.
 						result = ParametersEvaluator.EvaluateExpression(expression, GetSourceParameters());
-						ParametersHelper.TryConvertValue(result, Type, out result);
+						ParametersHelper.TryConvertValue(result, expression.ResultType, out result);
 					} catch(Exception) {
 					}
 					Value = result ?? ParametersHelper.GetDefaultValue(expression.ResultType);
