@@ -18,8 +18,10 @@ namespace DevExpress.Garsator.DataAccess.Native {
             var aliasToColumns = (IDictionary<AliasedItem, IEnumerable<AliasedItem>>)values[0];
             var currentColumn = (AliasedItem)values[1];
             var column = (AliasedItem)values[2];
-            // True when the column is itself an alias key in the map.
-            return aliasToColumns.ContainsKey(column);
+            // True when the column belongs to the current column's entry in the map, matched by
+            // name and display name as the map's keys are.
+            IEnumerable<AliasedItem> columns;
+            return aliasToColumns.TryGetValue(currentColumn, out columns) && columns.Contains(column, new AliasedItemComparer());
         }
 
         public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture) {
