@@ -134,7 +134,7 @@ namespace DevExpress.Garsator.DataAccess.Native.DataFederation {
         /// <summary>
         /// This is null when the current node is not a QueryNodeViewModel.
         /// </summary>
-        public QueryNodeViewModel QueryNodeViewModel { get { return Model.QueryNodeViewModel as QueryNodeViewModel; } }
+        public QueryNodeViewModel QueryNodeViewModel { get { return Model?.QueryNodeViewModel as QueryNodeViewModel; } }
 
         SelectNodeViewModel SelectNodeViewModel { get { return QueryNodeViewModel as SelectNodeViewModel; } }
 
@@ -203,16 +203,17 @@ namespace DevExpress.Garsator.DataAccess.Native.DataFederation {
         IMessageBoxAccessor IQueryBuilderUI.MessageBoxAccessor { get { return messageBoxAccessor; } }
 
         void OnModelChanged(IQueryBuilderUIViewModel oldValue, IQueryBuilderUIViewModel newValue) {
-            // The casts assume the old model still holds a SelectNodeViewModel. A node of another
-            // type throws InvalidCastException here.
+            // The casts only run when the old model still holds a SelectNodeViewModel.
             oldValue.Do(model => {
                 Unsubscribe(model.QueryNodeViewModel);
-                ((SelectNodeViewModel)oldValue.QueryNodeViewModel).AfterUpdate -= OnAfterUpdate;
-                ((SelectNodeViewModel)oldValue.QueryNodeViewModel).Selection.ListChanged -= OnSelectionChanged;
-                ((SelectNodeViewModel)oldValue.QueryNodeViewModel).RequestJoinEditor -= OnRequestJoinEditor;
-                ((SelectNodeViewModel)oldValue.QueryNodeViewModel).CircularRelationWarning -= OnCircularRelationWarning;
-                ((SelectNodeViewModel)oldValue.QueryNodeViewModel).RelationUpdatingConfirmation -= OnRelationUpdating;
-                ((SelectNodeViewModel)oldValue.QueryNodeViewModel).TablesRemovingConfirmation -= OnTableRemoving;
+                if(oldValue.QueryNodeViewModel is SelectNodeViewModel) {
+                    ((SelectNodeViewModel)oldValue.QueryNodeViewModel).AfterUpdate -= OnAfterUpdate;
+                    ((SelectNodeViewModel)oldValue.QueryNodeViewModel).Selection.ListChanged -= OnSelectionChanged;
+                    ((SelectNodeViewModel)oldValue.QueryNodeViewModel).RequestJoinEditor -= OnRequestJoinEditor;
+                    ((SelectNodeViewModel)oldValue.QueryNodeViewModel).CircularRelationWarning -= OnCircularRelationWarning;
+                    ((SelectNodeViewModel)oldValue.QueryNodeViewModel).RelationUpdatingConfirmation -= OnRelationUpdating;
+                    ((SelectNodeViewModel)oldValue.QueryNodeViewModel).TablesRemovingConfirmation -= OnTableRemoving;
+                }
             });
 
             newValue.Do(model => {
@@ -234,6 +235,12 @@ namespace DevExpress.Garsator.DataAccess.Native.DataFederation {
 
             // Rebuilds the diagram from scratch, so stale tables and connectors from a previous
             // node do not survive.
+            foreach(var oldItem in selectionItemsData) {
+                UnsubscribeFromSelectionItemData(oldItem);
+                if(oldItem.Parent != -1)
+                    OnSelectionColumnDataRemoved(oldItem);
+            }
+            selectionItemsData.Clear();
             Tables.Clear();
             Connectors.Clear();
             foreach(var item in selection) {
@@ -410,9 +417,9 @@ namespace DevExpress.Garsator.DataAccess.Native.DataFederation {
                     foreach(var connector in Connectors.ToArray()) {
                         if(cachedJoins.Any(x => Join.EqualityComparer.Equals(x, connector.Join))) {
                             Connectors.Remove(connector);
-                            cachedJoins.Remove(connector.Join);
                         }
                     }
+                    cachedJoins.Clear();
                     break;
                 case ListChangedType.ItemDeleted:
                     break;
