@@ -46,7 +46,7 @@ namespace DevExpress.Garsator.DataAccess.Native.DataFederation {
             // 0 + 40 = 40.
             var layoutPos = new PointFloat(
                 ((IEnumerable<DiagramItem>)e.Items).Select(x => x.DataContext as QueryBuilderTable)
-                    .Where(tableMeta.ContainsKey)
+                    .Where(x => x != null && tableMeta.ContainsKey(x))
                     .Select(x => tableMeta[x])
                     .Where(meta => meta != null && !meta.IsEmpty)
                     .Select(meta => meta.Pos.X + meta.Size.Width)
