@@ -57,9 +57,8 @@ namespace DevExpress.Garsator.DataAccess.Native.Editors {
 			set { SetValue(AllowChangeMasterTableProperty, value); }
 		}
 		public IDictionary<AliasedItem, IEnumerable<AliasedItem>> Tables {
-			// The getter casts to Dictionary, so an IDictionary of another concrete type throws on
-			// read.
-			get { return (Dictionary<AliasedItem, IEnumerable<AliasedItem>>)GetValue(TablesProperty); }
+			// The getter casts to IDictionary, so any implementation can be read.
+			get { return (IDictionary<AliasedItem, IEnumerable<AliasedItem>>)GetValue(TablesProperty); }
 			set { SetValue(TablesProperty, value); }
 		}
 		/// <summary>
@@ -76,9 +75,9 @@ namespace DevExpress.Garsator.DataAccess.Native.Editors {
 			set { SetValue(LeftTableProperty, value); }
 		}
 		void OnLeftTableChanged() {
-			// Skips a table missing from Tables, so the menus keep their previous items. A null
-			// LeftTable makes ContainsKey throw, as does a null Tables.
-			if(!Tables.ContainsKey(LeftTable)) return;
+			// Skips a null table or one missing from Tables, so the menus keep their previous items.
+			// A null Tables makes ContainsKey throw.
+			if(LeftTable == null || !Tables.ContainsKey(LeftTable)) return;
 			// The column menu lists only the columns of the chosen table; a table with no columns
 			// yields an empty menu.
 			this.LeftColumnMenuItems = ConditionControlHelper.GetContextMenuItems(Tables[LeftTable].ToDictionary(x => x, x => x), x => LeftColumn = x);
@@ -96,7 +95,7 @@ namespace DevExpress.Garsator.DataAccess.Native.Editors {
 		}
 		void OnRightTableChanged() {
 			// Mirrors OnLeftTableChanged with the sides swapped.
-			if(!Tables.ContainsKey(RightTable)) return;
+			if(RightTable == null || !Tables.ContainsKey(RightTable)) return;
 			this.RightColumnMenuItems = ConditionControlHelper.GetContextMenuItems(Tables[RightTable].ToDictionary(x => x, x => x), x => RightColumn = x);
 			this.LeftTableMenuItems = ConditionControlHelper.GetContextMenuItems(Tables.Keys.Where(x => x != RightTable).ToDictionary(x => x, x => x), x => LeftTable = x);
 		}
