@@ -48,9 +48,8 @@ namespace DevExpress.Garsator.DataAccess.Native.Editors {
 			get { return removeCommand; }
 		}
 		public IEnumerable<JoinEditorItem> ItemsSource {
-			// The getter casts to ObservableCollection, so any other IEnumerable assigned here
-			// throws InvalidCastException on read.
-			get { return (ObservableCollection<JoinEditorItem>)GetValue(ItemsSourceProperty); }
+			// The getter returns the assigned IEnumerable as it is, whatever its concrete type.
+			get { return (IEnumerable<JoinEditorItem>)GetValue(ItemsSourceProperty); }
 			set { SetValue(ItemsSourceProperty, value); }
 		}
 		public bool AllowChangeOperatorType {
