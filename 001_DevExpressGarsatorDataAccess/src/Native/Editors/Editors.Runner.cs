@@ -52,7 +52,9 @@ namespace DevExpress.Garsator.DataAccess.Native.Editors {
 		/// 20 units back. Otherwise the bend sits at the midpoint.
 		/// </summary>
 		static double ChooseX(Control control, ConnectorPointInfo slot, double basePointX, double midPointX) {
-			var parent = (DiagramItem)slot.Item.ParentItem();
+			var parent = slot.Item != null ? (DiagramItem)slot.Item.ParentItem() : null;
+			if(parent == null)
+				return midPointX;
 			var isReverseDirection = control.FlowDirection == FlowDirection.RightToLeft;
 			bool leftSlot = isReverseDirection ?
 				basePointX > parent.Position.X + parent.RenderSize.Width - parent.Padding.Right - 1 :
