@@ -31,10 +31,10 @@ namespace DevExpress.Garsator.DataAccess.Native.Editors {
             var data = (SelectionItemData)values[3];
             var provider = (IDisplayNameProvider)values[1];
             var useNameProvider = (bool)values[2] && provider != null;
-            // Parent -1 marks a top-level column. Otherwise the first parent's name is prepended,
-            // giving a path like {table, column}.
+            // Parent -1 marks a top-level column. Otherwise the name of the item whose Id is Parent
+            // is prepended, giving a path like {table, column}.
             var isColumn = data.Parent == -1;
-            var parent = ((IList<SelectionItemData>)values[4]).FirstOrDefault();
+            var parent = isColumn ? null : ((IList<SelectionItemData>)values[4]).FirstOrDefault(x => x.Id == data.Parent);
             var displayNames = isColumn || parent == null ? new[] { displayName } : new[] { parent.Name, displayName};
             // Without a provider, only the last path segment is shown.
             if(!useNameProvider)
