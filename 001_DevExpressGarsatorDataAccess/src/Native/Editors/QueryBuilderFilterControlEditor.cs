@@ -177,7 +177,7 @@ namespace DevExpress.Garsator.DataAccess.Native.Editors {
 			// The two command rows must stay last, because AddQueryParameter inserts just before
 			// them.
 			QueryParametersColumn.Add(CreateFilterColumnWithCommand(DataAccessUILocalizer.GetString(DataAccessUIStringId.NewQueryParameterString), null, createQueryParameterCommand));
-			QueryParametersColumn.Add(CreateFilterColumnWithCommand(DataAccessUILocalizer.GetString(DataAccessUIStringId.NewExternalQueryParameterString), null, createQueryParameterCommand));
+			QueryParametersColumn.Add(CreateFilterColumnWithCommand(DataAccessUILocalizer.GetString(DataAccessUIStringId.NewExternalQueryParameterString), null, createExternalParameterCommand));
 			if(ParameterService != null && ParametersColumn != null) {
 				ParametersColumn.Add(CreateFilterColumnWithCommand(ParameterService.AddParameterString, null, createExternalParameterCommand));
 			}
