@@ -38,7 +38,7 @@ namespace DevExpress.Garsator.DataAccess.Native {
                 customizationService.Customize(args);
             // Uses the possibly customized file name and options from args, not from the data
             // source directly.
-            var schema = ExcelSchemaLoaderAsync.GetSchema(token => excelSchemaProvider.GetSchema(args.FileName, null, ExcelDocumentFormat.Xlsx, args.SourceOptions, token), waitFormActivator, exceptionHandler);
+            var schema = ExcelSchemaLoaderAsync.GetSchema(token => excelSchemaProvider.GetSchema(args.FileName, args.Stream, args.StreamDocumentFormat, args.SourceOptions, token), waitFormActivator, exceptionHandler);
             // A null schema means loading failed or was cancelled; the old schema is kept.
             if(schema == null)
                 return;
