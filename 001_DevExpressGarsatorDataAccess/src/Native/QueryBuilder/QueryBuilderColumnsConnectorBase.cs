@@ -14,9 +14,8 @@ namespace DevExpress.Garsator.DataAccess.Native.QueryBuilder {
         public int From { get; }
         public int To { get; }
         public override int GetHashCode() {
-            // base.GetHashCode is folded in, so two connectors that compare equal can still hash
-            // differently.
-            return base.GetHashCode() ^ From.GetHashCode() ^ To.GetHashCode();
+            // Only From and To are hashed, so two connectors that compare equal hash the same.
+            return From.GetHashCode() ^ To.GetHashCode();
         }
         public override bool Equals(object obj) {
             var item = obj as QueryBuilderColumnsConnectorBase;
