@@ -53,9 +53,12 @@ namespace DevExpress.Garsator.DataAccess.Native {
 
                 // The callback closes the wait form and asks on the UI scheduler whether to
                 // continue. It blocks until the user answers, then shows the wait form again. The
-                // message puts each query name on its own bulleted line under the prompt.
+                // message puts each query name on its own bulleted line under the prompt. Without a
+                // message box service nobody can confirm, so the callback declines.
                 var task = dataSource.RebuildResultSchemaAsync(
                     queries => {
+                        if(messageBoxService == null)
+                            return false;
                         waitFormProvider.CloseWaitForm(true);
 
                         var shouldContinue = Task.Factory.StartNew(
