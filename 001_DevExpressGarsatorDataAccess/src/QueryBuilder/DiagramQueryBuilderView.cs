@@ -100,12 +100,15 @@ namespace DevExpress.Garsator.DataAccess.QueryBuilder
                     var joinsToRemove = joins[joinList];
                     // Iterates a copy because Connectors is modified inside the loop.
                     var connectors = Connectors.ToArray();
+                    var removedConnectors = new List<QueryBuilderColumnsConnector>();
                     foreach (var connector in connectors)
                         if (joinsToRemove.Any(x => Join.EqualityComparer.Equals(x, connector.Join)))
                         {
                             Connectors.Remove(connector);
-                            joinsToRemove.Remove(connector.Join);
+                            removedConnectors.Add(connector);
                         }
+                    foreach (var connector in removedConnectors)
+                        joinsToRemove.Remove(connector.Join);
                     break;
             }
         }
@@ -137,7 +140,7 @@ namespace DevExpress.Garsator.DataAccess.QueryBuilder
         void AddItem2(SelectionItemData item)
         {
             SubscribeOnSelectionItemData(item);
-            selectionItemsData.Add(item);
+            selectionItemsData.Insert(QueryBuilderViewModel.Selection.IndexOf(item), item);
             // Display names are used only in light mode with a provider present; otherwise raw
             // names are shown.
             bool useLightMode = QueryBuilderUI.UseLightMode && QueryBuilderUI.DisplayNameProvider != null;
