@@ -20,9 +20,9 @@ namespace DevExpress.Garsator.Core.FilteringUI.Native {
                 return;
             }
             ExcelStyleFilterModel viewModel = AssociatedObject.DataContext as ExcelStyleFilterModel;
-            // With no model or no selected tab, falls back to the tab at index 1.
+            // With no model or no selected tab, falls back to the tab at index 0.
             if(viewModel?.SelectedFilterModel == null || e.NewSelectedIndex == -1) {
-                AssociatedObject.SelectedIndex = 1;
+                AssociatedObject.SelectedIndex = 0;
                 return;
             }
             // Tab order must match the order of FilterModels.
