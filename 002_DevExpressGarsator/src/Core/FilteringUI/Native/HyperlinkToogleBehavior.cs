@@ -39,9 +39,8 @@ namespace DevExpress.Garsator.Core.FilteringUI.Native {
             if(items == null)
                 return;
             int currentItemIndex = items.IndexOf(SelectedItem);
-            // When SelectedItem is not in the list, clicks do nothing, so the cycle never starts
-            // from an unknown item.
-            if(currentItemIndex < 0)
+            // When SelectedItem is not in the list, the cycle starts from the first item.
+            if(items.Count == 0)
                 return;
             // Wraps around: with three items, index 2 goes back to index 0.
             SelectedItem = currentItemIndex + 1 < items.Count
