@@ -23,7 +23,7 @@ namespace DevExpress.Garsator.Grid {
         protected internal override double GetBandWidth(BandBase band) {
             // The leftmost band loses the row offset, clamped at zero. For example, header width
             // 15 with offset 20 gives 0.
-            if(!band.HasLeftSibling) return Math.Max(0, band.ActualHeaderWidth - RowData.Offset);
+            if(!band.HasLeftSibling && RowData != null) return Math.Max(0, band.ActualHeaderWidth - RowData.Offset);
             return base.GetBandWidth(band);
         }
         protected internal override double GetTreeColumnOffset(ColumnBase column) {
