@@ -28,7 +28,10 @@ namespace DevExpress.Garsator.Grid {
                 return;
             }
             if(e.PropertyName == "DetailLevel") {
-                var rowData = ((ITableView)currentDataContext.View).NewItemRowData;
+                var tableView = currentDataContext.View as ITableView;
+                if(tableView == null)
+                    return;
+                var rowData = tableView.NewItemRowData;
                 // The level is pushed only to AdditionalRowData, and only when it differs.
                 if(rowData is AdditionalRowData && rowData.DetailLevel != currentDataContext.DetailLevel) {
                     ((AdditionalRowData)rowData).SetDetailLevel(currentDataContext.DetailLevel);
