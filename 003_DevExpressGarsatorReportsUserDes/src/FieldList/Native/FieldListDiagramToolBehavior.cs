@@ -102,7 +102,7 @@ namespace DevExpress.Garsator.Reports.UserDesigner.FieldList.Native {
                 // release, not during the press.
                 if(forceFocus) {
                     forceFocus = false;
-                    Diagram.layersHost.Focus();
+                    Diagram.Do(x => x.layersHost.Focus());
                 }
             }
         }
@@ -137,12 +137,12 @@ namespace DevExpress.Garsator.Reports.UserDesigner.FieldList.Native {
 
         /// <summary>
         /// Walks up from the clicked element. Presses on cells are accepted, while scrollbars,
-        /// expand buttons and the bare view are rejected. Reaching an element that carries a row
-        /// handle stops the walk and rejects the press unless a cell was found first.
+        /// expand buttons and the bare view are rejected. Reaching the row control stops the walk
+        /// and rejects the press unless a cell was found first.
         /// </summary>
         bool AllowProcess(DependencyObject obj) {
             while(obj != null) {
-                if(DataViewBase.GetRowHandle(obj) != null)
+                if(obj is RowControl)
                     break;
                 if(obj is TreeListView)
                     return false;
