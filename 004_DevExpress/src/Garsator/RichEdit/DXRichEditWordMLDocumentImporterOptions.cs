@@ -93,14 +93,16 @@ namespace DevExpress.Garsator.RichEdit {
 		/// </summary>
 		protected override void OnSourceChanged() {
 			base.OnSourceChanged();
-			UpdateFieldOptions.SetSource(Source.UpdateField);
+			if (UpdateFieldOptions != null)
+				UpdateFieldOptions.SetSource(Source.UpdateField);
 		}
 		/// <summary>
 		/// Invalidation spreads to the nested options so they do not keep a stale source.
 		/// </summary>
 		protected internal override void Invalidate() {
 			base.Invalidate();
-			UpdateFieldOptions.Invalidate();
+			if (UpdateFieldOptions != null)
+				UpdateFieldOptions.Invalidate();
 		}
 		protected override System.Windows.Freezable CreateInstanceCore() {
 			return new DXRichEditWordMLDocumentImporterOptions();
