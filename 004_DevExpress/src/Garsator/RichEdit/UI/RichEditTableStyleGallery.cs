@@ -75,6 +75,8 @@ namespace DevExpress.Garsator.RichEdit.UI {
         int galleryHash;
         readonly RichEditControl richEditControl;
         PropertyChangedEventHandler onPropertyChanged;
+        [System.Runtime.InteropServices.DllImport("gdi32.dll")]
+        static extern bool DeleteObject(IntPtr hObject);
         public TableStyleItem(RichEditControl richEditControl, StyleFormattingBase style) {
             this.richEditControl = richEditControl;
             Style = style;
@@ -104,14 +106,21 @@ namespace DevExpress.Garsator.RichEdit.UI {
             // The preview is redrawn only when this hash of the style's current state differs from
             // the one stored after the last drawing, so unchanged styles keep their old picture.
             if (this.galleryHash != newHash) {
-                Bitmap bitmap = TableStyleGalleryHelper.CreateBitmap(DocumentModel, sourceTable, Style, 80, 56, 15, 10);
-                // The GDI+ bitmap is converted to a WPF BitmapSource so the gallery can bind to
-                // it.
-                this.BitmapSource = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
-                    bitmap.GetHbitmap(),
-                    IntPtr.Zero,
-                    Int32Rect.Empty,
-                    BitmapSizeOptions.FromEmptyOptions());
+                using (Bitmap bitmap = TableStyleGalleryHelper.CreateBitmap(DocumentModel, sourceTable, Style, 80, 56, 15, 10)) {
+                    // The GDI+ bitmap is converted to a WPF BitmapSource so the gallery can bind to
+                    // it.
+                    IntPtr hBitmap = bitmap.GetHbitmap();
+                    try {
+                        this.BitmapSource = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
+                            hBitmap,
+                            IntPtr.Zero,
+                            Int32Rect.Empty,
+                            BitmapSizeOptions.FromEmptyOptions());
+                    }
+                    finally {
+                        DeleteObject(hBitmap);
+                    }
+                }
                 // The hash is saved only after a new picture is set, so the next call compares
                 // against what is actually shown.
                 this.galleryHash = newHash;
