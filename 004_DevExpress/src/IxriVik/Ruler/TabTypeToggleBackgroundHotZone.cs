@@ -105,10 +105,10 @@ namespace DevExpress.IxriVik.Ruler {
 		}
 		protected override int CalculateNewValue(RulerPosition rulerPosition) {
 			Point mousePosition = rulerPosition.MousePosition;
-			// Distance from the active area's top to the mouse, positive when the mouse is above
-			// it. For example, top 100, mouse 60, zoom 2 gives 20 layout units before conversion
+			// Distance from the active area's top to the mouse, positive when the mouse is below
+			// it. For example, top 100, mouse 140, zoom 2 gives 20 layout units before conversion
 			// to model units.
-			int result = (int)((RulerViewInfo.ActiveAreaCollection[0].Top - mousePosition.Y) / ZoomFactor);
+			int result = (int)((mousePosition.Y - RulerViewInfo.ActiveAreaCollection[0].Top) / ZoomFactor);
 			return RulerViewInfo.ToDocumentLayoutUnitConverter.ToModelUnits(result);
 		}
 		public override RulerHotZone CreateEmptyClone() { return new SectionTopResizerHotZone(VerticalRulerControl, Bounds, ColumnIndex); }
