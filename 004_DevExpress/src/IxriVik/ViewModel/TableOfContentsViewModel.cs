@@ -54,6 +54,9 @@ namespace DevExpress.IxriVik.ViewModel {
         protected void OnUseHyperlinksChanged() {
             Controller.UseHyperlinks = UseHyperlinks;
         }
+        protected void OnUseLevelsChanged() {
+            Controller.UseLevels = UseLevels;
+        }
         /// <summary>
         /// The template is applied first so the preview control and its ActualWidth exist before
         /// the controller is built from them.
