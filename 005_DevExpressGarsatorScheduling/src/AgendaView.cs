@@ -433,6 +433,8 @@ namespace DevExpress.Garsator.Scheduling {
 		/// overwrite DayCount again.
 		/// </summary>
 		void OnDayCountChanged(int oldValue, int newValue) {
+			if(Scheduler == null)
+				return;
 			dayCountChangedLocker.DoLockedAction(() => {
 				// Skipped when Days is already being changed, for example when DayCount is set
 				// from OnDaysCollectionChangedCore.
