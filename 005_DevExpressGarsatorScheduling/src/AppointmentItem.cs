@@ -185,9 +185,11 @@ namespace DevExpress.Garsator.Scheduling {
             SetCollectionProperty(reminders, value);
         }
         internal void CopyReminders(AppointmentItem source) {
-            if (source.reminders != null)
-                reminders.AddRange(source.reminders.Select(r => r.Clone(this)));
-            else
+            if (source.reminders != null) {
+                var clones = source.reminders.Select(r => r.Clone(this)).ToList();
+                reminders.Clear();
+                reminders.AddRange(clones);
+            } else
                 reminders.Clear();
         }
         void UpdateReminder(ReminderItem reminder, RemindersController controller) {
