@@ -182,7 +182,7 @@ namespace DevExpress.Garsator.Scheduling {
                 DateTime val = AllDay ? value : FromClientTime(value);
                 // Skips assigning an unchanged start to avoid touching the interval.
                 if(val == timeInterval.InnerStart) return;
-                timeInterval.Start = val;
+                timeInterval.InnerStart = val;
             }
         }
 
