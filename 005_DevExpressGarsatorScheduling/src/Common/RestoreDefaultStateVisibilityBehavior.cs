@@ -59,8 +59,10 @@ namespace DevExpress.Garsator.Scheduling.Common {
 			if (scheduler == null)
 				return;
 			// With zero or several appointments selected, no appointment is subscribed here.
-			if (scheduler.SelectedAppointments.Count != 1)
+			if (scheduler.SelectedAppointments.Count != 1) {
+				UpdateIsVisibly();
 				return;
+			}
 			scheduler.SelectedAppointments[0].PropertyChanged += AppointmentPropertyChanged;
 			UpdateIsVisibly();
 		}
