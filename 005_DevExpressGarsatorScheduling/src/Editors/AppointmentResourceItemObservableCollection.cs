@@ -54,8 +54,8 @@ namespace DevExpress.Garsator.Scheduling.Editors {
         }
 
         private int CalculateStartingIndex(int p) {
-            // Indexes outside 0..Count-1 become 0; with the empty entry, source index 2 maps to 3.
-            var index = p >= 0 && p < Count ? p : 0;
+            // Indexes outside 0..Count become 0; with the empty entry, source index 2 maps to 3.
+            var index = p >= 0 && p <= Count ? p : 0;
             if (showEmptyResource) index++;
             return index;
         }
