@@ -48,15 +48,17 @@ namespace DevExpress.Garsator.Scheduling.Input {
 		}
 		public override void OnMouseUp(SchedulerMouseInputHandler handler, MouseEventArgs e) {
 			this.DragStateMode = AppointmentDragStateMode.Cancel;
-			// Assumes StartCore created a controller; if it returned null this throws
-			// NullReferenceException.
-			this.controller.CommitResize(handler);
+			// Without a controller there is nothing to commit. Before the drag threshold no layout
+			// hit is set, so the commit only clears the controller.
+			if(this.controller != null)
+				this.controller.CommitResize(handler);
 			handler.MouseStateController.SwitchToDefaultState(handler);
 			handler.ReleaseMouseCapture();
 		}
 		public override void OnCancelState(SchedulerMouseInputHandler handler) {
 			DragStateMode = AppointmentDragStateMode.Cancel;
-			controller.CancelResize(handler);
+			if(controller != null)
+				controller.CancelResize(handler);
 			handler.MouseStateController.SwitchToDefaultState(handler);
 			handler.ReleaseMouseCapture();
 		}
