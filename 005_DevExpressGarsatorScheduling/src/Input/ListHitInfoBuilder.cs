@@ -26,9 +26,8 @@ namespace DevExpress.Garsator.Scheduling.Input {
 			FrameworkElement rowElement = view.GetRowElementByRowHandle(hitInfo.RowHandle);
 			if (rowElement == null)
 				return;
-			// The appointment comes from the grid's current item, not from the hit row handle, so
-			// the two can differ if the current row is not the one under the point.
-			ISelectableInterval appointment = gridControl.CurrentItem as ISelectableInterval;
+			// The appointment comes from the hit row handle, so it matches the row under the point.
+			ISelectableInterval appointment = gridControl.GetRow(hitInfo.RowHandle) as ISelectableInterval;
 			if (appointment == null)
 				return;
 			hitInfoCollection.Add(new SchedulerHitInfo(hitPoint, SchedulerHitTestType.Appointment, rowElement, appointment));

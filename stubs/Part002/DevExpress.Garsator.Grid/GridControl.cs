@@ -71,6 +71,7 @@ namespace DevExpress.Garsator.Grid
                 SelectedItem = linha.Item;
         }
 		public DevExpress.Data.Summary.ISummaryItemOwner GroupSummary { get; }
+		public object GetRow(int rowHandle) { return rowHandle >= 0 && rowHandle < Items.Count ? Items[rowHandle] : null; }
 		public int GetRowHandleByListIndex(int listIndex) { return default; }
 		public int GetListIndexByRowHandle(int rowHandle) { return default; }
         public event System.EventHandler<CustomColumnDisplayTextEventArgs> CustomColumnDisplayText;
