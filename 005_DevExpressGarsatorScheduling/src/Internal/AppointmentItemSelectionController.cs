@@ -149,7 +149,9 @@ namespace DevExpress.Garsator.Scheduling.Internal {
 			selectedAppointments.Add(appointment);
 		}
 		internal void RemoveAppointmentSelection(AppointmentItem appointment) {
-			selectedAppointments.Remove(appointment);
+			int index = IndexOfSelectedAppointment(appointment);
+			if(index != -1)
+				selectedAppointments.RemoveAt(index);
 		}
 		internal bool IsAppointmentSelected(AppointmentItem appointment) {
 			return IndexOfSelectedAppointment(appointment) >= 0;
@@ -276,8 +278,9 @@ namespace DevExpress.Garsator.Scheduling.Internal {
 				Exceptions.ThrowArgumentException("appointment", appointment);
 		}
 		void RemoveAppointmentFromSelection(AppointmentItem appointment) {
-			if(IndexOfSelectedAppointment(appointment) != -1)
-				selectedAppointments.Remove(appointment);
+			int index = IndexOfSelectedAppointment(appointment);
+			if(index != -1)
+				selectedAppointments.RemoveAt(index);
 			if(appointment.Type == AppointmentType.Pattern)
 				RemovePatternOccurrences(appointment);
 		}
