@@ -131,6 +131,7 @@ namespace DevExpress.Garsator.Scheduling.Internal {
 			lockSelectedResourceSource = true;
 			Scheduler.SetCurrentValue(SchedulerControl.SelectedResourceProperty, resource);
 			Scheduler.SetCurrentValue(SchedulerControl.SelectedResourceSourceProperty, resource.SourceObject);
+			SelectedResource = resource;
 			lockSelectedResource = false;
 			lockSelectedResourceSource = false;
 			NotifyChanged();
