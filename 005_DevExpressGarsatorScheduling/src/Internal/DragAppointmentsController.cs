@@ -965,17 +965,14 @@ namespace DevExpress.Garsator.Scheduling.Internal {
                 else
                     cellController.SetSelection(firstAppointmentInterval);
             }
-            var count = DragAppointments.Count;
-            // Indexing ChangedAppointments by the drag index assumes every non-conflicting index
-            // produced one changed item, in drag order.
+            var count = ChangedAppointments.Count;
+            // ChangedAppointments holds only the items that were actually changed, in drag order.
             for(int i = 1; i < count; i++) {
-                if(ConflictedAppointments[i].Count == 0) {
-                    var changedAppointment = ChangedAppointments[i];
-                    appointmentController.ContinueSelectionAppointment(changedAppointment);
-                    var changedAppointmentInterval = changedAppointment.Interval;
-                    if(changedAppointmentInterval != DevExpress.Mvvm.DateTimeRange.Empty)
-                        cellController.ContinueSelection(changedAppointmentInterval, false);
-                }
+                var changedAppointment = ChangedAppointments[i];
+                appointmentController.ContinueSelectionAppointment(changedAppointment);
+                var changedAppointmentInterval = changedAppointment.Interval;
+                if(changedAppointmentInterval != DevExpress.Mvvm.DateTimeRange.Empty)
+                    cellController.ContinueSelection(changedAppointmentInterval, false);
             }
         }
         /// <summary>
@@ -995,12 +992,10 @@ namespace DevExpress.Garsator.Scheduling.Internal {
             var resourceItem = viewModel.Resource;
             selectedAppointments.Add(ChangedAppointments[0]);
             cellController.SetSelection(interval, resourceItem);
-            var count = DragAppointments.Count;
+            var count = ChangedAppointments.Count;
             for(int i = 1; i < count; i++) {
-                if(ConflictedAppointments[i].Count == 0) {
-                    selectedAppointments.Add(ChangedAppointments[i]);
-                    cellController.ContinueSelection(interval, false);
-                }
+                selectedAppointments.Add(ChangedAppointments[i]);
+                cellController.ContinueSelection(interval, false);
             }
         }
         void RestoreSourceAppointmentSelection(SchedulerMouseInputHandler handler) {
