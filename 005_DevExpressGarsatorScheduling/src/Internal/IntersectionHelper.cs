@@ -62,9 +62,9 @@ namespace DevExpress.Garsator.Scheduling.Internal {
 			if (list.Count > 2 || list.Count == 0)
 				return list.Distinct().ToList();
 			// With one or two hits, the first may be the source itself under another instance,
-			// such as the same occurrence of the same pattern. In that case the list is emptied.
+			// such as the same occurrence of the same pattern. In that case that hit is removed.
 			if (!isNew && AreTheSameAppointments(controller, list[0], sourceItem))
-				list.Clear();
+				list.RemoveAt(0);
 			return list.Distinct().ToList();
 		}
 		/// <summary>
@@ -442,7 +442,7 @@ namespace DevExpress.Garsator.Scheduling.Internal {
 					return false;
 				int gar = GetGreatestCommonFactor(this.Period, o.Period);
 				if (gar <= 1)
-					return true;
+					return false;
 				// A fractional distance is rounded up before the divisibility test.
 				double starts = Math.Ceiling(Math.Abs(GetStartsDistance(o.Start)));
 				return starts % gar != 0;
@@ -666,7 +666,7 @@ namespace DevExpress.Garsator.Scheduling.Internal {
 				if (otherPart == null)
 					return false;
 				foreach (XtraScheduler.WeekOfMonth item in new XtraScheduler.WeekOfMonth[] {
-					WeekOfMonth.First, WeekOfMonth.Second, WeekOfMonth.Second
+					WeekOfMonth.First, WeekOfMonth.Second, WeekOfMonth.Third
 				}) {
 					if (otherPart.Value == item && Value.HasFlag(item))
 						return false;
