@@ -63,6 +63,7 @@ namespace DevExpress.Garsator.Scheduling.Internal {
 		internal void CommitResize(SchedulerMouseInputHandler handler) {
 			if (LayoutHitInfo == null || handler.CurrentLayoutHitInfo == null) {
 				handler.UpdateAppointmentDragDropEffects(DragDropEffects.None);
+				Clear(handler);
 				return;
 			}
 			handler.AppointmentSelectionController.SelectSingleAppointment(GetSelectedAppointment(handler));
