@@ -208,13 +208,13 @@ namespace DevExpress.Garsator.Scheduling.Internal {
 			CellHeight = CalculateCellHeight();
 		}
 		/// <summary>
-		/// Divides the scroll-area height by the day count of the visible interval and then by 7.0.
-		/// For example, a 700-pixel area over a 35-day interval gives 700 / 35 / 7 = 2.857. The
+		/// Divides the scroll-area height by the week count of the visible interval, its day count over 7.0.
+		/// For example, a 700-pixel area over a 35-day interval gives 700 / (35 / 7) = 140. The
 		/// division is done in double, so a zero-day interval yields infinity and throws no
 		/// exception.
 		/// </summary>
 		double CalculateCellHeight() {
-			return ScrollAreaHeight / View.Scheduler.InnerVisibleIntervals.Interval.InnerDuration.Days / 7.0;
+			return ScrollAreaHeight / (View.Scheduler.InnerVisibleIntervals.Interval.InnerDuration.Days / 7.0);
 		}
 	}
 }
