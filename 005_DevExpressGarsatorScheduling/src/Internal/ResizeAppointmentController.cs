@@ -148,9 +148,9 @@ namespace DevExpress.Garsator.Scheduling.Internal {
 			return SourceAppointment != null && ResizeAppointment != null && LayoutHitInfo != null && layoutHitInfo != null && handler.CheckValidRange(layoutHitInfo.ViewModel.Interval);
 		}
 		public DragDropEffects GetDragDropEffects(AppointmentItem appointment) {
-			// Move is returned only when there are conflicts, which is the opposite of the legacy
+			// Move is returned only when there are no conflicts, matching the legacy
 			// controller's condition.
-			if (ResizeAppointment == appointment && ConflictedAppointments.Count != 0)
+			if (ResizeAppointment == appointment && ConflictedAppointments.Count == 0)
 				return DragDropEffects.Move;
 			return DragDropEffects.None;
 		}
