@@ -320,7 +320,7 @@ namespace DevExpress.Garsator.Scheduling.Internal {
 			return statusItem.Type;
 		}
 		protected internal override IAppointmentLabel GetLabelByIndex(int index) {
-			return XtraItemConverter.CreateXtraLabel(scheduler.LabelItems[0]);
+			return XtraItemConverter.CreateXtraLabel(scheduler.LabelItems[index]);
 		}
 		protected internal override iCalendarContainer CreateCalendarContainer() {
 			return new ICalendarContainer();
