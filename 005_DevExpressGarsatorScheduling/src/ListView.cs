@@ -222,7 +222,8 @@ namespace DevExpress.Garsator.Scheduling {
 		protected override IDisposable CreateVisibleIntervalsBinding(ObservableCollection<DateTimeRange> targetVisibleIntervals) {
 			// Visible intervals are built from the appointments themselves, since the view has no
 			// date range of its own to bind to.
-			TimeIntervalCollection sourceVisibleIntervals = VisibleIntervalsHelper.CreateAllAppointmentsIntervals(Scheduler.AppointmentItems);
+			TimeIntervalCollection sourceVisibleIntervals = Scheduler.InnerVisibleIntervals ?? new TimeIntervalCollection();
+			VisibleIntervalsHelper.Update(VisibleIntervalsHelper.CreateAllAppointmentsIntervals(Scheduler.AppointmentItems), sourceVisibleIntervals);
 			return CollectionBindingHelper.BindOneWay(targetVisibleIntervals, x => x.ToDateTimeRange(), sourceVisibleIntervals, false, true);
 		}
 		/// <summary>
