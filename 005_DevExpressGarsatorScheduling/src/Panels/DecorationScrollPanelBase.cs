@@ -91,6 +91,7 @@ namespace DevExpress.Garsator.Scheduling.Panels {
 			if(!IsLoaded) {
 				return;
 			}
+			schedulerProvider?.Dispose();
 			schedulerProvider = new SchedulerProvider<DecorationScrollPanelBase>(this, s => s.BindOneWay((string)null, new[] { SchedulerControl.ActualBrushProviderProperty.Name }, (x, v) => {
 				OnSchedulerActualBrushProviderChanged();
 			}, null, true));
