@@ -181,10 +181,13 @@ namespace DevExpress.Garsator.Scheduling.Panels {
 			public T this[int index] {
 				get { return actual[index]; }
 				set {
+					// Uses the slot of the new value if it is already in the source; otherwise the
+					// slot of the item it replaces.
+					var sourceIndex = source.IndexOf(value);
+					if(sourceIndex < 0)
+						sourceIndex = source.IndexOf(actual[index]);
+					source[sourceIndex] = value;
 					actual[index] = value;
-					// Finds the slot by the new value, so this only works if that value is already
-					// in the source.
-					source[source.IndexOf(value)] = value;
 				}
 			}
 			public void Connect(T item, int index = -1) {
