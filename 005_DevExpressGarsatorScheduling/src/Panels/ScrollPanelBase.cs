@@ -23,7 +23,7 @@ namespace DevExpress.Garsator.Scheduling.Panels
 			this.childIsCP = this.child is ContentPresenter;
 			this.childIsCC = this.child is ContentControl;
 			this.setDataContext = setDataContext;
-			// The handler stays attached for the life of the binder; Clear only resets the
+			// The handler stays attached until Clear detaches it and resets the
 			// content.
 			this.data.DataChanged += OnDataChanged;
 			if(this.setDataContext)
@@ -50,6 +50,7 @@ namespace DevExpress.Garsator.Scheduling.Panels
 		}
 		internal void Clear()
 		{
+			this.data.DataChanged -= OnDataChanged;
 			if(setDataContext)
 				SetDataContext(null);
 		}
