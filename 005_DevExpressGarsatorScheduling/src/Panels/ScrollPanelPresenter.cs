@@ -381,6 +381,7 @@ namespace DevExpress.Garsator.Scheduling.Panels {
                 Offset = value;
                 if(!useAnimation || storyboard == null) {
                     AnimatedOffset = value;
+                    storyboard?.Remove();
                     return;
                 }
                 // The shared animation is retargeted and restarted, so a new request during a
