@@ -162,8 +162,8 @@ namespace DevExpress.Garsator.Scheduling.Panels {
             // Existing presenters are reused in order, and surplus ones are removed after the
             // loop, to limit creation of new elements.
             int childCount = 0;
-            // The regions enumerated here come from GetRegionsSource, not from the split list.
-            foreach(TimeRegionViewModelBase timeRegion in GetRegionsSource()) {
+            // The regions enumerated here come from the split list.
+            foreach(TimeRegionViewModelBase timeRegion in GetSplittedRegions()) {
                 TimeRegionContentPresenter presenter;
                 if(childCount < Children.Count)
                     presenter = (TimeRegionContentPresenter)Children[childCount];
