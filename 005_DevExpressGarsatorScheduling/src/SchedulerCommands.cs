@@ -408,8 +408,10 @@ namespace DevExpress.Garsator.Scheduling {
             if (!viewBehavior.HasValue)
                 return;
             ViewType viewType = viewBehavior.Value;
-            if (viewType == ViewType.ListView)
+            if (viewType == ViewType.ListView) {
                 Scheduler.WindowsBehavior.ShowGotoDateWindow(Scheduler.Start.Date);
+                return;
+            }
             // The agenda view seeds the window from its visible interval and returns early, before
             // mouse hit info is read.
             if (viewType == ViewType.AgendaView) {
