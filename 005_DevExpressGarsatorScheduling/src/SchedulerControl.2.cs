@@ -452,7 +452,7 @@ namespace DevExpress.Garsator.Scheduling {
 		#endregion
 
 		internal void RaiseTimeRegionsRendering(TimeRegionsRenderingEventArgs args) {
-			TimeRegionsRendering(this, args);
+			TimeRegionsRendering?.Invoke(this, args);
 		}
 		internal void RaiseItemsCollectionChanged(ItemsCollectionChangedEventArgs e) {
 			// With no subscribers the call does nothing, and the event arguments are passed on
@@ -508,32 +508,32 @@ namespace DevExpress.Garsator.Scheduling {
 
 
 		protected internal virtual void RaiseAppointmentItemConflictsEvent(AppointmentItemConflictEventArgs args) {
-			CustomAllowAppointmentConflicts(this, args);
+			CustomAllowAppointmentConflicts?.Invoke(this, args);
 		}
 
 		protected internal virtual void RaiseCustomAllowAppointmentCreate(AppointmentItemOperationEventArgs e) {
-			CustomAllowAppointmentCreate(this, e);
+			CustomAllowAppointmentCreate?.Invoke(this, e);
 		}
 		protected internal virtual void RaiseCustomAllowAppointmentEdit(AppointmentItemOperationEventArgs e) {
-			CustomAllowAppointmentEdit(this, e);
+			CustomAllowAppointmentEdit?.Invoke(this, e);
 		}
 		protected internal virtual void RaiseCustomAllowInplaceEditor(AppointmentItemOperationEventArgs e) {
-			CustomAllowInplaceEditor(this, e);
+			CustomAllowInplaceEditor?.Invoke(this, e);
 		}
 		protected internal virtual void RaiseCustomAllowAppointmentCopy(AppointmentItemOperationEventArgs e) {
-			CustomAllowAppointmentCopy(this, e);
+			CustomAllowAppointmentCopy?.Invoke(this, e);
 		}
 		protected internal virtual void RaiseCustomAllowAppointmentDelete(AppointmentItemOperationEventArgs e) {
-			CustomAllowAppointmentDelete(this, e);
+			CustomAllowAppointmentDelete?.Invoke(this, e);
 		}
 		protected internal virtual void RaiseCustomAllowAppointmentResize(AppointmentItemOperationEventArgs e) {
-			CustomAllowAppointmentResize(this, e);
+			CustomAllowAppointmentResize?.Invoke(this, e);
 		}
 		protected internal virtual void RaiseCustomAllowAppointmentDrag(AppointmentItemOperationEventArgs e) {
-			CustomAllowAppointmentDrag(this, e);
+			CustomAllowAppointmentDrag?.Invoke(this, e);
 		}
 		protected internal virtual void RaiseCustomAllowAppointmentDragBetweenResources(AppointmentItemOperationEventArgs e) {
-			CustomAllowAppointmentDragBetweenResources(this, e);
+			CustomAllowAppointmentDragBetweenResources?.Invoke(this, e);
 		}
 
 
