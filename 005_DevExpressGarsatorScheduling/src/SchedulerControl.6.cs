@@ -95,6 +95,7 @@ namespace DevExpress.Garsator.Scheduling {
             }
             // Source and edit must stay aligned by index after filtering, because the copy loop
             // below indexes source by edit's positions.
+            conflictedGroups = AppointmentItemOperationHelper.GetActualConflicts(edit, ea.CanceledEditAppointments, conflictedGroups).ToList();
             AppointmentItemOperationHelper.FilterActualAppointments(source, edit, ea.CanceledEditAppointments);
             if (!edit.Any())
                 return new List<AppointmentItem>();
