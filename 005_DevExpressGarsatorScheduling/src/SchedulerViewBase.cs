@@ -607,7 +607,7 @@ namespace DevExpress.Garsator.Scheduling {
                 if(startOld != startNew)
                     Scheduler.Start = startNew;
             }
-            OnStartChangedCore(startOld);
+            OnStartChangedCore(Scheduler.Start);
             AfterStartChangedCore();
             coerceStartByLimitIntervalLocker.Unlock();
         }
