@@ -124,11 +124,13 @@ namespace DevExpress.Garsator.Scheduling {
         /// </summary>
         protected override void OnDetaching() {
             Scheduler.DependencyPropertyChanged -= OnSchedulerDependencyPropertyChanged;
-            // The published intervals are reset so the control does not keep ranges from a view it
-            // no longer owns. VisibleIntervals gets an empty read-only collection rather than
-            // null.
-            Scheduler.InnerVisibleIntervals = null;
-            Scheduler.VisibleIntervals = new System.Collections.ObjectModel.ReadOnlyObservableCollection<DateTimeRange>(new System.Collections.ObjectModel.ObservableCollection<DateTimeRange>());
+            // When this view is the active one, the published intervals are reset so the control does
+            // not keep ranges from a view it no longer owns. VisibleIntervals gets an empty read-only
+            // collection rather than null.
+            if(Scheduler.ActiveView == this) {
+                Scheduler.InnerVisibleIntervals = null;
+                Scheduler.VisibleIntervals = new System.Collections.ObjectModel.ReadOnlyObservableCollection<DateTimeRange>(new System.Collections.ObjectModel.ObservableCollection<DateTimeRange>());
+            }
             Scheduler = null;
             base.OnDetaching();
         }
