@@ -196,11 +196,11 @@ namespace DevExpress.Garsator.Scheduling.Visual
                     (reminderImageSource != null && aptHasReminder && acShowReminderImage)
                     ? Visibility.Visible : Visibility.Collapsed;
 
-            // An occurrence shows the recurrence icon even when no source is set, while a pattern
-            // needs a source and ignores ActualShowRecurrenceImage.
+            // A pattern or an occurrence shows the recurrence icon only when a source is set and
+            // ActualShowRecurrenceImage allows it.
             Visibility recurrenceImageVisibility =
-                    ((recurrenceImageSource != null && aptType == AppointmentType.Pattern)
-                   || (aptType == AppointmentType.Occurrence && acShowRecurrenceImage))
+                    (recurrenceImageSource != null && acShowRecurrenceImage
+                   && (aptType == AppointmentType.Pattern || aptType == AppointmentType.Occurrence))
                     ? Visibility.Visible : Visibility.Collapsed;
 
             Visibility changedRecurrenceImageVisibility =
