@@ -137,6 +137,7 @@ namespace DevExpress.Garsator.Scheduling.Visual {
 			if (newValue != null) {
 				newValue.PropertyChanged += VisualDataPropertyChanged;
 			}
+			UpdateCellWidth();
 		}
 		/// <summary>
 		/// Only DayCount matters here, since the number of day columns decides how the width is
