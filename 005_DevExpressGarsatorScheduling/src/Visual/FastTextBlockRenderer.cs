@@ -277,7 +277,8 @@ namespace DevExpress.Garsator.Scheduling.Visual {
                 if(formattedText == null) return new Size(0, 0);
                 if(wordWrap && !double.IsPositiveInfinity(avSize.Width))
                     formattedText.MaxTextWidth = avSize.Width;
-                formattedText.MaxTextHeight = avSize.Height;
+                if(avSize.Height > 0)
+                    formattedText.MaxTextHeight = avSize.Height;
                 var width = Math.Ceiling(formattedText.Width);
                 var height = Math.Ceiling(formattedText.Height);
 
