@@ -7,9 +7,9 @@ namespace DevExpress.Garsator.Scheduling.Visual
 			this.Direction = direction;
 		}
 		/// <summary>
-		/// Up and Right count as forward; every other direction counts as backward.
+		/// Down and Right count as forward; every other direction counts as backward.
 		/// </summary>
-		public bool IsForward { get { return this.Direction == Direction.Up || this.Direction == Direction.Right; } }
+		public bool IsForward { get { return this.Direction == Direction.Down || this.Direction == Direction.Right; } }
 		public Direction Direction { get; private set; }
 	}
 }
