@@ -190,6 +190,8 @@ namespace DevExpress.Garsator.Scheduling.Visual {
 		/// Foreground in place instead of replacing it.
 		/// </summary>
 		void UpdateForeground() {
+			if(originalForeground == null)
+				originalForeground = Foreground;
 			if(IsPressed && PressedForeground != null) {
 				lockOnForegroundChanged = true;
 				SetCurrentValue(ForegroundProperty, PressedForeground);
