@@ -203,7 +203,7 @@ namespace DevExpress.Garsator.Scheduling.Visual {
 			return VScrollSnapping && !isInManipulationMode;
 		}
 		internal bool ShouldHScrollSnapping() {
-			return HScrollSnapping && manipulationState != null;
+			return HScrollSnapping && manipulationState == null;
 		}
 		internal void OnVerticalScrollBarChanged() {
 			OnVerticalScrollBarPreviewMouseDown();
@@ -908,7 +908,7 @@ namespace DevExpress.Garsator.Scheduling.Visual {
 			// This runs at Render priority, after the scroll bar has applied the value from the
 			// release, so the restored setting and the boundary test use the final value.
 			this.Dispatcher.BeginInvoke(new Action(() => {
-				if(!oldIsDeferredScrollingEnabled)
+				if(IsDeferredVerticalScrollingEnabled && !oldIsDeferredScrollingEnabled)
 					IsDeferredScrollingEnabled = false;
 				double scrollBarValue = VerticalScrollBar.Value;
 				// With snapping on, the rounded value is compared with the ends, so a release at
