@@ -260,8 +260,12 @@ namespace DevExpress.Garsator.Scheduling.Visual {
 			if(e.Property == SchedulerControl.SchedulerProperty) {
 				if(e.OldValue != null)
 					((SchedulerControl)e.OldValue).DependencyPropertyChanged -= OnSchedulerViewPresenterDependencyPropertyChanged;
+				if(e.OldValue != null && ((SchedulerControl)e.OldValue).ActiveView is TimelineView)
+					((TimelineView)((SchedulerControl)e.OldValue).ActiveView).ViewModeChanged -= TimelineViewModeChanged;
 				if(e.NewValue != null)
 					((SchedulerControl)e.NewValue).DependencyPropertyChanged += OnSchedulerViewPresenterDependencyPropertyChanged;
+				if(e.NewValue != null && ((SchedulerControl)e.NewValue).ActiveView is TimelineView)
+					((TimelineView)((SchedulerControl)e.NewValue).ActiveView).ViewModeChanged += TimelineViewModeChanged;
 				Update();
 			}
 		}
