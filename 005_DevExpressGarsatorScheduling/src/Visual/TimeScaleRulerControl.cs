@@ -53,16 +53,20 @@ namespace DevExpress.Garsator.Scheduling.Visual
 		}
 		private void OnViewChanged(ViewBase oldView, ViewBase newView) {
 			if (oldView != null) {
-				// GetScaleController may return null here; the code does not check it before
+				// GetScaleController may return null here, so it is checked before
 				// unsubscribing.
-				GetScaleController(oldView).VisibleTimeScales.CollectionChanged -= OnVisibleTimeScalesCollectionChanged;
-				oldView.TimelineView.ViewModeChanged -= TimelineViewModeChanged;
+				var oldController = GetScaleController(oldView);
+				if (oldController != null)
+					oldController.VisibleTimeScales.CollectionChanged -= OnVisibleTimeScalesCollectionChanged;
+				if (oldView.TimelineView != null)
+					oldView.TimelineView.ViewModeChanged -= TimelineViewModeChanged;
 			}
 			if (newView != null) {
 				scaleController = GetScaleController(newView);
 				if (scaleController != null)
 					scaleController.VisibleTimeScales.CollectionChanged += OnVisibleTimeScalesCollectionChanged;
-				newView.TimelineView.ViewModeChanged += TimelineViewModeChanged;
+				if (newView.TimelineView != null)
+					newView.TimelineView.ViewModeChanged += TimelineViewModeChanged;
 			}
 			UpdateVisibility();
 		}
