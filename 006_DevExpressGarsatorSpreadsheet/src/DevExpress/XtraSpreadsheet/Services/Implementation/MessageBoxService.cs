@@ -12,7 +12,7 @@ namespace DevExpress.XtraSpreadsheet.Services.Implementation {
 	public class MessageBoxService : IMessageBoxService {
 		#region IMessageBoxService Members
 		public PortableDialogResult ShowMessage(string message, string title, PortableMessageBoxIcon icon) {
-			DXMessageBox.Show(message, title, MessageBoxButton.OK, icon);
+			DXMessageBox.Show(message, title, MessageBoxButton.OK, (MessageBoxImage)icon);
 			// Only an OK button is shown, so the result is always OK.
 			return PortableDialogResult.OK;
 		}
