@@ -39,6 +39,7 @@ namespace DevExpress.XtraSpreadsheet.Services.Implementation {
 			MemoryStream sparklineImageStream = new MemoryStream();
 			pngEncoder.Frames.Add(BitmapFrame.Create(bitmap));
 			pngEncoder.Save(sparklineImageStream);
+			sparklineImageStream.Position = 0;
 			System.Drawing.Image image = System.Drawing.Image.FromStream(sparklineImageStream);
 			return new EmfImageResult(image, null);
 		}
