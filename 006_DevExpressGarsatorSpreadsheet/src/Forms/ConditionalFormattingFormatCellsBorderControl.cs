@@ -23,7 +23,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
             items.Add(new FormatCellsBorderItem(XlBorderLineStyle.Hair, GarsatorSpreadsheetLocalizer.GetString(SpreadsheetControlStringId.Caption_BorderStyleHair)));
             items.Add(new FormatCellsBorderItem(XlBorderLineStyle.Dotted, GarsatorSpreadsheetLocalizer.GetString(SpreadsheetControlStringId.Caption_BorderStyleDotted)));
             items.Add(new FormatCellsBorderItem(XlBorderLineStyle.DashDotDot, GarsatorSpreadsheetLocalizer.GetString(SpreadsheetControlStringId.Caption_BorderStyleDashDotDot)));
-            items.Add(new FormatCellsBorderItem(XlBorderLineStyle.SlantDashDot, GarsatorSpreadsheetLocalizer.GetString(SpreadsheetControlStringId.Caption_BorderStyleSlantDashDot)));
+            items.Add(new FormatCellsBorderItem(XlBorderLineStyle.DashDot, GarsatorSpreadsheetLocalizer.GetString(SpreadsheetControlStringId.Caption_BorderStyleDashDot)));
             items.Add(new FormatCellsBorderItem(XlBorderLineStyle.Dashed, GarsatorSpreadsheetLocalizer.GetString(SpreadsheetControlStringId.Caption_BorderStyleDashed)));
             items.Add(new FormatCellsBorderItem(XlBorderLineStyle.Thin, GarsatorSpreadsheetLocalizer.GetString(SpreadsheetControlStringId.Caption_BorderStyleThin)));
             return items;

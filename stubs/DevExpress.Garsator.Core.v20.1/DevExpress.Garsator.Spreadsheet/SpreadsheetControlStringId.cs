@@ -2,6 +2,7 @@
 namespace DevExpress.Garsator.Spreadsheet {
     public enum SpreadsheetControlStringId {
         Caption_ApplyTheseChangesToAllOtherCells,
+        Caption_BorderStyleDashDot,
         Caption_BorderStyleDashDotDot,
         Caption_BorderStyleDashed,
         Caption_BorderStyleDotted,
