@@ -15,9 +15,9 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 		private void InitializeShiftTypeLabels(InsertDeleteCellsViewModel viewModel) {
 			if (viewModel.IsInsertOperation) {
 				edtItLeftRight.Content = GarsatorSpreadsheetLocalizer.GetString(SpreadsheetControlStringId.Caption_InsertDeleteCellsFormShiftCellsRight);
-				// For insert, the text is appended to any content already on the item rather than
-				// replacing it, unlike the other labels.
-				edtItUpDown.Content = edtItUpDown.Content?.ToString() + GarsatorSpreadsheetLocalizer.GetString(SpreadsheetControlStringId.Caption_InsertDeleteCellsFormShiftCellsDown);
+				// For insert, the text replaces any content already on the item, like the other
+				// labels.
+				edtItUpDown.Content = GarsatorSpreadsheetLocalizer.GetString(SpreadsheetControlStringId.Caption_InsertDeleteCellsFormShiftCellsDown);
 			}
 			else {
 				edtItLeftRight.Content = GarsatorSpreadsheetLocalizer.GetString(SpreadsheetControlStringId.Caption_InsertDeleteCellsFormShiftCellsLeft);
