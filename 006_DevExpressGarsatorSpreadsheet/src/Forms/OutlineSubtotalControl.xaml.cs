@@ -36,7 +36,8 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
             }
             // OK is enabled only while at least one column is checked; parent is assigned only in
             // OnApplyTemplate.
-            parent.OkButton.IsEnabled = viewModel.SubtotalColumnIndices.Count > 0;
+            if (parent != null)
+                parent.OkButton.IsEnabled = viewModel.SubtotalColumnIndices.Count > 0;
         }
         public override void OnApplyTemplate() {
             base.OnApplyTemplate();
