@@ -181,7 +181,7 @@ namespace DevExpress.Garsator.Spreadsheet.Forms {
 			viewModelItem.PropertyChanged += OnPropertyChanged;
 		}
 		void OnCalculatedItemBtnAddClick(object sender, EventArgs e) {
-			PivotAddCalculatedItemCommand command = new PivotAddCalculatedItemCommand(viewModelItem.PivotTable, viewModelItem.SelectedFieldIndex, viewModelItem.Formula, viewModelItem.ErrorHandler);
+			PivotAddCalculatedItemCommand command = new PivotAddCalculatedItemCommand(viewModelItem.PivotTable, viewModelItem.SelectedFieldIndex, viewModelItem.NewCalculatedItemName, viewModelItem.Formula, viewModelItem.ErrorHandler);
 			bool result = command.Execute();
 			if (result) {
 				viewModelItem.IsModifyVisible = true;
