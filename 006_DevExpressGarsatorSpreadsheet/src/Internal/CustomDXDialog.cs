@@ -98,6 +98,7 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 		protected override void OnPreviewKeyDown(KeyEventArgs e) {
 			IInputElement focusedElement = FocusManager.GetFocusedElement(this);
 			activeReferenceEdit = GetReferenceEdit(focusedElement as FrameworkElement);
+			holdDialogOpen = false;
 			if (activeReferenceEdit == null) return;
 			holdDialogOpen = activeReferenceEdit.Controller.IsCollapsed;
 		}
