@@ -301,9 +301,12 @@ namespace DevExpress.Garsator.Spreadsheet.Internal {
 			if (!shapeStyle.FontColor.IsEmpty && shapeStyle.FontReferenceIdx != XlFontSchemeStyles.None) {
 				fontColor = shapeStyle.FontColor.FinalColor.ToWpfColor();
 			}
-			// A solid fill is always drawn in the style colour, or in the theme Text1 colour when
-			// the style gives none; the fill's own colour is not used.
+			// A solid fill is drawn in the style colour, else in the fill's own colour, or in the
+			// theme Text1 colour when neither gives one.
 			if (fill.FillType == DrawingFillType.Solid) {
+				DrawingSolidFill solidFill = fill as DrawingSolidFill;
+				if (!fontColor.HasValue && solidFill != null && !solidFill.Color.IsEmpty)
+					fontColor = solidFill.Color.FinalColor.ToWpfColor();
 				if (!fontColor.HasValue) {
 					DrawingColor darkColor = DrawingColor.Create(shapeStyle.DocumentModel, DrawingColorModelInfo.CreateScheme(SchemeColorValues.Text1));
 					fontColor = darkColor.FinalColor.ToWpfColor();
