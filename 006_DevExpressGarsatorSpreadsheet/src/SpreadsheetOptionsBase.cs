@@ -82,10 +82,11 @@ namespace DevExpress.Garsator.Spreadsheet {
 				oldValue.Invalidate();
 				RemoveChild(oldValue);
 			}
-			// A new child is attached only once this object has a source.
-			if(newValue != null && Source != null) {
+			// A new child joins the logical tree at once; it gets its source only once this object has one.
+			if(newValue != null) {
 				AddChild(newValue);
-				newValue.SetSource(getSource(Source));
+				if(Source != null)
+					newValue.SetSource(getSource(Source));
 			}
 		}
 	}
