@@ -86,14 +86,14 @@ namespace DevExpress.Garsator.Spreadsheet {
 		}
 		/// <summary>
 		/// Each assignment here fires its change callback, which writes the same value back to
-		/// Source through UpdateSourceProperty; it also replaces any bindings with local values.
+		/// Source through UpdateSourceProperty; SetCurrentValue keeps any bindings in place.
 		/// </summary>
 		protected override void UpdateAllProperties() {
-			AllowMultiSelection = Source.AllowMultiSelection;
-			AllowExtendSelection = Source.AllowExtendSelection;
-			ShowSelectionMode = Source.ShowSelectionMode;
-			MoveActiveCellMode = Source.MoveActiveCellMode;
-			HideSelection = Source.HideSelection;
+			SetCurrentValue(AllowMultiSelectionProperty, Source.AllowMultiSelection);
+			SetCurrentValue(AllowExtendSelectionProperty, Source.AllowExtendSelection);
+			SetCurrentValue(ShowSelectionModeProperty, Source.ShowSelectionMode);
+			SetCurrentValue(MoveActiveCellModeProperty, Source.MoveActiveCellMode);
+			SetCurrentValue(HideSelectionProperty, Source.HideSelection);
 		}
 	}
 }
