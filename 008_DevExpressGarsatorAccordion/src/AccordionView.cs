@@ -355,6 +355,7 @@ namespace DevExpress.Garsator.Accordion {
                 // The branch passed on includes the item itself as its last element.
                 var branch = Accordion.GetAncestors(item, true);
                 BringVirtualItemIntoView(branch.ToArray());
+                selectionLocker.Reset();
             }
             else {
                 var container = GetContainerFromItem(item);
