@@ -45,6 +45,8 @@ namespace DevExpress.Garsator.Accordion.Data {
         }
 
         Func<object, bool> GetFilterPredicate(CriteriaOperator filterCriteria) {
+            if(ReferenceEquals(filterCriteria, null))
+                return null;
             return CriteriaCompiler.ToUntypedPredicate(filterCriteria, CriteriaCompilerDescriptor.Get<AccordionFilterPropertyProvider>());
         }
 
