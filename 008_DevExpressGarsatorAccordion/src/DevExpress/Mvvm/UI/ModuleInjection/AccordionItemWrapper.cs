@@ -89,7 +89,11 @@ namespace DevExpress.Mvvm.UI.ModuleInjection {
             IEnumerable ieItemsSource = ItemsSource is ICollectionView ? ((ICollectionView)ItemsSource).SourceCollection : (IEnumerable)ItemsSource;
             if(item != null && ieItemsSource.OfType<object>().Contains(item))
                 SelectedItem = item;
-            else SelectedItem = null;
+            else if(selectedItem != null) {
+                selectedItem = null;
+                if(SelectionChanged != null)
+                    SelectionChanged(this, EventArgs.Empty);
+            }
         }
 
         /// <summary>
