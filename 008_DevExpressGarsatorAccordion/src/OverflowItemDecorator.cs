@@ -77,8 +77,10 @@ namespace DevExpress.Garsator.Accordion {
 			showPeekFormTimer.Stop();
 			hidePeekFormTimer.Stop();
 			// The tooltip is put aside and cleared so that it does not show over the preview;
-			// CloseFlyout puts it back.
-			storedToolTip = decoratorContainer.ToolTip;
+			// CloseFlyout, or leaving before the preview opens, puts it back. While the preview is
+			// open the tooltip is already cleared, so the stored value is kept.
+			if(!isFlyoutOpen)
+				storedToolTip = decoratorContainer.ToolTip;
 			decoratorContainer.SetCurrentValue(ToolTipProperty, null);
 			// While the preview is already open, coming back over the item only stops a pending
 			// hide.
@@ -94,7 +96,8 @@ namespace DevExpress.Garsator.Accordion {
 			if(isFlyoutOpen) {
 				hidePeekFormTimer.Interval = TimeSpan.FromMilliseconds(AccordionControl.GetPeekFormHideDelay(Accordion));
 				hidePeekFormTimer.Start();
-			}
+			} else
+				decoratorContainer.Do(x => x.SetValue(FrameworkElement.ToolTipProperty, storedToolTip));
 		}
 		void OnShowPeekFormTimerTick(object sender, EventArgs e) {
 			showPeekFormTimer.Stop();
@@ -124,8 +127,10 @@ namespace DevExpress.Garsator.Accordion {
 			isFlyoutOpen = true;
 		}
 		void CloseFlyout() {
-			flyout.IsOpen = false;
-			flyout.Popup.Do(x => x.IsOpen = false);
+			if(flyout != null) {
+				flyout.IsOpen = false;
+				flyout.Popup.Do(x => x.IsOpen = false);
+			}
 			isFlyoutOpen = false;
 			decoratorContainer.Do(x => x.SetValue(FrameworkElement.ToolTipProperty, storedToolTip));
 		}
