@@ -68,15 +68,15 @@ namespace DevExpress.Garsator.Accordion.Utils {
         }
         public static void BindViewToAccordion(AccordionControl accordion, AccordionView view) {
             // Each of these properties is bound to the same property on the accordion, so the view
-            // mirrors the accordion's appearance and scrolling settings. PaddingProperty appears
-            // twice, which only sets the same binding again.
+            // mirrors the accordion's appearance and scrolling settings. Both content alignment
+            // properties are included, so item content follows the accordion.
             IEnumerable<Tuple<DependencyProperty, DependencyProperty>> dependencyPropertyWrappers = new DependencyProperty[] {
                 Control.ForegroundProperty,
                 Control.BackgroundProperty,
                 Control.BorderBrushProperty,
                 Control.BorderThicknessProperty,
                 Control.PaddingProperty,
-                Control.PaddingProperty,
+                Control.HorizontalContentAlignmentProperty,
                 Control.VerticalContentAlignmentProperty,
                 VirtualizingStackPanel.IsVirtualizingProperty,
                 VirtualizingStackPanel.VirtualizationModeProperty,
