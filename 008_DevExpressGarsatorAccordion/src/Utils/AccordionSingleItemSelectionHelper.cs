@@ -13,7 +13,7 @@ namespace DevExpress.Garsator.Accordion.Utils {
 		/// </summary>
 		public static bool IsRootContainsNewItem(AccordionDataController dataController, object currentItem, object newItem) {
 			var newParent = dataController.GetAncestors(newItem, false).FirstOrDefault();
-			var parent = dataController.GetAncestors(currentItem, false).First();
+			var parent = dataController.GetAncestors(currentItem, false).FirstOrDefault();
 			return newParent != null && newParent == parent;
 		}
 		/// <summary>
