@@ -38,7 +38,7 @@ namespace DevExpress.XtraScheduler.Internal
 			{
                 // Returns the appointments of the given zone followed by those under the empty id.
                 AppointmentBaseCollection specificTimeZoneIdAppointments = appointments.Get(timeZoneId.GetHashCode()) ?? new AppointmentBaseCollection(DXCollectionUniquenessProviderType.AllowDuplicates);
-                AppointmentBaseCollection commonTimeZoneIdAppointments = appointments.Get("".GetHashCode()) ?? new AppointmentBaseCollection(DXCollectionUniquenessProviderType.AllowDuplicates);
+                AppointmentBaseCollection commonTimeZoneIdAppointments = (timeZoneId.GetHashCode() != "".GetHashCode() ? appointments.Get("".GetHashCode()) : null) ?? new AppointmentBaseCollection(DXCollectionUniquenessProviderType.AllowDuplicates);
                 return specificTimeZoneIdAppointments.Concat(commonTimeZoneIdAppointments);
 			}
 		}
