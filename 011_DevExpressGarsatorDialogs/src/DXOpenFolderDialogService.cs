@@ -44,6 +44,7 @@ namespace DevExpress.Garsator.Dialogs {
 		/// </summary>
 		protected override void InitFileDialog() {
 			OpenFileDialog.OpenFileDialogMode = OpenFileDialogMode.Folders;
+			OpenFileDialog.Multiselect = Multiselect;
 		}
 		/// <summary>
 		/// A null directoryName keeps whatever InitialDirectory was set before.
