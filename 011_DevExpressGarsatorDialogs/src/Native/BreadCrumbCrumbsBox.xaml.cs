@@ -77,9 +77,9 @@ namespace DevExpress.Garsator.Dialogs.Native {
         void OnBreadCrumbsChanged() {
             sourceLocker.DoLockedAction(() => CollapsedCrumbsCount = 0);
             var nodes = BreadCrumbs.With(x => x.ToArray());
-            // A null list or a single crumb gets no root wrapper, so nothing can be folded. An
-            // empty list does not take this branch and fails at nodes[0].
-            if(nodes == null || nodes.Length == 1) {
+            // A null list, an empty list or a single crumb gets no root wrapper, so nothing can be
+            // folded.
+            if(nodes == null || nodes.Length <= 1) {
                 RootNode = null;
                 SourceInfo = nodes;
                 return;
