@@ -49,7 +49,8 @@ namespace DevExpress.Garsator.Dialogs.Native {
             // Collapsed crumbs are measured at zero size so the arrange pass, which uses
             // DesiredSize, gives them no width.
             MeasureCollapsedCrumbs(collapsedCrumbsCount);
-            ShouldRemeasureLastCrumb(collapsedCrumbsCount);
+            if(ShouldRemeasureLastCrumb(collapsedCrumbsCount))
+                panelSize = RemeasureRootAndLastCrumb(availableSize);
             CollapsedCrumbsCount = collapsedCrumbsCount;
             return panelSize;
         }
@@ -62,7 +63,7 @@ namespace DevExpress.Garsator.Dialogs.Native {
             size.Width += Children[0].DesiredSize.Width;
             size.Height += Children[0].DesiredSize.Height;
 
-            Children[Children.Count - 1].Measure(new Size(availableSize.Width - size.Width, availableSize.Height));
+            Children[Children.Count - 1].Measure(new Size(Math.Max(0, availableSize.Width - size.Width), availableSize.Height));
             size.Width += Children[Children.Count - 1].DesiredSize.Width;
             size.Height = Math.Max(size.Height, Children[Children.Count - 1].DesiredSize.Height);
             return size;
