@@ -97,7 +97,10 @@ namespace DevExpress.Garsator.Dialogs.Native {
         }
         void UpdateEditorText() {
             FiltrationLocker.DoLockedAction(() => {
-                EditBox.EditValue = VisualClient.GetSelectedItem().ToString();
+                var selectedItem = VisualClient.GetSelectedItem();
+                if(selectedItem == null)
+                    return;
+                EditBox.EditValue = selectedItem.ToString();
                 EditBox.CaretIndex = EditBox.Text.Length;
             });
         }
