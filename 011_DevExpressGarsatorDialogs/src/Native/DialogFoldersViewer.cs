@@ -39,8 +39,8 @@ namespace DevExpress.Garsator.Dialogs.Native {
         public IEnumerable<IFilterInfo> ActualFilters {
             get {
                 IEnumerable<IFilterInfo> filters = (IEnumerable<IFilterInfo>)GetValue(FiltersProperty);
-                if(ShellSettings.Settings.ShowHiddenItems) {
-                    // The hidden-folders filter is prepended only when the shell settings show
+                if(!ShellSettings.Settings.ShowHiddenItems) {
+                    // The hidden-folders filter is prepended only when the shell settings hide
                     // hidden items; otherwise the user-supplied filters are returned unchanged,
                     // and these can be null.
                     if(filters == null) return baseFilters;
