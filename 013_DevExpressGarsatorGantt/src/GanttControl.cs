@@ -39,6 +39,17 @@ namespace DevExpress.Garsator.Gantt {
 			(View as Grid.DataViewBase).RemoveChild(child);
 			base.RemoveItem(index);
 		}
+		protected override void ClearItems() {
+			foreach(var child in this)
+				(View as Grid.DataViewBase).RemoveChild(child);
+			base.ClearItems();
+		}
+		protected override void SetItem(int index, StripLineBase item) {
+			var child = this[index];
+			(View as Grid.DataViewBase).RemoveChild(child);
+			base.SetItem(index, item);
+			(View as Grid.DataViewBase).AddChild(item);
+		}
 	}
 }
 namespace DevExpress.Garsator.Gantt {
