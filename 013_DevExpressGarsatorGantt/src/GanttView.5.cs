@@ -81,7 +81,7 @@ namespace DevExpress.Garsator.Gantt {
                false);
         }
         static void StripLineTemplateChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) {
-            ItemsAttachedBehaviorCore<GanttView, WorkdayRule>.OnItemsGeneratorTemplatePropertyChanged(d, e, StripLinesAttachedBehaviorProperty);
+            ItemsAttachedBehaviorCore<GanttView, StripLineBase>.OnItemsGeneratorTemplatePropertyChanged(d, e, StripLinesAttachedBehaviorProperty);
         }
         static void RulesCollectionChanged<TCollectionItem>(DependencyObject d, DependencyPropertyChangedEventArgs e)
             where TCollectionItem : Freezable
