@@ -18,7 +18,11 @@ namespace DevExpress.Garsator.CodeView.CodeParser {
         static CodeHighlightingBehavior() {
             DependencyPropertyRegistrator<CodeHighlightingBehavior>.New()
                 .Register(x => x.Language, out LanguageProperty, null, x => x.LanguagePropertyChangedCallback())
-                .Register(x => x.HighlightingSpans, out HighlightingSpansProperty, new ObservableCollection<SpanGroup>(), x => x.HighlightingSpansChanged());
+                .Register(x => x.HighlightingSpans, out HighlightingSpansProperty, null, x => x.HighlightingSpansChanged());
+        }
+
+        public CodeHighlightingBehavior() {
+            SetCurrentValue(HighlightingSpansProperty, new ObservableCollection<SpanGroup>());
         }
 
         public ObservableCollection<SpanGroup> HighlightingSpans {
