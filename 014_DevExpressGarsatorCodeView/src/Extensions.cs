@@ -93,7 +93,7 @@ namespace DevExpress.Garsator.CodeView {
         public static Span GetSpan(this FormattedLineCollection lines) {
             if(lines.Count == 0) return Span.Empty;
             var lnd = lines.GetLastValidDescriptor();
-            return new Span(lines.SpanStart, lnd.Span.End);
+            return new Span(lines.SpanStart, lnd.Span.End - lines.SpanStart);
         }
         /// <summary>
         /// When the line ends with a return span, its length is cut from the end. Otherwise the
