@@ -162,8 +162,7 @@ namespace DevExpress.Garsator.CodeView.Selection {
                     CursorPosition = SelectionEnd;
             }
             else if(e.PropertyName == nameofCursorPosition) {
-                // This is why plain moves such as document start and end need no explicit reset:
-                // the caret leaves both bounds, so the selection is dropped here. Extend commands
+                // A caret that leaves both bounds drops the selection here. Extend commands
                 // avoid this by re-setting the bounds after the caret has moved.
                 if(CursorPosition != SelectionStart && CursorPosition != SelectionEnd)
                     ResetSelection.TryExecute(null);
@@ -482,7 +481,7 @@ namespace DevExpress.Garsator.CodeView.Selection {
         /// HasCursor is checked before Document is used.
         /// </summary>
         bool CanMoveCursorToLineStart(object arg) {
-            if(!HasCursor)
+            if(!HasCursor || Document == null)
                 return false;
             var ld = Document.CurrentLine(CursorPosition);
             return ld != null && CursorPosition > ld.Span.Start;
@@ -499,7 +498,7 @@ namespace DevExpress.Garsator.CodeView.Selection {
         /// Disabled once the caret is already at the line's end position.
         /// </summary>
         bool CanMoveCursorToLineEnd(object arg) {
-            if(!HasCursor)
+            if(!HasCursor || Document == null)
                 return false;
             var ld = Document.CurrentLine(CursorPosition);
             return ld != null && CursorPosition < ld.CursorPositionInTheEnd();
@@ -622,10 +621,10 @@ namespace DevExpress.Garsator.CodeView.Selection {
             get { return moveCursorToDocumentStart ?? (moveCursorToDocumentStart = RelayCommandExt.Command(DoMoveCursorToDocumentStart, CanMoveCursorToDocumentStart, false)); }
         }
         /// <summary>
-        /// No explicit reset: the caret change handler drops the selection unless the caret lands
-        /// on one of its bounds.
+        /// The selection is dropped before the move, since the caret may land on one of its bounds.
         /// </summary>
         void DoMoveCursorToDocumentStart(object arg) {
+            ResetSelection.TryExecute(null);
             CursorPosition = Document.Span.Start;
         }
         bool CanMoveCursorToDocumentStart(object arg) {
@@ -635,9 +634,10 @@ namespace DevExpress.Garsator.CodeView.Selection {
             get { return moveCursorToDocumentEnd ?? (moveCursorToDocumentEnd = RelayCommandExt.Command(DoMoveCursorToDocumentEnd, CanMoveCursorToDocumentEnd, false)); }
         }
         /// <summary>
-        /// Same reliance on the caret change handler as DoMoveCursorToDocumentStart.
+        /// Same reset as DoMoveCursorToDocumentStart.
         /// </summary>
         void DoMoveCursorToDocumentEnd(object arg) {
+            ResetSelection.TryExecute(null);
             CursorPosition = Document.Span.End;
         }
         bool CanMoveCursorToDocumentEnd(object arg) {
