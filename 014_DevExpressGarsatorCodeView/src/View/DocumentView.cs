@@ -30,6 +30,7 @@ namespace DevExpress.Garsator.CodeView.View {
         private IDocumentViewModel model;
         private DocumentViewOptions options;
         private Cursor savedCursor;
+        private bool cursorOverridden;
         static DocumentView() {
             ContentProperty = DependencyProperty.Register(nameofContent, typeof(object), typeof(DocumentView), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.AffectsRender, ContentChangedCallback));
             FormattersProperty = DependencyProperty.Register(nameofFormatters, typeof(IEnumerable<IDocumentFormatter>), typeof(DocumentView), new FrameworkPropertyMetadata(null, FormattersChangedCallback));
@@ -79,7 +80,9 @@ namespace DevExpress.Garsator.CodeView.View {
         void ThemeManager_ThemeChanged(object sender, EventArgs e) {
             // Theme colours are part of the format, so the document must be reformatted, not just
             // redrawn.
-            Model.Document.InvalidateFormat();
+            IDocument doc = Model.Document;
+            if(doc != null)
+                doc.InvalidateFormat();
         }
         void DocumentView_SizeChanged(object sender, SizeChangedEventArgs e) {
             Model.ViewPortWidth = e.NewSize.Width;
@@ -267,16 +270,18 @@ namespace DevExpress.Garsator.CodeView.View {
         #endregion
         public void UpdateCursor(Cursor cursor) {
             // Passing null restores the cursor saved before the first override.
-            if(cursor == null && savedCursor != null) {
+            if(cursor == null && cursorOverridden) {
                 Cursor = savedCursor;
                 savedCursor = null;
+                cursorOverridden = false;
                 return;
             }
             // Only the first override saves the original cursor; later ones while overridden are
             // ignored.
-            if(cursor != null && savedCursor == null) {
+            if(cursor != null && !cursorOverridden) {
                 savedCursor = Cursor;
                 Cursor = cursor;
+                cursorOverridden = true;
             }
         }
         Thickness IDocumentView.Padding {
