@@ -36,7 +36,7 @@ namespace DevExpress.Garsator.CodeView.View {
             // Font name and typeface describe the same font: when only the other has a typeface,
             // the own name is dropped, and the reverse, so the two cannot disagree.
             this.fontName = other.fontName ?? (other.typeFace != null ? null : fontName);
-            this.typeFace = other.typeFace ?? (other.FontName != null ? null : typeFace);
+            this.typeFace = other.typeFace ?? (other.fontName != null ? null : typeFace);
             this.lineBreak = other.lineBreak ?? lineBreak;
             this.fontSize = other.fontSize ?? fontSize;
             this.tabSize = other.tabSize ?? tabSize;
