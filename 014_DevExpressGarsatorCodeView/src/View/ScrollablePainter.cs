@@ -34,13 +34,13 @@ namespace DevExpress.Garsator.CodeView.View {
             IScrollableViewModel scrollModel = this.ScrollView.ScrollModel;
             int fromSpan = formattedSpans.GetIndexAt(scrollModel.HorizontalOffset);
             int toSpan = formattedSpans.GetIndexAt(scrollModel.HorizontalOffset + scrollModel.ViewPortWidth, fromSpan, formattedSpans.Count - 1);
-            // A negative index means no span is visible; y is then not advanced.
-            if(fromSpan < 0 || toSpan < 0) return;
+            // A negative index means no span is visible; y is then only advanced past the line.
+            if(fromSpan < 0 || toSpan < 0) { y += line.Height; return; }
             double x = formattedSpans.GetValidDescriptor(fromSpan).Left;
             foreach(var span in line.FormattedSpans.ValidDescriptors(fromSpan, toSpan)) {
                 Decorator.RenderFormattedSpan(span, line, ref x, y);
             }
-            // Advances to the next line only after a line with visible spans.
+            // Advances to the next line.
             y += line.Height;
         }
     }
