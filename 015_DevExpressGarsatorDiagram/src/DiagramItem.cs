@@ -642,13 +642,17 @@ namespace DevExpress.Garsator.Diagram {
 			};
 		}
 		/// <summary>
-		/// With no property names the target is bound to the DataContext itself, with no converter.
+		/// With no property names the target is bound one-way to the DataContext, and the converter
+		/// evaluates the expression with no values.
 		/// One name uses a single binding that supports conversion back. Two or more names use a
 		/// MultiBinding.
 		/// </summary>
 		void SetBinding(DependencyPropertyDescriptor property, string[] propertyNames, Func<object[], object> evaluator, Func<object, object> backEvaluator, BindingMode mode) {
 			if(!propertyNames.Any()) {
-				SetBinding(property.DependencyProperty, new Binding());
+				SetBinding(property.DependencyProperty, new Binding() {
+					Mode = BindingMode.OneWay,
+					Converter = new CriteriaConverter(x => evaluator(new object[0]), null),
+				});
 				return;
 			}
 			if(propertyNames.Length == 1) {
