@@ -63,7 +63,7 @@ namespace DevExpress.Garsator.Diagram {
 				// the button is released.
 				if(forceFocus) {
 					forceFocus = false;
-					Diagram.layersHost.Focus();
+					Diagram.Do(x => x.layersHost.Focus());
 				}
 			}
 		}
