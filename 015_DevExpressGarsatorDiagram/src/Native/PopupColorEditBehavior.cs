@@ -113,7 +113,7 @@ namespace DevExpress.Garsator.Diagram.Native {
 			if(!LastAppliedColor.HasValue) return;
 			// A pick from the palette named by this localized string is saved as a theme color id,
 			// so it follows later theme changes; other picks are saved as a fixed solid color.
-			bool isThemedColor = AssociatedObject.EditColorPaletteName == DevExpress.Garsator.Editors.EditorLocalizer.GetString(DevExpress.Garsator.Editors.EditorStringId.ColorEditStandardColors);
+			bool isThemedColor = AssociatedObject.EditColorPaletteName == DevExpress.Garsator.Editors.EditorLocalizer.GetString(DevExpress.Garsator.Editors.EditorStringId.ColorEditThemeColors);
 			PropertyDescriptor descriptor = isThemedColor ?
 				DiagramItemStyleHelper.GetColorIdPropertyDescriptor(EditablePropertyName) :
 				DiagramItemStyleHelper.GetColorPropertyDescriptor(EditablePropertyName);

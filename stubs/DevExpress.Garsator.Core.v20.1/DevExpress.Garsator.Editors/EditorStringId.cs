@@ -8,6 +8,7 @@ using DevExpress.Diagram.Core;
 using DevExpress.Diagram.Core.Native;
 namespace DevExpress.Garsator.Editors {
     public enum EditorStringId {
-        ColorEditStandardColors
+        ColorEditStandardColors,
+        ColorEditThemeColors
     }
 }
