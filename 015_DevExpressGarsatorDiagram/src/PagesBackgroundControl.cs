@@ -70,6 +70,7 @@ namespace DevExpress.Garsator.Diagram {
 			UpdatePagesInfo();
 		}
 		void OnPrintScaleChanged(double oldValue) {
+			UpdateBackgroundInfo();
 			UpdatePagesInfo();
 		}
 		/// <summary>
