@@ -39,6 +39,7 @@ namespace pelvaRa
         private AForge.Video.DirectShow.FilterInfoCollection videoDevices;
         private AForge.Video.DirectShow.VideoCaptureDevice videoSource;
         private System.Drawing.Bitmap lastFrame = null;
+        private readonly object lockFrame = new object();
 
         public AutoAtendimento(LocalDB.Configuracoes config)
         {
@@ -92,11 +93,14 @@ namespace pelvaRa
         /// </summary>
         private void VideoSource_NewFrame(object sender, AForge.Video.NewFrameEventArgs eventArgs)
         {
-            // Libere a imagem antiga se ela existir
-            lastFrame?.Dispose();
+            lock (lockFrame)
+            {
+                // Libere a imagem antiga se ela existir
+                lastFrame?.Dispose();
 
-            // Clone a nova imagem e armazene-a
-            lastFrame = (System.Drawing.Bitmap)eventArgs.Frame.Clone();
+                // Clone a nova imagem e armazene-a
+                lastFrame = (System.Drawing.Bitmap)eventArgs.Frame.Clone();
+            }
         }
 
         private void carregaDados()
@@ -376,7 +380,9 @@ namespace pelvaRa
                 }
             });
 
+            serialPort.DataReceived -= SerialPort_DataReceived;
             await aguardarRespostaPeso((double)peso);
+            serialPort.DataReceived += SerialPort_DataReceived;
 
             // Atualiza tela com valores zerados
             Dispatcher.Invoke(() =>
@@ -396,7 +402,7 @@ namespace pelvaRa
         // *** Assincrono
         private double UltimoPesoLido;
         /// <summary>
-        /// Polls every 200 ms until a reading differs from the weight just charged. This way the
+        /// Polls every 200 ms until a reading of 0.010 kg or less shows the plate lifted. This way the
         /// same plate is not charged twice before it is lifted, and an empty read sends a new
         /// request. The loop also ends if the port was closed by leaving the screen.
         /// </summary>
@@ -405,7 +411,7 @@ namespace pelvaRa
             // -1 marks "no reply yet" so the loop can tell it apart from a real reading.
             UltimoPesoLido = -1;
             lePesoSerial();
-            while ((UltimoPesoLido == -1) || (UltimoPesoLido == pesoAnterior))
+            while ((UltimoPesoLido == -1) || (UltimoPesoLido > 0.010))
             {
                 Thread.Sleep(200);
                 if (!serialPort.IsOpen)
@@ -483,11 +489,13 @@ namespace pelvaRa
                     AzureApplicationInsights.Telemetry.TrackEvent("LePeso");
 
                     // Aguarda o peso ser retirado
+                    ACBrBal.BAL_Ativar();
                     while (nPeso > 0.004)
                     {
                         Thread.Sleep(2000);
                         retLePeso = ACBrBal.BAL_LePeso(1000, ref nPeso);
                     }
+                    ACBrBal.BAL_Desativar();
 
                     // Atualiza tela com valores zerados
                     Dispatcher.Invoke(() =>
@@ -670,11 +678,14 @@ namespace pelvaRa
                 {
                     // The photo is the last frame seen before the ticket was printed. With no
                     // frame received yet, no image is saved.
-                    if (lastFrame != null)
+                    lock (lockFrame)
                     {
-                        // Salvar a última imagem capturada da câmera em arquivo JPG
-                        var bmp = lastFrame;
-                        Funcoes.SalvarImagemComanda(bmp, numero);
+                        if (lastFrame != null)
+                        {
+                            // Salvar a última imagem capturada da câmera em arquivo JPG
+                            var bmp = lastFrame;
+                            Funcoes.SalvarImagemComanda(bmp, numero);
+                        }
                     }
                 }
             }
