@@ -103,7 +103,9 @@ namespace pelvaRa
         {
 
             // Obtém o Código da Comanda selecionado no grid
-            int Id = (int)grid.GetCellValue(view.FocusedRowHandle, "Id");
+            object valorId = grid.GetCellValue(view.FocusedRowHandle, "Id");
+            if (valorId == null) return;
+            int Id = (int)valorId;
 
 
 
@@ -179,7 +181,9 @@ namespace pelvaRa
         private void Cancelar_Click(object sender, RoutedEventArgs e)
         {
             // Obtém o Código da Comanda selecionado no grid
-            int Id = (int)grid.GetCellValue(view.FocusedRowHandle, "Id");
+            object valorId = grid.GetCellValue(view.FocusedRowHandle, "Id");
+            if (valorId == null) return;
+            int Id = (int)valorId;
 
             using (var db = new LocalDBContext())
             {
