@@ -98,7 +98,7 @@ namespace pelvaRa
                 // When the database path stored in DBConfig.txt no longer exists, it is replaced
                 // with the local copy and the file is rewritten; only if that copy is also missing
                 // is the user asked for a connection, and the app exits on refusal.
-                if (!File.Exists(builder.AttachDBFilename))
+                if (!string.IsNullOrEmpty(builder.AttachDBFilename) && !File.Exists(builder.AttachDBFilename))
                 {
                     if (File.Exists(mdfPath))
                     {
@@ -183,6 +183,7 @@ namespace pelvaRa
 
                         if (comandas.Any())
                         {
+                            List<Comandas> novasSincronizadas = new List<Comandas>();
                             try
                             {
                                 using (LanriLinContext tryDb = new LanriLinContext())
@@ -258,9 +259,11 @@ namespace pelvaRa
                                         prodLivre = tryDb.produto.Where(c => c.id == idProdutoLivre).FirstOrDefault();
 
                                     bool salvar = false;
+                                    int numeroPedido = 0;
 
                                     foreach (Comandas item in comandas)
                                     {
+                                        string errosItem = erros;
                                         if (!string.IsNullOrEmpty(item.OpcaoExtra))
                                         {
                                             string erroExtra = string.Empty;
@@ -278,23 +281,22 @@ namespace pelvaRa
 
                                             if (!string.IsNullOrEmpty(erroExtra))
                                             {
-                                                // The extra-product error is appended to the shared
-                                                // errors string, so once one order reports a missing
-                                                // extra every later order in the same pass is also
+                                                // The extra-product error is appended to this order's
+                                                // copy of the errors string, so only this order is
                                                 // marked as failed.
-                                                if (!string.IsNullOrEmpty(erros))
-                                                    erros += erroExtra;
+                                                if (!string.IsNullOrEmpty(errosItem))
+                                                    errosItem += erroExtra;
                                                 else
-                                                    erros = msgErros + erroExtra;
+                                                    errosItem = msgErros + erroExtra;
                                             }
                                         }
 
                                         // Failed orders are saved locally one at a time, so their
                                         // attempt count and error text persist even if a later
                                         // order throws.
-                                        if (!string.IsNullOrEmpty(erros))
+                                        if (!string.IsNullOrEmpty(errosItem))
                                         {
-                                            AtualizaTentativaSincronizacao(item, erros);
+                                            AtualizaTentativaSincronizacao(item, errosItem);
                                             db.SaveChanges();
                                         }
                                         else if (item.IdnSincronizado == true)
@@ -323,11 +325,11 @@ namespace pelvaRa
                                         else
                                         {
                                             pedido p = new pedido();
-                                            // The next number is read from orders already saved,
-                                            // and new orders are only saved together at the end,
-                                            // so several new orders in one pass can receive the
-                                            // same number.
-                                            p.numeroPedido = obterNumeroComanda(idFilial, idOperacao, tryDb);
+                                            // The first number is read from orders already saved;
+                                            // since new orders are only saved together at the end,
+                                            // later new orders in the same pass continue from it.
+                                            numeroPedido = numeroPedido > 0 ? numeroPedido + 1 : obterNumeroComanda(idFilial, idOperacao, tryDb);
+                                            p.numeroPedido = numeroPedido;
                                             p.idEmitente = idFilial;
                                             p.idParceiro = idParceiro;
                                             p.dataPedido = item.DataHora;
@@ -415,6 +417,7 @@ namespace pelvaRa
                                             salvar = true;
 
                                             item.IdnSincronizado = true;
+                                            novasSincronizadas.Add(item);
                                             item.QtdTentativasSincronizacao = item.QtdTentativasSincronizacao + 1;
                                             item.DataHoraTentativaSincronizacao = DateTime.Now;
                                             if (item.IdnCancelado) item.IdnSincronizadoCancelamento = true;
@@ -437,6 +440,12 @@ namespace pelvaRa
                                 // earlier in the loop.
                                 foreach (Comandas item in comandas)
                                 {
+                                    if (novasSincronizadas.Contains(item))
+                                    {
+                                        item.IdnSincronizado = false;
+                                        if (item.IdnCancelado) item.IdnSincronizadoCancelamento = false;
+                                        item.QtdTentativasSincronizacao = item.QtdTentativasSincronizacao - 1;
+                                    }
                                     AtualizaTentativaSincronizacao(item, "Falha na sincronização. Detalhes: " + ex.Message);
                                     db.SaveChanges();
                                 }
@@ -448,9 +457,11 @@ namespace pelvaRa
 
                 if (Config.IdnHabilitarIntegracao) dtmSincronizaComandas.Start();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // silencia
+                // retoma a sincronização e registra a falha
+                if (ConfiguracaoOK && Config.IdnHabilitarIntegracao) dtmSincronizaComandas.Start();
+                AzureApplicationInsights.Telemetry.TrackException(ex);
             }
         }
 
