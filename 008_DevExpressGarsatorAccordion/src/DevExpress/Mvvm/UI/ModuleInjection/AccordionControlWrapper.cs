@@ -87,14 +87,18 @@ namespace DevExpress.Mvvm.UI.ModuleInjection {
             Select(e.NewItem);
         }
         /// <summary>
-        /// A control item not found in ItemsSource, or a null item, clears the selection instead of
-        /// selecting an object the module system does not own.
+        /// A control item not found in ItemsSource, or a null item, clears the wrapper's selection
+        /// instead of selecting an object the module system does not own; the control keeps its own.
         /// </summary>
         private void Select(object item) {
             if(!(ItemsSource is IEnumerable)) return;
             if(item != null && ((IEnumerable)ItemsSource).OfType<object>().Contains(item))
                 SelectedItem = item;
-            else SelectedItem = null;
+            else if(selectedItem != null) {
+                selectedItem = null;
+                if(SelectionChanged != null)
+                    SelectionChanged(this, EventArgs.Empty);
+            }
         }
     }
 }
