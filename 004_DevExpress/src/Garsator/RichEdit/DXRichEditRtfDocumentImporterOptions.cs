@@ -111,12 +111,13 @@ namespace DevExpress.Garsator.RichEdit {
 			this.SetPropertyValue(SourceUriProperty, Source.SourceUri);
 		}
 		/// <summary>
-		/// After the base class switches Source, the child is re-pointed to the new UpdateField;
-		/// assumes UpdateFieldOptions is not null.
+		/// After the base class switches Source, the child is re-pointed to the new UpdateField,
+		/// when UpdateFieldOptions is not null.
 		/// </summary>
 		protected override void OnSourceChanged() {
 			base.OnSourceChanged();
-			UpdateFieldOptions.SetSource(Source.UpdateField);
+			if(UpdateFieldOptions != null)
+				UpdateFieldOptions.SetSource(Source.UpdateField);
 		}
 		/// <summary>
 		/// Invalidation also reaches the nested field-update options so neither keeps tracking a
@@ -124,7 +125,8 @@ namespace DevExpress.Garsator.RichEdit {
 		/// </summary>
 		protected internal override void Invalidate() {
 			base.Invalidate();
-			UpdateFieldOptions.Invalidate();
+			if(UpdateFieldOptions != null)
+				UpdateFieldOptions.Invalidate();
 		}
 		void onSpecialPropertyChanged(object sender, EventArgs e) {
 			RaiseSpecialPropertyChanged();
