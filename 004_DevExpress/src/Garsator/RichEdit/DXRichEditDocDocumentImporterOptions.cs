@@ -148,14 +148,16 @@ namespace DevExpress.Garsator.RichEdit {
 		/// </summary>
 		protected override void OnSourceChanged() {
 			base.OnSourceChanged();
-			UpdateFieldOptions.SetSource(Source.UpdateField);
+			if (UpdateFieldOptions != null)
+				UpdateFieldOptions.SetSource(Source.UpdateField);
 		}
 		/// <summary>
 		/// Invalidation cascades to the nested options so they detach together with this object.
 		/// </summary>
 		internal protected override void Invalidate() {
 			base.Invalidate();
-			UpdateFieldOptions.Invalidate();
+			if (UpdateFieldOptions != null)
+				UpdateFieldOptions.Invalidate();
 		}
 		void onSpecialPropertyChanged(object sender, EventArgs e) {
 			RaiseSpecialPropertyChanged();
