@@ -159,20 +159,21 @@ namespace DevExpress.Garsator.RichEdit {
             SetPropertyValue(SourceUriProperty, ((DocumentImporterOptions)Source).SourceUri);
         }
         /// <summary>
-        /// Relinks the nested field options to the new source. This assumes UpdateFieldOptions is
-        /// non-null; it would throw after the property is cleared to null.
+        /// Relinks the nested field options, when not null, to the new source.
         /// </summary>
         protected override void OnSourceChanged() {
             base.OnSourceChanged();
-            UpdateFieldOptions.SetSource(((DocumentImporterOptions)Source).UpdateField);
+            if (UpdateFieldOptions != null)
+                UpdateFieldOptions.SetSource(((DocumentImporterOptions)Source).UpdateField);
         }
         /// <summary>
-        /// Cascades invalidation to the nested options so they stop writing to the old source; this
-        /// also relies on UpdateFieldOptions being non-null.
+        /// Cascades invalidation to the nested options so they stop writing to the old source,
+        /// when UpdateFieldOptions is not null.
         /// </summary>
         protected internal override void Invalidate() {
             base.Invalidate();
-            UpdateFieldOptions.Invalidate();
+            if (UpdateFieldOptions != null)
+                UpdateFieldOptions.Invalidate();
         }
         void onSpecialPropertyChanged(object sender, EventArgs e) {
             RaiseSpecialPropertyChanged();
