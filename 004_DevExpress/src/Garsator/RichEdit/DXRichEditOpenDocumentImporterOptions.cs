@@ -70,18 +70,20 @@ namespace DevExpress.Garsator.RichEdit {
 		}
 		/// <summary>
 		/// Re-links the nested wrapper to the new source's UpdateField after the base has updated
-		/// Source. This assumes UpdateFieldOptions is non-null.
+		/// Source, when UpdateFieldOptions is not null.
 		/// </summary>
 		protected override void OnSourceChanged() {
 			base.OnSourceChanged();
-			UpdateFieldOptions.SetSource(Source.UpdateField);
+			if (UpdateFieldOptions != null)
+				UpdateFieldOptions.SetSource(Source.UpdateField);
 		}
 		/// <summary>
 		/// Invalidates the nested wrapper together with this one.
 		/// </summary>
 		protected internal override void Invalidate() {
 			base.Invalidate();
-			UpdateFieldOptions.Invalidate();
+			if (UpdateFieldOptions != null)
+				UpdateFieldOptions.Invalidate();
 		}
 		protected override Freezable CreateInstanceCore() {
 			return new DXRichEditOpenDocumentImporterOptions();
