@@ -70,12 +70,11 @@ namespace DevExpress.Garsator.Spreadsheet {
             if(propertyName == "MinIndent") { SetCurrentValue(MinIndentProperty, value); return; }
         }
         protected override void UpdateAllProperties() {
-            // These setters store local values, replacing any bindings, and each one fires its
-            // changed callback.
-            AllowHide = Source.AllowHide;
-            AllowRotate = Source.AllowRotate;
-            AllowStagger = Source.AllowStagger;
-            MinIndent = Source.MinIndent;
+            // SetCurrentValue keeps any bindings in place, and each one fires its changed callback.
+            SetCurrentValue(AllowHideProperty, Source.AllowHide);
+            SetCurrentValue(AllowRotateProperty, Source.AllowRotate);
+            SetCurrentValue(AllowStaggerProperty, Source.AllowStagger);
+            SetCurrentValue(MinIndentProperty, Source.MinIndent);
         }
     }
 }
