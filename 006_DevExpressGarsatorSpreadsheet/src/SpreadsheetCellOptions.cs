@@ -59,8 +59,8 @@ namespace DevExpress.Garsator.Spreadsheet {
 		/// Bulk refresh, for example after the source is reset.
 		/// </summary>
 		protected override void UpdateAllProperties() {
-			AutoFitMergedCellRowHeight = Source.AutoFitMergedCellRowHeight;
-			KeepCellAlignmentOnShowFormulas = Source.KeepCellAlignmentOnShowFormulas;
+			SetCurrentValue(AutoFitMergedCellRowHeightProperty, Source.AutoFitMergedCellRowHeight);
+			SetCurrentValue(KeepCellAlignmentOnShowFormulasProperty, Source.KeepCellAlignmentOnShowFormulas);
 		}
 	}
 }
