@@ -140,16 +140,16 @@ namespace DevExpress.Garsator.Spreadsheet {
         }
         /// <summary>
         /// Reads every engine value, inverting DisallowDelimiterWithinFields, and assigns it
-        /// through the setters. These become local values and fire the changed callbacks for any
+        /// with SetCurrentValue, which keeps any bindings and fires the changed callbacks for any
         /// value that actually changes.
         /// </summary>
         protected override void UpdateAllProperties() {
-            UnquoteTabDelimitedText = !Source.DisallowDelimiterWithinFields;
-            KeepThemeColors = Source.KeepThemeColors;
-            KeepThemeFonts = Source.KeepThemeFonts;
-            PasteChartAsPicture = Source.PasteChartAsPicture;
-            PasteImageAsMetafile = Source.PasteImageAsMetafile;
-            PasteFormat = Source.PasteFormat;
+            SetCurrentValue(UnquoteTabDelimitedTextProperty, !Source.DisallowDelimiterWithinFields);
+            SetCurrentValue(KeepThemeColorsProperty, Source.KeepThemeColors);
+            SetCurrentValue(KeepThemeFontsProperty, Source.KeepThemeFonts);
+            SetCurrentValue(PasteChartAsPictureProperty, Source.PasteChartAsPicture);
+            SetCurrentValue(PasteImageAsMetafileProperty, Source.PasteImageAsMetafile);
+            SetCurrentValue(PasteFormatProperty, Source.PasteFormat);
         }
     }
 }
