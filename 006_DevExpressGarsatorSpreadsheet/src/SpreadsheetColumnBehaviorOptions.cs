@@ -180,17 +180,17 @@ namespace DevExpress.Garsator.Spreadsheet {
         }
 
         /// <summary>
-        /// Copies all six values from Source with SetValue, so each one becomes a local value that
-        /// replaces any binding. A value that differs from the current one fires its callback and
+        /// Copies all six values from Source with SetCurrentValue, so any binding stays in place.
+        /// A value that differs from the current one fires its callback and
         /// is written back to Source.
         /// </summary>
         protected override void UpdateAllProperties() {
-            this.Insert = base.Source.Insert;
-            this.Delete = base.Source.Delete;
-            this.Resize = base.Source.Resize;
-            this.AutoFit = base.Source.AutoFit;
-            this.Hide = base.Source.Hide;
-            this.Unhide = base.Source.Unhide;
+            SetCurrentValue(InsertProperty, base.Source.Insert);
+            SetCurrentValue(DeleteProperty, base.Source.Delete);
+            SetCurrentValue(ResizeProperty, base.Source.Resize);
+            SetCurrentValue(AutoFitProperty, base.Source.AutoFit);
+            SetCurrentValue(HideProperty, base.Source.Hide);
+            SetCurrentValue(UnhideProperty, base.Source.Unhide);
         }
     }
 }
