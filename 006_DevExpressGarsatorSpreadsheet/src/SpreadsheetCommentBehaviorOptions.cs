@@ -114,13 +114,13 @@ namespace DevExpress.Garsator.Spreadsheet {
 		/// its own callback that writes back only its own Source property.
 		/// </summary>
 		protected override void UpdateAllProperties() {
-			Insert = Source.Insert;
-			Edit = Source.Edit;
-			Delete = Source.Delete;
-			ShowHide = Source.ShowHide;
-			Move = Source.Move;
-			Resize = Source.Resize;
-			ShowOnHover = Source.ShowOnHover;
+			SetCurrentValue(InsertProperty, Source.Insert);
+			SetCurrentValue(EditProperty, Source.Edit);
+			SetCurrentValue(DeleteProperty, Source.Delete);
+			SetCurrentValue(ShowHideProperty, Source.ShowHide);
+			SetCurrentValue(MoveProperty, Source.Move);
+			SetCurrentValue(ResizeProperty, Source.Resize);
+			SetCurrentValue(ShowOnHoverProperty, Source.ShowOnHover);
 		}
 	}
 }
