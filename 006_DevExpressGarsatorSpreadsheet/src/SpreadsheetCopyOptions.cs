@@ -61,12 +61,12 @@ namespace DevExpress.Garsator.Spreadsheet {
                 SetCurrentValue(KeepSourceThemeFontsProperty, value);
         }
         /// <summary>
-        /// Assigns through the CLR setters, which set local values. Each change raises the changed
+        /// Assigns with SetCurrentValue, which keeps any bindings. Each change raises the changed
         /// callback, which hands the value to UpdateSourceProperty.
         /// </summary>
         protected override void UpdateAllProperties() {
-            KeepSourceThemeColors = Source.KeepSourceThemeColors;
-            KeepSourceThemeFonts = Source.KeepSourceThemeFonts;
+            SetCurrentValue(KeepSourceThemeColorsProperty, Source.KeepSourceThemeColors);
+            SetCurrentValue(KeepSourceThemeFontsProperty, Source.KeepSourceThemeFonts);
         }
     }
 }
