@@ -37,7 +37,7 @@ namespace DevExpress.Garsator.Spreadsheet {
 				SetCurrentValue(CustomAssemblyBehaviorProperty, value);
 		}
 		protected override void UpdateAllProperties() {
-			CustomAssemblyBehavior = Source.CustomAssemblyBehavior;
+			SetCurrentValue(CustomAssemblyBehaviorProperty, Source.CustomAssemblyBehavior);
 		}
 	}
 }
