@@ -99,9 +99,9 @@ namespace DevExpress.Garsator.Spreadsheet {
 		/// Reads all three values from Source; the change callbacks then write them back unchanged.
 		/// </summary>
 		protected override void UpdateAllProperties() {
-			ModifyValidationRules = Source.ModifyValidationRules;
-			CircleInvalidData = Source.CircleInvalidData;
-			ClearValidationCircles = Source.ClearValidationCircles;
+			SetCurrentValue(ModifyValidationRulesProperty, Source.ModifyValidationRules);
+			SetCurrentValue(CircleInvalidDataProperty, Source.CircleInvalidData);
+			SetCurrentValue(ClearValidationCirclesProperty, Source.ClearValidationCircles);
 		}
 		#endregion
 	}
