@@ -71,15 +71,14 @@ namespace DevExpress.Garsator.Spreadsheet {
 			}
 		}
 		/// <summary>
-		/// These setters raise the change callbacks, which route back to Source through
-		/// UpdateSourceProperty; they also set local values, replacing any bindings on these
-		/// properties.
+		/// These assignments raise the change callbacks, which route back to Source through
+		/// UpdateSourceProperty; SetCurrentValue keeps any bindings on these properties.
 		/// </summary>
 		protected override void UpdateAllProperties() {
-			Move = Source.Move;
-			Resize = Source.Resize;
-			ChangeZOrder = Source.ChangeZOrder;
-			Rotate = Source.Rotate;
+			SetCurrentValue(MoveProperty, Source.Move);
+			SetCurrentValue(ResizeProperty, Source.Resize);
+			SetCurrentValue(ChangeZOrderProperty, Source.ChangeZOrder);
+			SetCurrentValue(RotateProperty, Source.Rotate);
 		}
 	}
 }
