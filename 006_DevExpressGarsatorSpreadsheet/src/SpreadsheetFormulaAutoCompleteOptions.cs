@@ -53,12 +53,12 @@ namespace DevExpress.Garsator.Spreadsheet {
 				SetCurrentValue(SearchModeProperty, (SpreadsheetFormulaAutoCompleteSearchMode)value);
 		}
 		/// <summary>
-		/// Runs on a bulk change from the engine. The plain setters fire the change callbacks,
+		/// Runs on a bulk change from the engine. The assignments fire the change callbacks,
 		/// which write each value back to Source while its Changed handler is detached.
 		/// </summary>
 		protected override void UpdateAllProperties() {
-			Enabled = Source.Enabled;
-			SearchMode = Source.SearchMode;
+			SetCurrentValue(EnabledProperty, Source.Enabled);
+			SetCurrentValue(SearchModeProperty, Source.SearchMode);
 		}
 	}
 }
