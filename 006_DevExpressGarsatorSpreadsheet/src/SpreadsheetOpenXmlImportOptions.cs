@@ -67,12 +67,12 @@ namespace DevExpress.Garsator.Spreadsheet {
                 SetCurrentValue(OverrideCalculationModeProperty, value);
         }
         /// <summary>
-        /// Copies every engine value back with plain assignments, which replace local bindings and
-        /// raise the changed callbacks, pushing the same values to Source again.
+        /// Copies every engine value back with SetCurrentValue, which keeps any bindings and
+        /// raises the changed callbacks, pushing the same values to Source again.
         /// </summary>
         protected override void UpdateAllProperties() {
-            EncryptionPassword = Source.EncryptionPassword;
-            OverrideCalculationMode = Source.OverrideCalculationMode;
+            SetCurrentValue(EncryptionPasswordProperty, Source.EncryptionPassword);
+            SetCurrentValue(OverrideCalculationModeProperty, Source.OverrideCalculationMode);
         }
     }
 }
