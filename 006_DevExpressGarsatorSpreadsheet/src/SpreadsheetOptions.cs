@@ -179,18 +179,18 @@ namespace DevExpress.Garsator.Spreadsheet {
 				SetCurrentValue(CollapseExpandOnReadOnlyControlProperty, value);
 		}
 		/// <summary>
-		/// Copies every wrapped value into the dependency properties with SetValue, so each
+		/// Copies every wrapped value into the dependency properties with SetCurrentValue, so each
 		/// assignment fires its change callback and writes the same value back through
 		/// UpdateSourceProperty.
 		/// </summary>
 		protected override void UpdateAllProperties() {
-			Group = Source.Group;
-			Ungroup = Source.Ungroup;
-			Collapse = Source.Collapse;
-			Expand = Source.Expand;
-			ChangeSettings = Source.ChangeSettings;
-			CollapseExpandOnProtectedSheet = Source.CollapseExpandOnProtectedSheet;
-			CollapseExpandOnReadOnlyControl = Source.CollapseExpandOnReadOnlyControl;
+			SetCurrentValue(GroupProperty, Source.Group);
+			SetCurrentValue(UngroupProperty, Source.Ungroup);
+			SetCurrentValue(CollapseProperty, Source.Collapse);
+			SetCurrentValue(ExpandProperty, Source.Expand);
+			SetCurrentValue(ChangeSettingsProperty, Source.ChangeSettings);
+			SetCurrentValue(CollapseExpandOnProtectedSheetProperty, Source.CollapseExpandOnProtectedSheet);
+			SetCurrentValue(CollapseExpandOnReadOnlyControlProperty, Source.CollapseExpandOnReadOnlyControl);
 		}
 		#endregion
 	}
@@ -324,11 +324,11 @@ namespace DevExpress.Garsator.Spreadsheet {
 		/// Source.
 		/// </summary>
 		protected override void UpdateAllProperties() {
-			ProtectSheet = Source.ProtectSheet;
-			UnprotectSheet = Source.UnprotectSheet;
-			ProtectWorkbook = Source.ProtectWorkbook;
-			UnprotectWorkbook = Source.UnprotectWorkbook;
-			AllowUsersToEditRange = Source.AllowUsersToEditRange;
+			SetCurrentValue(ProtectSheetProperty, Source.ProtectSheet);
+			SetCurrentValue(UnprotectSheetProperty, Source.UnprotectSheet);
+			SetCurrentValue(ProtectWorkbookProperty, Source.ProtectWorkbook);
+			SetCurrentValue(UnprotectWorkbookProperty, Source.UnprotectWorkbook);
+			SetCurrentValue(AllowUsersToEditRangeProperty, Source.AllowUsersToEditRange);
 		}
 		#endregion
 	}
