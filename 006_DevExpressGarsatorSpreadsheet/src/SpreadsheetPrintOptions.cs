@@ -55,12 +55,12 @@ namespace DevExpress.Garsator.Spreadsheet {
 				SetCurrentValue(PrintContentProperty, value);
 		}
 		/// <summary>
-		/// The setters fire the change callbacks, so each value is echoed to Source with the
+		/// The assignments fire the change callbacks, so each value is echoed to Source with the
 		/// Changed handler detached.
 		/// </summary>
 		protected override void UpdateAllProperties() {
-			PrintPlaceholders = ((DevExpress.XtraSpreadsheet.WorkbookPrintOptions)Source).PrintPlaceholders;
-			PrintContent = Source.PrintContent;
+			SetCurrentValue(PrintPlaceholdersProperty, ((DevExpress.XtraSpreadsheet.WorkbookPrintOptions)Source).PrintPlaceholders);
+			SetCurrentValue(PrintContentProperty, Source.PrintContent);
 		}
 	}
 }
