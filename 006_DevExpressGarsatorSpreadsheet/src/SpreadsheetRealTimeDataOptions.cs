@@ -55,12 +55,12 @@ namespace DevExpress.Garsator.Spreadsheet {
 				this.SetCurrentValue(ThrottleIntervalProperty, value);
 		}
 		/// <summary>
-		/// These setters raise the change callbacks, which pass the values back through
+		/// These assignments raise the change callbacks, which pass the values back through
 		/// UpdateSourceProperty.
 		/// </summary>
 		protected override void UpdateAllProperties() {
-			RefreshMode = Source.RefreshMode;
-			ThrottleInterval = Source.ThrottleInterval;
+			SetCurrentValue(RefreshModeProperty, Source.RefreshMode);
+			SetCurrentValue(ThrottleIntervalProperty, Source.ThrottleInterval);
 		}
 	}
 }
