@@ -181,17 +181,16 @@ namespace DevExpress.Garsator.Spreadsheet {
         }
 
         /// <summary>
-        /// Plain property assignments here set local values and fire the change callbacks. A value
-        /// that differs from the current one is therefore sent back to Source, and any existing
-        /// binding on that property is replaced.
+        /// SetCurrentValue here keeps any existing binding and fires the change callbacks. A value
+        /// that differs from the current one is therefore sent back to Source.
         /// </summary>
         protected override void UpdateAllProperties() {
-            this.Insert = base.Source.Insert;
-            this.Delete = base.Source.Delete;
-            this.Resize = base.Source.Resize;
-            this.AutoFit = base.Source.AutoFit;
-            this.Hide = base.Source.Hide;
-            this.Unhide = base.Source.Unhide;
+            SetCurrentValue(InsertProperty, base.Source.Insert);
+            SetCurrentValue(DeleteProperty, base.Source.Delete);
+            SetCurrentValue(ResizeProperty, base.Source.Resize);
+            SetCurrentValue(AutoFitProperty, base.Source.AutoFit);
+            SetCurrentValue(HideProperty, base.Source.Hide);
+            SetCurrentValue(UnhideProperty, base.Source.Unhide);
         }
     }
 }
