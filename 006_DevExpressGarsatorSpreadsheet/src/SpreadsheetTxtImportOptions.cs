@@ -326,28 +326,28 @@ namespace DevExpress.Garsator.Spreadsheet {
 				SetCurrentValue(WorksheetNameProperty, value);
 		}
 		/// <summary>
-		/// Copies every importer value into the dependency properties through the regular setters.
-		/// These set local values, which replace any binding on these properties. Each assignment
+		/// Copies every importer value into the dependency properties with SetCurrentValue,
+		/// which keeps any binding on these properties. Each assignment
 		/// that changes a value also raises its change callback, which routes the value back to
 		/// Source through UpdateSourceProperty.
 		/// </summary>
 		protected override void UpdateAllProperties() {
-			AutoDetectEncoding = Source.AutoDetectEncoding;
-			AutoDetectDelimiter = Source.AutoDetectDelimiter;
-			CellIndexOutOfRangeStrategy = Source.CellIndexOutOfRangeStrategy;
-			CellReferenceStyle = Source.CellReferenceStyle;
-			ClearWorksheetBeforeImport = Source.ClearWorksheetBeforeImport;
-			Culture = Source.Culture;
-			Delimiter = Source.Delimiter;
-			MaxRowCountToImport = Source.MaxRowCountToImport;
-			MaxRowCountToAutoDetectDelimiter = Source.MaxRowCountToAutoDetectDelimiter;
-			NewlineType = Source.NewlineType;
-			StartCellToInsert = Source.StartCellToInsert;
-			StartRowToImport = Source.StartRowToImport;
-			TextQualifier = Source.TextQualifier;
-			TrimBlanks = Source.TrimBlanks;
-			ValueTypeDetectMode = Source.ValueTypeDetectMode;
-			WorksheetName = Source.Worksheet;
+			SetCurrentValue(AutoDetectEncodingProperty, Source.AutoDetectEncoding);
+			SetCurrentValue(AutoDetectDelimiterProperty, Source.AutoDetectDelimiter);
+			SetCurrentValue(CellIndexOutOfRangeStrategyProperty, Source.CellIndexOutOfRangeStrategy);
+			SetCurrentValue(CellReferenceStyleProperty, Source.CellReferenceStyle);
+			SetCurrentValue(ClearWorksheetBeforeImportProperty, Source.ClearWorksheetBeforeImport);
+			SetCurrentValue(CultureProperty, Source.Culture);
+			SetCurrentValue(DelimiterProperty, Source.Delimiter);
+			SetCurrentValue(MaxRowCountToImportProperty, Source.MaxRowCountToImport);
+			SetCurrentValue(MaxRowCountToAutoDetectDelimiterProperty, Source.MaxRowCountToAutoDetectDelimiter);
+			SetCurrentValue(NewlineTypeProperty, Source.NewlineType);
+			SetCurrentValue(StartCellToInsertProperty, Source.StartCellToInsert);
+			SetCurrentValue(StartRowToImportProperty, Source.StartRowToImport);
+			SetCurrentValue(TextQualifierProperty, Source.TextQualifier);
+			SetCurrentValue(TrimBlanksProperty, Source.TrimBlanks);
+			SetCurrentValue(ValueTypeDetectModeProperty, Source.ValueTypeDetectMode);
+			SetCurrentValue(WorksheetNameProperty, Source.Worksheet);
 		}
 	}
 }
