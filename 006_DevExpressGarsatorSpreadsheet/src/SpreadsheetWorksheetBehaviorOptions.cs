@@ -186,18 +186,17 @@ namespace DevExpress.Garsator.Spreadsheet {
         }
 
         /// <summary>
-        /// Copies every Source value into the properties with SetValue, and this raises the change
-        /// callbacks. Any of those values that differs from the current one is therefore sent back
-        /// to Source through UpdateSourceProperty. Unlike UpdateProperty, this replaces local
-        /// values and bindings.
+        /// Copies every Source value into the properties with SetCurrentValue, and this raises the
+        /// change callbacks. Any of those values that differs from the current one is therefore sent back
+        /// to Source through UpdateSourceProperty. Like UpdateProperty, this keeps bindings.
         /// </summary>
         protected override void UpdateAllProperties() {
-            this.Insert = base.Source.Insert;
-            this.Delete = base.Source.Delete;
-            this.Rename = base.Source.Rename;
-            this.Hide = base.Source.Hide;
-            this.Unhide = base.Source.Unhide;
-            this.TabColor = base.Source.TabColor;
+            SetCurrentValue(InsertProperty, base.Source.Insert);
+            SetCurrentValue(DeleteProperty, base.Source.Delete);
+            SetCurrentValue(RenameProperty, base.Source.Rename);
+            SetCurrentValue(HideProperty, base.Source.Hide);
+            SetCurrentValue(UnhideProperty, base.Source.Unhide);
+            SetCurrentValue(TabColorProperty, base.Source.TabColor);
         }
     }
 }
