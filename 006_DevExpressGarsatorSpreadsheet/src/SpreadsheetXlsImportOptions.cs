@@ -74,13 +74,13 @@ namespace DevExpress.Garsator.Spreadsheet {
 				this.SetCurrentValue(OverrideCalculationModeProperty, value);
 		}
 		/// <summary>
-		/// These setters assign local values and raise the change callbacks, which route each value
+		/// These assignments keep any bindings and raise the change callbacks, which route each value
 		/// back through UpdateSourceProperty.
 		/// </summary>
 		protected override void UpdateAllProperties() {
-			Password = Source.Password;
-			ValidateFormula = Source.ValidateFormula;
-			OverrideCalculationMode = Source.OverrideCalculationMode;
+			SetCurrentValue(PasswordProperty, Source.Password);
+			SetCurrentValue(ValidateFormulaProperty, Source.ValidateFormula);
+			SetCurrentValue(OverrideCalculationModeProperty, Source.OverrideCalculationMode);
 		}
 	}
 }
