@@ -56,12 +56,12 @@ namespace DevExpress.Garsator.Spreadsheet {
 				this.SetCurrentValue(OverrideCalculationModeProperty, value);
 		}
 		/// <summary>
-		/// Assigning through the setters raises the change callbacks, which send the values back
+		/// Assigning with SetCurrentValue raises the change callbacks, which send the values back
 		/// toward Source.
 		/// </summary>
 		protected override void UpdateAllProperties() {
-			EncryptionPassword = ((OpenXmlDocumentImporterOptions)Source).EncryptionPassword;
-			OverrideCalculationMode = ((OpenXmlDocumentImporterOptions)Source).OverrideCalculationMode;
+			SetCurrentValue(EncryptionPasswordProperty, ((OpenXmlDocumentImporterOptions)Source).EncryptionPassword);
+			SetCurrentValue(OverrideCalculationModeProperty, ((OpenXmlDocumentImporterOptions)Source).OverrideCalculationMode);
 		}
 	}
 }
