@@ -69,6 +69,7 @@ namespace DevExpress.XtraSpreadsheet.Services.Implementation {
 			MemoryStream stream = new MemoryStream();
 			pngEncoder.Frames.Add(BitmapFrame.Create(bitmap));
 			pngEncoder.Save(stream);
+			stream.Position = 0;
 			return new ImageResult(Image.FromStream(stream), descendantBounds.ToRectangle());
 		}
 		/// <summary>
