@@ -491,7 +491,7 @@ namespace DevExpress.Garsator.Scheduling.Panels {
                 child.Visibility = Visibility.Visible;
                 itemData = ItemData.GetItemData(child) ?? CreateItemData();
                 ItemData.SetItemData(child, itemData);
-                CreateItemDataBinder(child, itemData);
+                itemData.SetDataBinder(CreateItemDataBinder(child, itemData));
             } else {
                 itemData = CreateItemData();
                 child = CreateChild(itemData);
