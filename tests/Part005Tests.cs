@@ -1,5 +1,6 @@
 using DevExpress.Garsator.Scheduling;
 using DevExpress.Garsator.Scheduling.Panels;
+using DevExpress.Garsator.Scheduling.Visual;
 using Xunit;
 
 namespace Tests {
@@ -16,6 +17,12 @@ namespace Tests {
         public void ReminderWithoutAppointmentNeverAlerts() {
             var reminder = new ReminderItem();
             Assert.False(reminder.CanAlert(reminder.AlertTime.AddDays(1), 60000));
+        }
+
+        [Fact]
+        public void ExtendBoundaryDownIsForwardAndUpIsBackward() {
+            Assert.True(new ReportExtendBoundaryEventArgs(Direction.Down).IsForward);
+            Assert.False(new ReportExtendBoundaryEventArgs(Direction.Up).IsForward);
         }
     }
 }
