@@ -316,7 +316,7 @@ namespace DevExpress.Garsator.DataAccess.Native.DataFederation {
                     AddItem(SelectNodeViewModel.Selection[e.NewIndex]);
                     break;
                 case ListChangedType.ItemDeleted:
-                    // selectionItemsData is appended in the same order as Selection, so it mirrors
+                    // selectionItemsData is kept in the same order as Selection, so it mirrors
                     // its indices. By the time ItemDeleted arrives, the row is already gone from
                     // Selection, so the removed item can only be read from this local copy.
                     RemoveItem(selectionItemsData[e.NewIndex]);
@@ -329,7 +329,7 @@ namespace DevExpress.Garsator.DataAccess.Native.DataFederation {
         }
         void AddItem(SelectionItemData item) {
             SubscribeOnSelectionItemData(item);
-            selectionItemsData.Add(item);
+            selectionItemsData.Insert(SelectNodeViewModel.Selection.IndexOf(item), item);
 
             if(item.Parent == -1) {
                 Tables.Add(QueryBuilderTable.Create(item));
