@@ -3,6 +3,7 @@ using DevExpress.DataAccess.ObjectBinding;
 using DevExpress.DataAccess.Wizard.Views;
 using DevExpress.Garsator.DataAccess.DataSourceWizard;
 using DevExpress.Garsator.DataAccess.DataSourceWizard.Native;
+using DevExpress.Garsator.DataAccess.QueryBuilder;
 using Xunit;
 
 namespace Tests {
@@ -28,6 +29,12 @@ namespace Tests {
             ((IChooseObjectMemberPageView)page).Initialize(new[] { new ObjectMember(), highlighted, new ObjectMember() }, false, false);
             Assert.True(page.CanShowOnlyHighlighted);
             Assert.Equal(new[] { highlighted }, page.AvailableItems);
+        }
+
+        [Fact]
+        public void EqualQueryBuilderConnectorsAreFoundInAHashSet() {
+            var connectors = new HashSet<QueryBuilderColumnsConnector> { new QueryBuilderColumnsConnector(1, 2) };
+            Assert.Contains(new QueryBuilderColumnsConnector(1, 2), connectors);
         }
     }
 }
