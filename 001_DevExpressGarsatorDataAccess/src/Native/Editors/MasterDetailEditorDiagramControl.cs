@@ -181,7 +181,9 @@ namespace DevExpress.Garsator.DataAccess.Native.Editors {
                 /// box's right edge, mid 250: max(320, 250) = 320.
                 /// </summary>
                 static double ChooseX(System.Windows.Controls.Control control, ConnectorPointInfo slot, double basePointX, double midPointX) {
-                    var item = (DiagramItem)slot.Item.ParentItem();
+                    var item = slot.Item != null ? (DiagramItem)slot.Item.ParentItem() : null;
+                    if(item == null)
+                        return midPointX;
                     var rtl = control.FlowDirection == FlowDirection.RightToLeft;
                     var itemIsRight = rtl
                         ? basePointX > item.Position.X + item.Bounds().Size.Width - item.Padding.Right - 1
