@@ -8,6 +8,5 @@ namespace DevExpress.Garsator.Core {
         public static MessageBoxResult Show(string messageBoxText, string caption, MessageBoxButton button, MessageBoxImage icon) {
             return default;
         }
-        public static System.Windows.MessageBoxResult Show(string messageBoxText, string caption, System.Windows.MessageBoxButton button, DevExpress.Portable.PortableMessageBoxIcon icon) { return default; }
     }
 }
