@@ -5,7 +5,7 @@ using DevExpress.Garsator.Reports.UserDesigner.FieldList.Native;
 using Xunit;
 
 namespace Tests {
-    public class Part003Tests {
+    public class ReportsUserDesignerTests {
         class Node : FieldListNodeBase { }
 
         [Fact]

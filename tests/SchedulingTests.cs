@@ -4,7 +4,7 @@ using DevExpress.Garsator.Scheduling.Visual;
 using Xunit;
 
 namespace Tests {
-    public class Part005Tests {
+    public class SchedulingTests {
         [Fact]
         public void ScrollInfoMaxOffsetIsExtentMinusViewportAndNeverBelowZero() {
             var info = new ScrollInfo { Extent = 500, Viewport = 200 };

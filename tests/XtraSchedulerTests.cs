@@ -3,7 +3,7 @@ using DevExpress.XtraScheduler.Internal;
 using Xunit;
 
 namespace Tests {
-    public class Part010Tests {
+    public class XtraSchedulerTests {
         [Fact]
         public void AddSafeClampsAtTheDateTimeLimits() {
             Assert.Equal(DateTime.MaxValue, DateTime.MaxValue.AddDays(-1).AddSafe(TimeSpan.FromDays(2)));

@@ -2,7 +2,7 @@ using DevExpress.Garsator.Accordion;
 using Xunit;
 
 namespace Tests {
-    public class Part008Tests {
+    public class AccordionTests {
         [Fact]
         public void OnlyTheTwoBuiltInMenuNamesCountAsDefaultMatchedExactly() {
             Assert.True(DefaultMenuItemNames.IsDefaultName("bSeparator"));

@@ -2,7 +2,7 @@ using DevExpress.Garsator.CodeView;
 using Xunit;
 
 namespace Tests {
-    public class Part014Tests {
+    public class CodeViewTests {
         [Fact]
         public void LineBreakPositionReportsBreakKindAndTabsBeforeIt() {
             Assert.Equal(3, "a\tb\r\nc".GetLineBreakPos(0, out var linebreak, out var hasTabs));

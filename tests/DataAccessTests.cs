@@ -7,7 +7,7 @@ using DevExpress.Garsator.DataAccess.QueryBuilder;
 using Xunit;
 
 namespace Tests {
-    public class Part001Tests {
+    public class DataAccessTests {
         [Fact]
         public void EditorApplierAppliesEachConnectedEditorOnceAndForgetsThemOnDestroy() {
             var applied = new List<string>();

@@ -3,7 +3,7 @@ using DevExpress.Garsator.Dialogs.Native.Helpers;
 using Xunit;
 
 namespace Tests {
-    public class Part011Tests {
+    public class DialogsTests {
         [Fact]
         public void PostponedActionRunsOnceWithTheLastPostponedParameter() {
             var calls = new List<int>();

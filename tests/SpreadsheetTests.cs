@@ -3,7 +3,7 @@ using DevExpress.Garsator.Spreadsheet.Internal;
 using Xunit;
 
 namespace Tests {
-    public class Part006Tests {
+    public class SpreadsheetTests {
         [Fact]
         public void BorderStyleWithoutDashTableEntryGetsSolidPattern() {
             Assert.Equal(new float[] { 1 }, LinePatternProvider.GetPattern(XlBorderLineStyle.Thin));
