@@ -683,8 +683,7 @@ namespace pelvaRa
                         if (lastFrame != null)
                         {
                             // Salvar a última imagem capturada da câmera em arquivo JPG
-                            var bmp = lastFrame;
-                            Funcoes.SalvarImagemComanda(bmp, numero);
+                            Funcoes.SalvarImagemComanda(lastFrame, numero);
                         }
                     }
                 }
