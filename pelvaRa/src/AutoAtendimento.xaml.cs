@@ -381,7 +381,7 @@ namespace pelvaRa
             });
 
             serialPort.DataReceived -= SerialPort_DataReceived;
-            await aguardarRespostaPeso((double)peso);
+            await aguardarRespostaPeso();
             serialPort.DataReceived += SerialPort_DataReceived;
 
             // Atualiza tela com valores zerados
@@ -406,7 +406,7 @@ namespace pelvaRa
         /// same plate is not charged twice before it is lifted, and an empty read sends a new
         /// request. The loop also ends if the port was closed by leaving the screen.
         /// </summary>
-        private async Task aguardarRespostaPeso(double pesoAnterior)
+        private async Task aguardarRespostaPeso()
         {
             // -1 marks "no reply yet" so the loop can tell it apart from a real reading.
             UltimoPesoLido = -1;
