@@ -17,8 +17,8 @@ namespace DevExpress.Garsator.DataAccess.QueryBuilder
             DependencyPropertyRegistrator<LegacyQueryBuilderView>.New().OverrideDefaultStyleKey();
         }
         /// <summary>
-        /// Editing is turned off on the current column until the rename editor opens, then turned
-        /// back on when that editor loses focus; both handlers remove themselves so each rename
+        /// Editing is turned on on the current column so the rename editor opens, then turned
+        /// back off when that editor loses focus; both handlers remove themselves so each rename
         /// attaches only once.
         /// </summary>
         protected override void RenameTable(string name)
@@ -26,7 +26,7 @@ namespace DevExpress.Garsator.DataAccess.QueryBuilder
             base.RenameTable(name);
             if (view == null)
                 return;
-            view.DataControl.CurrentColumn.AllowEditing = DevExpress.Utils.DefaultBoolean.False;
+            view.DataControl.CurrentColumn.AllowEditing = DevExpress.Utils.DefaultBoolean.True;
             // Declared before it is assigned so the lambda can unsubscribe itself.
             TreeListEditorEventHandler shownEditor = null;
             shownEditor = (sender_showEditor, event_showEditor) =>
@@ -34,7 +34,7 @@ namespace DevExpress.Garsator.DataAccess.QueryBuilder
                 RoutedEventHandler lostFocus = null;
                 lostFocus = (s, e) =>
                 {
-                    view.DataControl.CurrentColumn.AllowEditing = DevExpress.Utils.DefaultBoolean.True;
+                    view.DataControl.CurrentColumn.AllowEditing = DevExpress.Utils.DefaultBoolean.False;
                     view.ActiveEditor.LostFocus -= lostFocus;
                 };
                 view.ActiveEditor.LostFocus += lostFocus;
