@@ -683,7 +683,7 @@ namespace DevExpress.Garsator.Accordion
 		}
 		internal bool AllowFiltering() {
 			var accordion = GetAccordion();
-			var item = accordion.IsUnboundMode() ? this : this.GetItemFromContainer();
+			var item = accordion.Return(x => x.IsUnboundMode(), () => true) ? this : this.GetItemFromContainer();
 			return accordion == null || accordion.ActualViewMode == AccordionViewMode.Accordion
 				|| accordion.SelectedRootItemTreeContainsItem(item);
 		}
