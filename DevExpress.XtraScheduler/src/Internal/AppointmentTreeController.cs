@@ -166,12 +166,11 @@ namespace DevExpress.XtraScheduler.Internal
 			TreeAppointmentInfo info = changingAppointments.Get(apt2);
 			if (info == null)
 				return;
-			// Add runs once per original interval; each call inserts every current interval again.
 			foreach (TimeZoneTimeIntervalWrapper wrapper in info.OriginalIntervals)
 			{ 
 				RemoveCore(wrapper.Interval, wrapper.TimeZoneId, info.OriginalType, apt2);
-				Add(apt2);
 			}
+			Add(apt2);
 			changingAppointments.Remove(apt2);
 		}
 
