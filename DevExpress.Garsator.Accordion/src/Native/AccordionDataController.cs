@@ -295,8 +295,8 @@ namespace DevExpress.Garsator.Accordion.Native {
 
                 var node = new AccordionNode(parent, level, childrenList as IBindingList, childItems);
                 // New items start out visible; FilterNodes applies the predicate afterwards.
-                SetIsFiltered(item, true);
                 AddNodeToCache(item, node);
+                SetIsFiltered(item, true);
 
                 // The second argument tells the callback whether the item has any children.
                 if(getIsExpanded != null && getIsExpanded(item, childItems.Any()))
