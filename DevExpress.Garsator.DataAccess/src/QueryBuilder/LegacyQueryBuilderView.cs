@@ -17,7 +17,7 @@ namespace DevExpress.Garsator.DataAccess.QueryBuilder
             DependencyPropertyRegistrator<LegacyQueryBuilderView>.New().OverrideDefaultStyleKey();
         }
         /// <summary>
-        /// Editing is turned on on the current column so the rename editor opens, then turned
+        /// Editing is turned on for the current column so the rename editor opens, then turned
         /// back off when that editor loses focus; both handlers remove themselves so each rename
         /// attaches only once.
         /// </summary>
